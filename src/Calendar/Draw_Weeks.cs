@@ -1,0 +1,323 @@
+using System.Windows.Forms;
+using System.Drawing;
+using Telmetec;
+using Plasmoid.Extensions;
+using Telmetec.xControls;
+namespace Calendar
+{
+	class Draw_Weeks
+	{
+		int iHday = -1;
+		public void Draw_Weeks_Panels()
+		{
+
+			int X, Y;
+			int panWidth = 7;
+			int panSep = 7;
+			int lWidth, i;
+			xPanel myShapeDate;
+			xPanelDay myShapeItems;
+			Size myTextSize;
+			string[] myArrayJours;
+
+			int myFirstWeek, myLastWeek;
+			Size mySize = Globals.My.panViews.ClientSize;
+			lWidth = mySize.Width;
+			// Column width leaves a 7-pixel gap before and after each of the 7 columns; for
+			// example a 707-pixel client gives (707 - 7) / 7 - 7 = 93.
+			lWidth = (lWidth - panWidth) / 7 - panWidth;
+			X = 7;
+			Y = 7;
+			myArrayJours = new string[] {
+				"Lundi",
+				"Mardi",
+				"Mercredi",
+				"Jeudi",
+				"Vendredi",
+				"Samedi",
+				"Dimanche"
+			};
+			// Runs 7 times, once per weekday header; Y is the running left edge, advanced by the
+			// width plus the 7-pixel gap.
+			for (int week = 0; week <= 6; week++)
+			{
+
+				Label myLabel = new Label();
+				myLabel.AutoSize = false;
+				myLabel.Top = 0;
+				myLabel.Left = Y;
+				myLabel.Width = lWidth;
+				myLabel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+				myLabel.TextAlign = ContentAlignment.MiddleCenter;
+				myLabel.Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize + 1f, FontStyle.Bold);
+				myLabel.Text = myArrayJours[week];
+				// The label's graphics are only used to measure the bold header font, so the
+				// header height follows the font size.
+				Graphics MyGraphics = myLabel.CreateGraphics();
+				{
+					var withBlock1 = MyGraphics;
+					using (MyGraphics)
+					{
+						FontMetrics FontM = withBlock1.GetFontMetrics(myLabel.Font);
+						myLabel.Height = FontM.Height + 4;
+					}
+				}
+				myLabel.ForeColor = Color.Black;
+				myLabel.BackColor = Color.LightGray;
+				// Only the first header's height is kept; every header uses the same font, so it
+				// serves as the header row height for both layout methods.
+				if (iHday == -1)
+					iHday = myLabel.Height;
+				myLabel.AutoSize = false;
+				Globals.My.panViews.Controls.Add(myLabel);
+
+				Y = Y + myLabel.Width + 7;
+			}
+			// X is the running top of each week row and starts just under the header row.
+			X = 7 + iHday;
+			i = 0;
+			myFirstWeek = -1;
+			// Builds 6 rows of 7 days, which gives the 42 entries that Display_Weeks_Panels
+			// indexes from 0 to 41 without a count check.
+			for (int semaine = 1; semaine <= 6; semaine++)
+			{
+				// A fresh struct is stored per day; it is copied into listDays by value, so
+				// reusing one would not share state.
+				Globals.My.structDay = new Globals.My.Struct_Day();
+				Y = 7;
+				for (int jour = 1; jour <= 7; jour++)
+				{
+					//panDate
+					myShapeDate = new xPanel();
+					myShapeItems = new xPanelDay();
+
+					myShapeDate.Top = X;
+					myShapeDate.Left = Y;
+					myShapeDate.Width = lWidth;
+					myShapeDate._CornerIsTopLeft = true;
+					myShapeDate._CornerIsTopRight = true;
+					myShapeDate._CornerIsBottomLeft = true;
+					myShapeDate._CornerIsBottomRight = true;
+					myShapeDate._CornerRadius = 20;
+					myShapeDate._BorderWidth = 1;
+					myShapeDate._BackColorUseGradient = false;
+					myShapeDate._Labels.Clear();
+					myShapeDate._Labels.Add(new xPanel.xPanelLabels());
+					myShapeDate._Labels[0]._Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Regular);
+					myShapeDate._Labels[0]._TextAlign = ContentAlignment.MiddleCenter;
+					myShapeDate._ShapeType = xPanel.ENUM_TypeShape.FullShape;
+					// Tag holds the index into listDays (0 to 41) and lets the shared mouse
+					// handlers find the day.
+					myShapeDate.Tag = i;
+
+					// The date strip height is measured once, on "12/12", and reused for all 42
+					// panels.
+					if (myFirstWeek == -1)
+					{
+						myTextSize = myShapeDate._GetTextSize("12/12", myShapeDate._Labels[0]._Font);
+						myFirstWeek = myTextSize.Height;
+					}
+					myShapeDate._Labels[0]._Text = "";
+					myShapeDate.Height = myFirstWeek;
+
+					//panItems
+					myShapeItems.Top = X + myShapeDate.Height - 5;
+					myShapeItems.Left = Y;
+					// Splits the height left after the header and one date strip into 6 rows with
+					// a 5-pixel margin; a short pane can make this negative.
+					myShapeItems.Height = (Globals.My.panViews.Height - myShapeDate.Height - iHday - 42) / 6 - 5;
+					myShapeItems._CornerRadius = 20;
+					myShapeItems._CornerIsTopLeft = Globals.My.Option_View_Style_BorduresArrondies;
+					myShapeItems._CornerIsTopRight = Globals.My.Option_View_Style_BorduresArrondies;
+					myShapeItems._CornerIsBottomLeft = Globals.My.Option_View_Style_BorduresArrondies;
+					myShapeItems._CornerIsBottomRight = Globals.My.Option_View_Style_BorduresArrondies;
+					myShapeItems.Width = lWidth;
+					myShapeItems._ShapeType = xPanel.ENUM_TypeShape.FullShape;
+					myShapeItems._TextFont = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Regular);
+					myShapeItems._TextAlign = ContentAlignment.TopCenter;
+					myShapeItems._TextColor = Color.Black;
+					myShapeItems._TextBackColor = Color.WhiteSmoke;
+					myShapeItems._TextPadding = 4;
+					myShapeItems._AM_PM_DecalText = true;
+					myShapeItems._AM_PM_Padding = 1;
+					myShapeItems.Tag = i;
+
+					Globals.My.structDay.myShapeDate = myShapeDate;
+					Globals.My.structDay.myShapeItems = myShapeItems;
+
+					Globals.My.panViews.Controls.Add(myShapeDate);
+					Globals.My.panViews.Controls.Add(myShapeItems);
+
+					myShapeDate.MouseUp += Globals.My.frmMain_Handler.Item_MouseUp;
+					myShapeDate.MouseDoubleClick += Globals.My.frmMain_Handler.Item_MouseDoubleClick;
+
+					myShapeItems.MouseUp += Globals.My.frmMain_Handler.Item_MouseUp;
+					myShapeItems.MouseDoubleClick += Globals.My.frmMain_Handler.Item_MouseDoubleClick;
+					myShapeItems._ImageMouseUp += Globals.My.frmMain_Handler.Item_MouseUp;
+					myShapeItems._ImageMouseDoubleClick += Globals.My.frmMain_Handler.Item_MouseDoubleClick;
+
+					// The order of adding is row-major, Monday first, so index = week * 7 +
+					// weekday.
+					Globals.My.listDays.Add(Globals.My.structDay);
+
+					Y = Y + myShapeItems.Width + 7;
+					i = i + 1;
+				}
+				// The next row starts below the last panel of this row; every panel in a row has
+				// the same height, so the last one stands for all.
+				X = X + Globals.My.listDays[i - 1].myShapeDate.Height + Globals.My.listDays[i - 1].myShapeItems.Height + 7;
+			}
+		}
+
+
+		/// <summary>
+		/// Repositions the 42 panels built by Draw_Weeks_Panels; it must run after that method has
+		/// filled listDays.
+		/// </summary>
+		public void Display_Weeks_Panels()
+		{
+			int X, Y, Z;
+			Globals.My.Struct_Day myDay;
+
+			Size myTextSize;
+			// With no date text yet, the strip height is measured on "31/12"; otherwise on the
+			// current text of the first day.
+			if (string.IsNullOrWhiteSpace(Globals.My.listDays[0].myShapeDate._Labels[0]._Text))
+			{
+				myTextSize = Globals.My.listDays[0].myShapeDate._GetTextSize("31/12", Globals.My.listDays[0].myShapeDate._Labels[0]._Font);
+				Globals.My.listDays[0].myShapeDate._Labels[0]._Text = "";
+			}
+			else
+			{
+				myTextSize = Globals.My.listDays[0].myShapeDate._GetTextSize(Globals.My.listDays[0].myShapeDate._Labels[0]._Text, Globals.My.listDays[0].myShapeDate._Labels[0]._Font);
+			}
+			// A zero measurement falls back to 20 pixels; 2 more pixels are then added, so at
+			// least 22.
+			if (myTextSize.Height == 0)
+				myTextSize.Height = 20;
+			myTextSize.Height = myTextSize.Height + 2;
+
+			//coins arrondis
+			for (int X1 = 0; X1 < 42; X1++)
+			{
+				Globals.My.listDays[X1].myShapeItems._CornerIsTopLeft = Globals.My.Option_View_Style_BorduresArrondies;
+				Globals.My.listDays[X1].myShapeItems._CornerIsTopRight = Globals.My.Option_View_Style_BorduresArrondies;
+				Globals.My.listDays[X1].myShapeItems._CornerIsBottomLeft = Globals.My.Option_View_Style_BorduresArrondies;
+				Globals.My.listDays[X1].myShapeItems._CornerIsBottomRight = Globals.My.Option_View_Style_BorduresArrondies;
+			}
+
+			// Preview mode splits the height into thirds: weeks 1 and 2 each take one third, weeks
+			// 3 and 4 half a third each, and weeks 5 and 6 are hidden.
+			if (Globals.My.Option_View_Preview2Weeks == true)
+			{
+				//2 semaines Aperçu + 2 semaines normales
+				Y = (Globals.My.panViews.Height - iHday - 28) / 3;
+				Z = Y / 2;
+				//première semaine en Aperçu
+				X = 7;
+				for (int X2 = 0; X2 < X; X2++)
+				{
+					Globals.My.listDays[X2].myShapeDate.Height = myTextSize.Height;
+					Globals.My.listDays[X2].myShapeItems.Height = Y - myTextSize.Height;
+					// The first row keeps the Top set at creation; each later row is placed 7
+					// pixels under the row above it, so the rows must be laid out top to bottom.
+					Globals.My.listDays[X2].myShapeItems.Top = Globals.My.listDays[X2].myShapeDate.Top + Globals.My.listDays[X2].myShapeDate.Height;
+					myDay = Globals.My.listDays[X2];
+					// Struct_Day is copied out, changed and written back because listDays returns
+					// a copy of the value.
+					myDay.myViewMode = Globals.My.View_Mode.Aperçu;
+					Globals.My.listDays[X2] = myDay;
+				}
+				//deuxième semaine en Aperçu
+				X = 14;
+				for (int X3 = 7; X3 < X; X3++)
+				{
+					Globals.My.listDays[X3].myShapeDate.Height = myTextSize.Height;
+					Globals.My.listDays[X3].myShapeItems.Height = Y - myTextSize.Height;
+					Globals.My.listDays[X3].myShapeDate.Top = Globals.My.listDays[X3 - 7].myShapeItems.Top + Globals.My.listDays[X3 - 7].myShapeItems.Height + 7;
+					Globals.My.listDays[X3].myShapeItems.Top = Globals.My.listDays[X3].myShapeDate.Top + Globals.My.listDays[X3].myShapeDate.Height;
+					myDay = Globals.My.listDays[X3];
+					myDay.myViewMode = Globals.My.View_Mode.Aperçu;
+					Globals.My.listDays[X3] = myDay;
+				}
+				//3eme et 4eme semaine normales
+				X = 28;
+				for (int X4 = 14; X4 < X; X4++)
+				{
+					Globals.My.listDays[X4].myShapeDate.Height = myTextSize.Height;
+					Globals.My.listDays[X4].myShapeItems.Height = Z - myTextSize.Height;
+					Globals.My.listDays[X4].myShapeDate.Top = Globals.My.listDays[X4 - 7].myShapeItems.Top + Globals.My.listDays[X4 - 7].myShapeItems.Height + 7;
+					Globals.My.listDays[X4].myShapeItems.Top = Globals.My.listDays[X4].myShapeDate.Top + Globals.My.listDays[X4].myShapeDate.Height;
+					myDay = Globals.My.listDays[X4];
+					myDay.myViewMode = Globals.My.View_Mode.Normal;
+					Globals.My.listDays[X4] = myDay;
+				}
+				//5ème et 6ème semaine cachées
+				X = 42;
+				// Hidden rows keep their size and place; the normal layout below sets them again
+				// and shows them.
+				for (int X5 = 28; X5 < 42; X5++)
+				{
+					Globals.My.listDays[X5].myShapeDate.Hide();
+					Globals.My.listDays[X5].myShapeItems.Hide();
+					myDay = Globals.My.listDays[X5];
+					myDay.myViewMode = Globals.My.View_Mode.Normal;
+					Globals.My.listDays[X5] = myDay;
+				}
+				return;
+			}
+			//toutes les semaines normales
+			Y = (Globals.My.panViews.Height - iHday - 49) / 6;
+
+			//première semaine
+			X = 7;
+			for (int X6 = 0; X6 < X; X6++)
+			{
+				Globals.My.listDays[X6].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[X6].myShapeItems.Height = Y - myTextSize.Height;
+				Globals.My.listDays[X6].myShapeItems.Top = Globals.My.listDays[X6].myShapeDate.Top + Globals.My.listDays[X6].myShapeDate.Height;
+				myDay = Globals.My.listDays[X6];
+				myDay.myViewMode = Globals.My.View_Mode.Normal;
+				Globals.My.listDays[X6] = myDay;
+			}
+			//deuxième semaine
+			X = 14;
+			for (int X7 = 7; X7 < X; X7++)
+			{
+				Globals.My.listDays[X7].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[X7].myShapeItems.Height = Y - myTextSize.Height;
+				Globals.My.listDays[X7].myShapeDate.Top = Globals.My.listDays[X7 - 7].myShapeItems.Top + Globals.My.listDays[X7 - 7].myShapeItems.Height + 7;
+				Globals.My.listDays[X7].myShapeItems.Top = Globals.My.listDays[X7].myShapeDate.Top + Globals.My.listDays[X7].myShapeDate.Height;
+				myDay = Globals.My.listDays[X7];
+				myDay.myViewMode = Globals.My.View_Mode.Normal;
+				Globals.My.listDays[X7] = myDay;
+			}
+			//3ème et 4ème semaine
+			X = 28;
+			for (int X8 = 14; X8 < X; X8++)
+			{
+				Globals.My.listDays[X8].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[X8].myShapeItems.Height = Y - myTextSize.Height;
+				Globals.My.listDays[X8].myShapeDate.Top = Globals.My.listDays[X8 - 7].myShapeItems.Top + Globals.My.listDays[X8 - 7].myShapeItems.Height + 7;
+				Globals.My.listDays[X8].myShapeItems.Top = Globals.My.listDays[X8].myShapeDate.Top + Globals.My.listDays[X8].myShapeDate.Height;
+				myDay = Globals.My.listDays[X8];
+				myDay.myViewMode = Globals.My.View_Mode.Normal;
+				Globals.My.listDays[X8] = myDay;
+			}
+			//Afficher les semaines 5 et 6
+			X = 42;
+			for (int X9 = 28; X9 < 42; X9++)
+			{
+				Globals.My.listDays[X9].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[X9].myShapeItems.Height = Y - myTextSize.Height;
+				Globals.My.listDays[X9].myShapeDate.Top = Globals.My.listDays[X9 - 7].myShapeItems.Top + Globals.My.listDays[X9 - 7].myShapeItems.Height + 7;
+				Globals.My.listDays[X9].myShapeItems.Top = Globals.My.listDays[X9].myShapeDate.Top + Globals.My.listDays[X9].myShapeDate.Height;
+				Globals.My.listDays[X9].myShapeDate.Show();
+				Globals.My.listDays[X9].myShapeItems.Show();
+				myDay = Globals.My.listDays[X9];
+				myDay.myViewMode = Globals.My.View_Mode.Normal;
+				Globals.My.listDays[X9] = myDay;
+			}
+		}
+	}
+}
