@@ -31,3 +31,6 @@ using System.Runtime.InteropServices;
 //  Vous pouvez spécifier toutes les valeurs ou indiquer les numéros de build et de révision par défaut
 // en utilisant '*', comme indiqué ci-dessous :
 [assembly: AssemblyVersion("2015.4.12.1002")]
+
+// Les tests appellent les classes internes du programme.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Calendar.Tests")]

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Telmetec.Fenêtres;
-using Telmetec.Unicode;
 using Telmetec.Lune;
 using Telmetec.Dates;
 using Telmetec.Scrollbar;

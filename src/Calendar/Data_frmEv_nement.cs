@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Telmetec.Fenêtres;
-using Telmetec.Unicode;
 using Telmetec.Lune;
 using Telmetec.Dates;
 using Telmetec.Scrollbar;
 using Telmetec.OLEDB;
-using Telmetec.Controls;
 
 namespace Calendar
 {

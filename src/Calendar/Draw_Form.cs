@@ -80,7 +80,7 @@ namespace Calendar
 
             Globals.My.CurrentView = this_View;
 
-            if (this_View == Globals.My.View_Details.View_Left)
+            if (this_View == Globals.My.View_Details.Left)
             {
                 Globals.My.panDetails.Left = 7;
                 Globals.My.panViews.Left = iWidth - Globals.My.panViews.Width - 7;

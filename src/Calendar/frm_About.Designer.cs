@@ -1,6 +1,5 @@
 using System.ComponentModel;
 
-using My.Resources;
 using Telmetec.xControls;
 
 namespace Calendar

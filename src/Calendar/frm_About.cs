@@ -1,6 +1,5 @@
 using MsgBox = Microsoft.VisualBasic.Interaction;
 
-using My.Resources;
 using Telmetec.xControls;
 
 namespace Calendar

@@ -7,8 +7,6 @@ using Telmetec.Dates;
 using Telmetec.xControls;
 using Telmetec.OLEDB;
 using Telmetec.Colors;
-using Telmetec.Forms;
-using Telmetec.Intl;
 
 namespace Calendar
 {

@@ -3,7 +3,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Telmetec.IO;
 using Telmetec.OLEDB;
 
 #endregion

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Telmetec;
-using Telmetec.eph;
 
 namespace Telmetec.Lune
 {
