@@ -36,6 +36,7 @@ namespace Calendar
             // KeyPreview is on, so Enter and Escape reach this handler from whichever text box has
             // focus.
             KeyDown += frm_Google_KeyDown;
+            txt_Préfixe.Text = Globals.My.sGoogle_Préfixe;
             
             // Focus lands on the first empty field, else the password box, even when empty.
             if (string.IsNullOrWhiteSpace(txt_Calendar.Text))
@@ -72,13 +73,16 @@ namespace Calendar
 
         private void xbtn_Ok_Click(object sender, EventArgs e)
         {
+            // The prefix is put before the Google events of the synchronisation (frm_Outlook).
+            Globals.My.sGoogle_Préfixe = txt_Préfixe.Text;
             DialogResult = DialogResult.OK;
             Close();
         }
 
         private void cmnu_Ok_Effacer_Click(object sender, EventArgs e)
         {
-            
+            txt_Calendar.Text = txt_Login.Text = txt_Password.Text = txt_Préfixe.Text = "";
+            chk_Proxy.Checked = false;
         }
 
         private void cmnu_Ok_Annuler_Click(object sender, EventArgs e)
