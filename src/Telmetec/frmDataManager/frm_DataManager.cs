@@ -34,6 +34,13 @@ namespace Telmetec.frmDataManager
             txt_Folder.Visible = bBackup;
             btn_Folder.Visible = bBackup;
             txt_Folder.Text = Globals.My.sFolderBackup;
+            if (bBackup)
+            {
+                // No list: the buttons come up under the folder.
+                btn_Ok.Top = txt_Folder.Bottom + 20;
+                btn_Cancel.Top = btn_Ok.Top;
+                ClientSize = new System.Drawing.Size(ClientSize.Width, btn_Ok.Bottom + 16);
+            }
 
             foreach (string sFile in Directory.GetFiles(Globals.My.App.Path("db"), "*" + cls_OLEDB.cDB_Ext))
             {
