@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using Telmetec.OLEDB;
 
@@ -6,8 +7,8 @@ namespace Calendar.Tests
 {
     /// <summary>
     /// Sets up Globals.My once per run as frm_Main_Load and its first paint do: App and its paths,
-    /// the ini, and myOleDB opened on a fresh database (cDB, a copy of the empty Calendar.accdb
-    /// made from the shipped schema in data\db of the test output).
+    /// the ini, and myOleDB opened on a fresh database cDB made from the shipped schema (Calendar.sql,
+    /// copied to the test output) in data\db of the test output.
     /// </summary>
     static class TestApp
     {
@@ -40,7 +41,9 @@ namespace Calendar.Tests
                 Globals.My.Ini = new Telmetec.Ini.cls_INI(sRoot, "Calendar.ini", 1024, true);
 
                 string sDB = Globals.My.App.Path("db");
-                File.Copy(Path.Combine(sDB, cls_OLEDB.cDB_Name), Path.Combine(sDB, cDB + cls_OLEDB.cDB_Ext), true);
+                string sFile = Path.Combine(sRoot, "data", "db", cDB + cls_OLEDB.cDB_Ext);
+                File.Delete(sFile);
+                Process.Start(new ProcessStartInfo("sqlite3", "\"" + sFile + "\" \".read Calendar.sql\"") { UseShellExecute = false, WorkingDirectory = sRoot }).WaitForExit();
                 Globals.My.sOpenDB = cDB;
                 if (!Globals.My.myOleDB.OpenDB(sDB, cDB + cls_OLEDB.cDB_Ext))
                 {
