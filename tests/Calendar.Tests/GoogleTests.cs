@@ -11,9 +11,7 @@ namespace Calendar.Tests
         [Fact]
         public void GoogleCalendar_adds_reads_back_and_deletes_the_events_of_a_range()
         {
-            Globals.My.App = new Telmetec.App.cls_APP();
-            // An absolute path: the test host's start-up folder is the SDK's.
-            Globals.My.App.AddPath("json", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "json"), true);
+            TestApp.Init();
             string secrets = Path.Combine(Globals.My.App.Path("json"), "client_secrets.json");
             File.Delete(secrets);
             File.Delete(Path.Combine(Globals.My.App.Path("json"), "calendar_primary.xml"));
