@@ -493,7 +493,7 @@ namespace Calendar
             else
             {
                 // Set the program to the good screen
-                Globals.My.App.UseScreen(this, _ScreenNumber);
+                Globals.My.App.UseScreen(this, _ScreenNumber, true);
             }
         }
         // One year before
