@@ -817,6 +817,7 @@ namespace Calendar
             mnu_Options_AlarmTime.Checked = !mnu_Options_AlarmTime.Checked;
             Globals.My.Option_Alarm_Time = mnu_Options_AlarmTime.Checked;
             Globals.My.Ini.WriteKey("Alarm", "CheckTime", Globals.My.Option_Alarm_Time ? "1" : "0");
+            Set_Timer_Alarmes();
         }
         private void mnu_Options_HideEscape_Click(object sender, EventArgs e)
         {

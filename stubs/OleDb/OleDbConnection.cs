@@ -12,6 +12,7 @@ namespace System.Data.OleDb
         static OleDbConnection()
         {
             SqliteFunction.RegisterFunction(typeof(OleDbFunctionMid));
+            SqliteFunction.RegisterFunction(typeof(OleDbFunctionLike));
         }
 
         /// <summary>

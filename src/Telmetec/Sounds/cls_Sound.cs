@@ -100,6 +100,8 @@ namespace Telmetec.Sounds
                 // play errors, such as a missing file, are silently ignored.
                 using (SoundPlayer sp = new SoundPlayer(sFile))
                 {
+                    // Loaded first: a missing file throws here, not on Mono's playing thread.
+                    sp.Load();
                     sp.Play();
                 }
 
