@@ -323,9 +323,8 @@ namespace Telmetec.App
 
             try
             {
-                // OpenSubKey returns null when the Run key is missing; the later SetValue or
-                // GetValue then throws and is rethrown as a plain Exception.
-                _regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_sRregKey_Run, true);
+                // The Run key is made when missing (a new user's registry, as Mono's).
+                _regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(_sRregKey_Run);
             }
             catch (Exception ex)
             {
