@@ -93,6 +93,14 @@ namespace Telmetec.xControls
             SetBounds(_Magnet.Right, _Magnet.Top - _MagnetAjustPixel, Width, _Magnet.Height + 2 * _MagnetAjustPixel);
         }
 
+        // Scaled after its magnet (Mono scales the form to its font), the button sticks to it again.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (_Magnet != null)
+                Magnet_Changed(this, EventArgs.Empty);
+        }
+
         protected override bool ShowFocusCues
         {
             get { return _DisplayFocusCues; }
