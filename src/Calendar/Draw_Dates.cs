@@ -282,7 +282,7 @@ namespace Calendar
 						{
 							// Any other value is a file name looked up in the application's images
 							// folder.
-							Globals.My.listDays[i].myShapeItems._Image = Image.FromFile(Path.Combine(Globals.My.App.Path("images"), listDayImageTmp[0]._Image));
+							Globals.My.listDays[i].myShapeItems._Image = Image.FromFile(Path.Combine(Globals.My.App.Path("images"), listDayImageTmp[0]._Image).Replace('\\', Path.DirectorySeparatorChar));
 						}
 						if (!string.IsNullOrWhiteSpace(listDayImageTmp[0]._Info))
 						{

@@ -278,7 +278,7 @@ namespace Calendar
                         sha_Preview._Image = _ImageCalendar.GetImage(Globals.My.dtCurrentSelectedDate, 0, 0);
                         break;
                     default:
-                        sha_Preview._Image = Image.FromFile(Path.Combine(Globals.My.App.Path("images"), sImage));
+                        sha_Preview._Image = Image.FromFile(Path.Combine(Globals.My.App.Path("images"), sImage).Replace('\\', Path.DirectorySeparatorChar));
                         break;
                 }
             }
