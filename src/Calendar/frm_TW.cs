@@ -63,7 +63,7 @@ namespace Calendar
                     row = new DataGridViewRow();
                     row.Height = grd_Heures.RowTemplate.Height;
                     myTW._TimeTotal = Get_HHMM_Durée(myTW._TimeStart, myTW._TimeEnd);
-                    row.CreateCells(grd_Heures, myTW._TimeStart, myTW._TimeEnd, myTW._TimeTotal, myTW._Comment, "*", "x");
+                    row.CreateCells(grd_Heures, myTW._TimeStart, myTW._TimeEnd, myTW._TimeTotal, myTW._Comment);
                     grd_Heures.Rows.Add(row);
                 }
 
@@ -118,7 +118,7 @@ namespace Calendar
 
             try
             {
-                grd_Heures.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = grd_Heures.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().ToUpper().Replace("H", ":");
+                if (e.ColumnIndex < 2) grd_Heures.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = grd_Heures.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().ToUpper().Replace("H", ":");
             }
             catch (Exception exx)
             {
