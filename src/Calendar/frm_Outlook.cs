@@ -1763,7 +1763,8 @@ namespace Calendar
 
         /// <summary>
         /// Writes one key per line, numbered from 0. Because reading stops at the first empty key,
-        /// lines after a blank line are not read back.
+        /// lines after a blank line are not read back; an empty key after the last line ends the list, so
+        /// lines removed since the last edit are not read back either.
         /// </summary>
         private void Outlook_Exception_Text_Set(string this_Exceptions)
         {
@@ -1773,6 +1774,7 @@ namespace Calendar
             {
                 Globals.My.Ini.WriteKey("Outlook", "Exceptions_" + i.ToString(), lines[i]);
             }
+            Globals.My.Ini.WriteKey("Outlook", "Exceptions_" + lines.Length.ToString(), "");
         }
         #endregion
 
