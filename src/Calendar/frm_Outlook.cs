@@ -970,6 +970,8 @@ namespace Calendar
                 var YearM = this.iStartY.ToString("0000") + this.iStartM.ToString("00") + this.iStartD.ToString("00");
                 var YearP = this.iEndY.ToString("0000") + this.iEndM.ToString("00") + this.iEndD.ToString("00");
 
+                // Google switched on in its menu after the listing is connected now.
+                if (Globals.My.GoogleCalendar == null) { Get_Items_from_Google(); }
                 // The deletion has already happened when the prompt below appears. Cancel adds
                 // nothing and sets bUserCanceled.
                 Globals.My.GoogleCalendar.DeleteEvents_by_Dates(YearM, YearP);

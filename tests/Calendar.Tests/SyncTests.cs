@@ -104,8 +104,10 @@ namespace Calendar.Tests
         }
 
         [Fact]
-        public void Month_sync_imports_the_checked_appointments_but_the_exceptions_and_writes_the_special_days_back_to_Outlook()
+        public void Month_sync_imports_the_checked_appointments_but_the_exceptions_and_writes_the_special_days_back_to_Outlook_and_Google()
         {
+            string sSecrets = Path.Combine(Globals.My.App.Path("json"), "client_secrets.json");
+            File.WriteAllText(sSecrets, "{\"installed\":{\"client_id\":\"calendar.apps.googleusercontent.com\"}}");
             File.WriteAllText(sOutlook, "<outlook>" +
                 "<appointment subject='Réunion' start='2033-03-03T09:00:00' end='2033-03-03T10:00:00' location='Salle 2' body='Budget' importance='olImportanceHigh'/>" +
                 "<appointment subject='Déjeuner' start='2033-03-14T12:00:00' end='2033-03-14T13:00:00'/>" +
@@ -116,6 +118,7 @@ namespace Calendar.Tests
             TestApp.Run(() =>
             {
                 Globals.My.Ini.WriteKey("Synchronise", "Google", "0");
+                Globals.My.GoogleCalendar = null;
                 Globals.My.Ini.WriteKey("Outlook", "Exceptions_0", "=Déjeuner");
                 Globals.My.Ini.WriteKey("Outlook", "Exceptions_1", "=Réunion");
                 Special("20330321", "V", "", "");
@@ -135,10 +138,14 @@ namespace Calendar.Tests
                 Assert.Equal(new[] { "/Ancien", "Point", "Point", "Point", "Réunion" },
                              lsv.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text.Replace("r", "") + i.SubItems[3].Text.Replace("[TORBERO] ", "")).OrderBy(s => s));
                 lsv.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "Point" && i.SubItems[1].Text.Contains("15")).Checked = false;
+                // Google switched on in its menu after the listing.
+                Get<Telmetec.xControls.xSplitButton>(f, "xbtn_Dates_OK")._DropDowOpenMenu.Items["cmnu_Synchroniser_Google"].PerformClick();
                 Get<Button>(f, "btn_Synchroniser").PerformClick();
                 Get<Button>(f, "btn_Cancel").PerformClick();
             }), "=Déjeuner");
-            Assert.Equal(new[] { "=Déjeuner" + Environment.NewLine + "=Réunion", "Synchronisation avec Outlook" }, boxes);
+            Assert.Equal(new[] { "=Déjeuner" + Environment.NewLine + "=Réunion", "Synchronisation avec Google", "Synchronisation avec Outlook" }, boxes);
+            Assert.Equal(new[] { "Congé 2033-03-21", " (Récup/Malade) 2033-03-23" },
+                         Globals.My.GoogleCalendar.GetEvents_by_Dates("20330301", "20330331").Select(e => e.Summary + " " + e.Start.Date));
 
             var events = Imported("20330301", "20330331");
             Assert.Equal(new[] { "20330301 10:00-10:30 Point", "20330303 09:00-10:00 Réunion\r\n\r\n(Salle 2)\r\n\r\nBudget", "20330329 10:00-10:30 Point" },
@@ -160,9 +167,9 @@ namespace Calendar.Tests
                 Menu("mnu_Display_HideItems_Outlook").PerformClick();
                 Assert.Null(pic());
                 Menu("mnu_Display_HideItems_Outlook").PerformClick();
-                Globals.My.Ini.WriteKey("Synchronise", "Google", "1");
                 Globals.My.Ini.WriteKey("Outlook", "Exceptions_0", "");
             });
+            File.Delete(sSecrets);
             // An imported event cannot be edited: a double click only shows why.
             boxes = Answering(() => TestApp.Run(() => Globals.My.frmMain_Handler.Event_MouseDoubleClick(
                 Globals.My.listDays.Single(d => d.myDate.Date == new DateTime(2033, 3, 3)).myShapeItems.Controls.OfType<PictureBox>().Single(),
