@@ -970,6 +970,8 @@ namespace Calendar
                 var YearM = this.iStartY.ToString("0000") + this.iStartM.ToString("00") + this.iStartD.ToString("00");
                 var YearP = this.iEndY.ToString("0000") + this.iEndM.ToString("00") + this.iEndD.ToString("00");
 
+                // Google switched on in its menu after the listing is connected now.
+                if (Globals.My.GoogleCalendar == null) { Get_Items_from_Google(); }
                 // The deletion has already happened when the prompt below appears. Cancel adds
                 // nothing and sets bUserCanceled.
                 Globals.My.GoogleCalendar.DeleteEvents_by_Dates(YearM, YearP);
@@ -1763,7 +1765,8 @@ namespace Calendar
 
         /// <summary>
         /// Writes one key per line, numbered from 0. Because reading stops at the first empty key,
-        /// lines after a blank line are not read back.
+        /// lines after a blank line are not read back; an empty key after the last line ends the list, so
+        /// lines removed since the last edit are not read back either.
         /// </summary>
         private void Outlook_Exception_Text_Set(string this_Exceptions)
         {
@@ -1773,6 +1776,7 @@ namespace Calendar
             {
                 Globals.My.Ini.WriteKey("Outlook", "Exceptions_" + i.ToString(), lines[i]);
             }
+            Globals.My.Ini.WriteKey("Outlook", "Exceptions_" + lines.Length.ToString(), "");
         }
         #endregion
 
