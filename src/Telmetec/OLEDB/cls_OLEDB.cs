@@ -905,7 +905,7 @@ namespace Telmetec.OLEDB
                 _sQry += " ( ";
                 // MID is 1-based, so MID(x, 5, 4) takes the same month-day characters as
                 // Substring(4, 4) above.
-                _sQry += "     (MID(DateStart, 5, 4) >= ?) OR (MID(DateStart, 5, 4) <= ?) ";
+                _sQry += "     (MID(DateEnd, 5, 4) >= ?) OR (MID(DateStart, 5, 4) <= ?) ";
                 _sQry += " ) ";
                 _sQry += " AND ";
                 // Birthdays whose DateStart is after the selected date are left out. This is again
