@@ -1308,6 +1308,10 @@ namespace Calendar
             // The loop below matches them by date against myDates.
             Globals.My.myOleDB.Event_SelectSystemKey_by_Date_and_SerieID(sDateStart, serieID, sCode, out System.Collections.Generic.IList<cls_OLEDB.Struct_Event> myEvents);
 
+            // The record being edited takes a date with no stored occurrence only when it is not one
+            // of the stored occurrences itself (a single event, or one joining a new series), once.
+            bool bEdit_Key_Free = myEvents == null || !System.Linq.Enumerable.Any(myEvents, f => f._SystemKey == sModeEdit_SystemKey);
+
             foreach (DateTime item in myDates)
             {
                 sDateStart = item.Year.ToString("0000") + item.Month.ToString("00") + item.Day.ToString("00");
@@ -1392,11 +1396,11 @@ namespace Calendar
                 cls_OLEDB.myEvent._Icon = sIcon;
 
                 // Event_SeekDate returns the index in myEvents of the stored occurrence with this
-                // date, or -1. In edit mode a date with no stored match becomes -2, and the record
-                // being edited is updated under its own key instead of a new one being added. So
-                // -1 only adds when creating.
+                // date, or -1. In edit mode a date with no stored match becomes -2 while the record
+                // being edited is free, and that record is updated under its own key instead of a
+                // new one being added.
                 var _SystemKey = Globals.My.myOleDB.Event_SeekDate(myEvents, sDateStart);
-                if ((_SystemKey == -1) && (!string.IsNullOrWhiteSpace(sModeEdit_SystemKey)))
+                if ((_SystemKey == -1) && bEdit_Key_Free && (!string.IsNullOrWhiteSpace(sModeEdit_SystemKey)))
                 {
                     _SystemKey = -2;
                 }
@@ -1425,6 +1429,7 @@ namespace Calendar
                     if (_SystemKey == -2)
                     {
                         cls_OLEDB.myEvent._SystemKey = sModeEdit_SystemKey;
+                        bEdit_Key_Free = false;
                     }
                     else
                     {
