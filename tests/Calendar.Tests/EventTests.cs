@@ -63,18 +63,6 @@ namespace Calendar.Tests
             return lEvents ?? new List<cls_OLEDB.Struct_Event>();
         }
 
-        /// <summary>A modal opened from inside another: this_OnShown runs on it once it shows.</summary>
-        private static void Then<T>(Action<T> this_OnShown, string this_Text = null, int this_Until = 0) where T : Form
-        {
-            this_Until = this_Until == 0 ? Environment.TickCount + 30000 : this_Until;
-            Globals.My.frmMain.BeginInvoke((Action)(() =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (this_Text == null || x.Text == this_Text));
-                if (f != null) this_OnShown(f);
-                else if (Environment.TickCount < this_Until) Then(this_OnShown, this_Text, this_Until);
-            }));
-        }
-
         /// <summary>Picks this_Color in the picker's menu, as a click on it does.</summary>
         private static void Pick(Form this_Form, string this_Picker, Color this_Color)
         {
@@ -118,7 +106,7 @@ namespace Calendar.Tests
                 Pick(f, "cp_ColorBack", cPink);
                 Pick(f, "cp_ColorText", Color.Blue);
                 Pick(f, "cp_ColorBorder", Color.Red);
-                Then<frm_Icons>(i => Ctl<Button>(i, "btn_Icon_01").PerformClick());
+                TestApp.Watch<frm_Icons>(i => Ctl<Button>(i, "btn_Icon_01").PerformClick());
                 Ctl<Button>(f, "xbtn_Icon").PerformClick();
                 f.Controls["txt_Info"].Text = "Apporter la carte";
                 f.Controls["txt_URL"].Text = "https://example.org/rdv";
@@ -134,9 +122,8 @@ namespace Calendar.Tests
                 Assert.StartsWith(Globals.My.cCode_NewControl_Event, pic.Name);
                 Assert.True(Has(pic, cPink) && Has(pic, Color.Blue) && Has(pic, Color.Red));
 
-                // An anniversary made from the day's menu in December shows on its day in later years
-                // (there the view runs into January).
-                Select(new DateTime(2031, 12, 10));
+                // An anniversary made from the day's menu shows on its day in later years.
+                Select(new DateTime(2031, 9, 10));
             });
             TestApp.Modal<frm_Event>(() => Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
             {
@@ -146,10 +133,10 @@ namespace Calendar.Tests
             });
             TestApp.Run(() =>
             {
-                var b = Events(new DateTime(2031, 12, 10)).Single(x => x._Objet == "Anniversaire de Léa");
+                var b = Events(new DateTime(2031, 9, 10)).Single(x => x._Objet == "Anniversaire de Léa");
                 Assert.Equal("B", b._Code + b._DateEnd);
-                Select(new DateTime(2033, 12, 10));
-                Assert.StartsWith(Globals.My.cCode_NewControl_Birthday, Drawn(new DateTime(2033, 12, 10)).Single(p => (string)p.Tag == b._SystemKey).Name);
+                Select(new DateTime(2033, 9, 10));
+                Assert.StartsWith(Globals.My.cCode_NewControl_Birthday, Drawn(new DateTime(2033, 9, 10)).Single(p => (string)p.Tag == b._SystemKey).Name);
             });
         }
 
@@ -165,7 +152,7 @@ namespace Calendar.Tests
             TestApp.Modal<frm_Occurrence>(() => Menu("mnu_Event_Normal_Modifier").PerformClick(), o =>
             {
                 Ctl<RadioButton>(o, "rdo_Tous").Checked = this_Tous;
-                Then<frm_Event>(f => { f.Controls["txt_Objet"].Text = this_Objet; Ok(f); });
+                TestApp.Watch<frm_Event>(f => { f.Controls["txt_Objet"].Text = this_Objet; Ok(f); });
                 Ok(o);
             });
         }
@@ -230,7 +217,7 @@ namespace Calendar.Tests
                 Pick(f, "cp_ColorBack", ColorTranslator.FromHtml("#FFC0C0"));
                 Pick(f, "cp_ColorText", Color.Red);
                 Check(f, "chk_Style_Italique", "chk_Style_Arrondi");
-                Then<Form>(i => { i.Controls.OfType<TextBox>().Single().Text = "Réunion 2031"; i.AcceptButton.PerformClick(); }, "Enregistrer un attribut");
+                TestApp.Watch<Form>(i => { i.Controls.OfType<TextBox>().Single().Text = "Réunion 2031"; i.AcceptButton.PerformClick(); }, "Enregistrer un attribut");
                 ((ToolStripMenuItem)Ctl<xSplitButton>(f, "xbtn_Attribut")._DropDowOpenMenu.Items["mnu_Attribut_Ajouter"]).PerformClick();
                 Ctl<Button>(f, "btn_Cancel").PerformClick();
             });

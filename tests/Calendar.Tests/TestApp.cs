@@ -115,6 +115,17 @@ namespace Calendar.Tests
         /// </summary>
         public static void Modal<T>(Action this_Action, Action<T> this_OnShown) where T : Form
         {
+            Action stop = Watch(this_OnShown);
+            Run(this_Action);
+            stop();
+        }
+
+        /// <summary>
+        /// Runs this_OnShown once on the first visible T (titled this_Text, if given), polled from another thread so that
+        /// the modal loops go on; the returned action stops the polling.
+        /// </summary>
+        public static Action Watch<T>(Action<T> this_OnShown, string this_Text = null) where T : Form
+        {
             bool bDone = false;
             var watcher = new Thread(() =>
             {
@@ -123,7 +134,7 @@ namespace Calendar.Tests
                     Thread.Sleep(100);
                     _frmMain.BeginInvoke((Action)(() =>
                     {
-                        T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                        T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (this_Text == null || x.Text == this_Text));
                         if (f != null && !bDone)
                         {
                             bDone = true;
@@ -133,8 +144,7 @@ namespace Calendar.Tests
                 }
             }) { IsBackground = true };
             watcher.Start();
-            Run(this_Action);
-            bDone = true;
+            return () => bDone = true;
         }
     }
 }
