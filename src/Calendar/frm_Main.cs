@@ -1054,6 +1054,9 @@ namespace Calendar
             {
                 frmUpdate.ShowDialog();
             }
+            // The link ended the program (Application.Exit), but under Mono that ends only the dialog's loop.
+            if (Globals.My.bAllowCloseForm)
+                Environment.Exit(0);
 
         }
         private void mnu_Display_Year_Click(object sender, EventArgs e)

@@ -249,6 +249,12 @@ namespace Telmetec.App
                 processInfo.WorkingDirectory = this_WorkingDir;
                 processInfo.WindowStyle = this_Window;
                 processInfo.UseShellExecute = this_UseShell;
+                // Mono 6 no longer hands an address (no file) to the desktop's opener itself: it is handed here.
+                if (this_UseShell && Environment.OSVersion.Platform == PlatformID.Unix && !System.IO.File.Exists(this_Command))
+                {
+                    processInfo.FileName = "xdg-open";
+                    processInfo.Arguments = "\"" + this_Command + "\" " + this_Arguments;
+                }
 
                 runCommand = System.Diagnostics.Process.Start(processInfo);
 
