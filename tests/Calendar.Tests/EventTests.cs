@@ -246,7 +246,7 @@ namespace Calendar.Tests
                 Globals.My.myOleDB.Event_AddRecord(new cls_OLEDB.Struct_Event
                 {
                     _SystemKey = cls_SystemKey.NewKey(), _Code = "E", _DateStart = sA, _DateEnd = sA, _TimeStart = "14:00", _TimeEnd = "15:00",
-                    _Objet = "Garage", _Info = "", _Alarm = "1", _DateAlarm = "", _Style = "{g}", _ColorText = "Blue"
+                    _Objet = "Garage", _Info = "", _Alarm = "1", _DateAlarm = dtA.AddDays(-1).ToString("yyyyMMdd"), _Style = "{g}", _ColorText = "Blue"
                 });
                 Select(dtA);
             });

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -66,6 +67,11 @@ namespace Calendar.Tests
                 var ready = new ManualResetEventSlim();
                 var ui = new Thread(() =>
                 {
+                    // Mono's WindowsFormsSynchronizationContext posts (WebClient's events) through one control, made by
+                    // the thread that first used Windows Forms: it is made the UI thread's.
+                    var invoke = new Control();
+                    invoke.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, invoke);
                     var frm = new frm_Main();
                     frm.Shown += (s, e) => ready.Set();
                     frm.Show();
