@@ -32,14 +32,12 @@ namespace Calendar.Tests
             return (T)this_Object.GetType().GetField(this_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this_Object);
         }
 
-        private static ToolStripMenuItem Menu(string this_Name) => Field<ToolStripMenuItem>(Globals.My.frmMain, this_Name);
-
         private static string Title => TestApp.Run(() => Globals.My.frmMain.Text);
 
         /// <summary>Fichier › Ouvrir…: this_DB chosen in the list, then this_Button (OK, Annuler).</summary>
         private static void Open(string this_DB, string this_Button)
         {
-            TestApp.Modal<frm_DataManager>(() => Menu("mnu_File_Data").PerformClick(), f =>
+            TestApp.Modal<frm_DataManager>(() => TestApp.Menu("mnu_File_Data").PerformClick(), f =>
             {
                 Field<ListBox>(f, "lst_DB").SelectedItem = this_DB;
                 Field<Button>(f, this_Button).PerformClick();
@@ -75,7 +73,7 @@ namespace Calendar.Tests
             string sFormer = Globals.My.sFolderBackup;
             bool bClosed = true;
             // OK would restart the program (a new process, and this one ends): what OK does before is done, then Annuler.
-            TestApp.Modal<frm_DataManager>(() => Menu("mnu_File_Backup").PerformClick(), f =>
+            TestApp.Modal<frm_DataManager>(() => TestApp.Menu("mnu_File_Backup").PerformClick(), f =>
             {
                 bClosed = !Globals.My.myOleDB.IsOpenDB;
                 Field<TextBox>(f, "txt_Folder").Text = sFolder;
@@ -137,7 +135,7 @@ namespace Calendar.Tests
         public void A_propos_shows_the_name_version_and_copyright_of_the_assembly()
         {
             string[] sLabels = null;
-            TestApp.Modal<frm_About>(() => Menu("mnu_Aide_Version").PerformClick(), f =>
+            TestApp.Modal<frm_About>(() => TestApp.Menu("mnu_Aide_Version").PerformClick(), f =>
             {
                 sLabels = new[] { "xpa_Programme", "xpa_Version", "xpa_Copyright" }.Select(s => Field<xPanel>(f, s)._Labels[0]._Text).ToArray();
                 Field<Button>(f, "btn_Ok").PerformClick();
@@ -223,7 +221,7 @@ namespace Calendar.Tests
                 {
                     foreach (string sItem in new[] { "mnu_Dates_Saisons", "mnu_Dates_DaysOff", "mnu_Dates_Fetes", "mnu_File_Google_Agenda" })
                     {
-                        Menu(sItem).PerformClick();
+                        TestApp.Menu(sItem).PerformClick();
                     }
                 });
                 for (int i = 0; i < 100 && (!File.Exists(sOpened) || File.ReadAllLines(sOpened).Length < 4); i++)

@@ -20,11 +20,6 @@ namespace Calendar.Tests
             TestApp.Init();
         }
 
-        private static ToolStripMenuItem Menu(string this_Name)
-        {
-            return (ToolStripMenuItem)typeof(frm_Main).GetField(this_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Globals.My.frmMain);
-        }
-
         private static TabPage JournalPage => (Globals.My.myTabJournal ?? Globals.My.myTabTextes).TabPages["tap_Journal"];
 
         /// <summary>A user's double-click on this_Control; frm_InputText gets this_Text and OK.</summary>
@@ -109,14 +104,14 @@ namespace Calendar.Tests
                     ("mnu_Options_HideEscape", "Display", "HideEscape", () => Globals.My.Option_Hide_Items_Escape),
                     ("mnu_Options_Display_Planning", "Display", "DisplayPlanning", () => Globals.My.Option_Display_Planning),
                     ("mnu_Options_Styles_BorduresArrondies", "Styles", "RoundedCorners", () => Globals.My.listDays[0].myShapeItems._CornerIsTopLeft),
-                    ("mnu_Options_Toolbar", "Display", "Toolbar", () => Menu("mnu_View_Today").Available),
+                    ("mnu_Options_Toolbar", "Display", "Toolbar", () => TestApp.Menu("mnu_View_Today").Available),
                     ("mnu_Options_Messages", "Display", "Messages", () => Globals.My.Option_View_Messages),
                     ("mnu_Options_AlarmSound", "Sound", "Alarm", () => Globals.My.Option_Alarm_PlaySound),
                     ("mnu_Options_AlarmTime", "Alarm", "CheckTime", () => Globals.My.Option_Alarm_Time),
                 };
                 foreach (var (sItem, sSection, sKey, bShown) in items)
                 {
-                    ToolStripMenuItem mnu = Menu(sItem);
+                    ToolStripMenuItem mnu = TestApp.Menu(sItem);
                     foreach (bool bWas in new[] { mnu.Checked, !mnu.Checked })
                     {
                         mnu.PerformClick();
@@ -135,14 +130,14 @@ namespace Calendar.Tests
                 string sWas = Globals.My.Option_View_ColorsGradient.ToString();
                 foreach (string s in new[] { "None", "Light", "Normal", "Dark" }.OrderBy(x => x == sWas))
                 {
-                    Menu("mnu_Options_ColorsGradient_" + s).PerformClick();
+                    TestApp.Menu("mnu_Options_ColorsGradient_" + s).PerformClick();
                     Assert.Equal(s, Globals.My.Option_View_ColorsGradient.ToString());
                     Assert.Equal(s, Globals.My.Ini.ReadKey("Display", "ColorsGradient", ""));
-                    Assert.Single(Menu("mnu_Options_ColorsGradient").DropDownItems.OfType<ToolStripMenuItem>().Where(m => m.Checked));
+                    Assert.Single(TestApp.Menu("mnu_Options_ColorsGradient").DropDownItems.OfType<ToolStripMenuItem>().Where(m => m.Checked));
                     Assert.Equal(s != "None", Globals.My.listDays[0].myShapeItems._BackColorUseGradient);
                 }
 
-                var cbo = (ToolStripComboBox)Menu("mnu_Options_Font").DropDownItems["mnu_Options_cboFont_Size"];
+                var cbo = (ToolStripComboBox)TestApp.Menu("mnu_Options_Font").DropDownItems["mnu_Options_cboFont_Size"];
                 Assert.Equal(11, cbo.Items.Count);
                 string sSize = Globals.My.FontSize.ToString();
                 cbo.SelectedItem = "14";
@@ -153,7 +148,7 @@ namespace Calendar.Tests
                 bool bRight = Globals.My.CurrentView == Globals.My.View_Details.Right;
                 foreach (bool b in new[] { !bRight, bRight })
                 {
-                    Menu("mnu_Options_Détails_Swap").PerformClick();
+                    TestApp.Menu("mnu_Options_Détails_Swap").PerformClick();
                     Assert.Equal(b ? "R" : "L", Globals.My.Ini.ReadKey("Details", "Swap", ""));
                     Assert.Equal(b, Globals.My.panDetails.Left > Globals.My.panViews.Left);
                 }
@@ -166,7 +161,7 @@ namespace Calendar.Tests
             TestApp.Run(() =>
             {
                 const string cRun = @"Software\Microsoft\Windows\CurrentVersion\Run";
-                ToolStripMenuItem mnu = Menu("mnu_Options_BootRun");
+                ToolStripMenuItem mnu = TestApp.Menu("mnu_Options_BootRun");
                 bool bWas = mnu.Checked;
                 foreach (bool b in new[] { !bWas, bWas })
                 {

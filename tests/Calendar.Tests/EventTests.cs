@@ -36,15 +36,6 @@ namespace Calendar.Tests
             return (T)this_Parent.Controls.Find(this_Name, true).Single();
         }
 
-        /// <summary>The item of the main menu, else of the day's context menu.</summary>
-        private static ToolStripItem Menu(string this_Name)
-        {
-            Func<ToolStripItemCollection, ToolStripItem> find = null;
-            find = l => l.Cast<ToolStripItem>().Select(i => i.Name == this_Name ? i : (i as ToolStripDropDownItem)?.DropDownItems.Count > 0 ? find(((ToolStripDropDownItem)i).DropDownItems) : null)
-                .FirstOrDefault(i => i != null);
-            return find(Globals.My.frmMain.MainMenuStrip.Items) ?? find(Globals.My.cmnuEvent.Items);
-        }
-
         private static void Select(DateTime this_Day)
         {
             Globals.My.myDrawDates.Draw_Dates_Weeks(this_Day);
@@ -92,7 +83,7 @@ namespace Calendar.Tests
         {
             TestApp.Run(() => Select(new DateTime(2031, 3, 12)));
             Color cPink = ColorTranslator.FromHtml("#FFC0C0");
-            TestApp.Modal<frm_Event>(() => Menu("mnu_Edit_Event_New").PerformClick(), f =>
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Edit_Event_New").PerformClick(), f =>
             {
                 f.Controls["txt_Objet"].Text = "Dentiste";
                 Check(f, "chk_Heures", "chk_Alarme", "chk_Alarme_Heure", "chk_Style_Gras", "chk_Style_Bordure");
@@ -125,7 +116,7 @@ namespace Calendar.Tests
                 // An anniversary made from the day's menu shows on its day in later years.
                 Select(new DateTime(2031, 9, 10));
             });
-            TestApp.Modal<frm_Event>(() => Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
             {
                 Ctl<ComboBox>(f, "cbo_Code").SelectedItem = "Anniversaire";
                 f.Controls["txt_Objet"].Text = "Anniversaire de Léa";
@@ -149,7 +140,7 @@ namespace Calendar.Tests
                 string sKey = Events(this_Day).First(x => x._Objet == this_Old)._SystemKey;
                 Globals.My.frmMain_Handler.Event_MouseUp(Drawn(this_Day).Single(p => (string)p.Tag == sKey), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             });
-            TestApp.Modal<frm_Occurrence>(() => Menu("mnu_Event_Normal_Modifier").PerformClick(), o =>
+            TestApp.Modal<frm_Occurrence>(() => TestApp.Menu("mnu_Event_Normal_Modifier").PerformClick(), o =>
             {
                 Ctl<RadioButton>(o, "rdo_Tous").Checked = this_Tous;
                 TestApp.Watch<frm_Event>(f => { f.Controls["txt_Objet"].Text = this_Objet; Ok(f); });
@@ -167,7 +158,7 @@ namespace Calendar.Tests
         public void Repeating_event_makes_its_series_Modifier_changes_one_day_or_the_series_and_Supprimer_deletes()
         {
             TestApp.Run(() => Select(new DateTime(2031, 6, 2)));
-            TestApp.Modal<frm_Event>(() => Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
             {
                 f.Controls["txt_Objet"].Text = "Piano";
                 Check(f, "chk_Répéter");
@@ -176,7 +167,7 @@ namespace Calendar.Tests
                 Ctl<DateTimePicker>(f, "dtp_Date_Fin").Value = new DateTime(2031, 6, 23);
                 Ok(f);
             });
-            TestApp.Modal<frm_Event>(() => Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
             {
                 f.Controls["txt_Objet"].Text = "Loyer";
                 Check(f, "chk_Répéter");
@@ -212,7 +203,7 @@ namespace Calendar.Tests
         public void Attribute_keeps_the_colours_and_style_under_a_name_that_fills_them_in_later()
         {
             TestApp.Run(() => Select(new DateTime(2031, 4, 8)));
-            TestApp.Modal<frm_Event>(() => Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
             {
                 Pick(f, "cp_ColorBack", ColorTranslator.FromHtml("#FFC0C0"));
                 Pick(f, "cp_ColorText", Color.Red);
@@ -221,7 +212,7 @@ namespace Calendar.Tests
                 ((ToolStripMenuItem)Ctl<xSplitButton>(f, "xbtn_Attribut")._DropDowOpenMenu.Items["mnu_Attribut_Ajouter"]).PerformClick();
                 Ctl<Button>(f, "btn_Cancel").PerformClick();
             });
-            TestApp.Modal<frm_Event>(() => Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
             {
                 Ctl<ComboBox>(f, "cbo_Attributs").SelectedItem = "Réunion 2031";
                 Assert.True(Ctl<CheckBox>(f, "chk_Style_Italique").Checked);
@@ -250,12 +241,12 @@ namespace Calendar.Tests
                 });
                 Select(dtA);
             });
-            TestApp.Modal<frm_CopyPaste>(() => Menu("mnu_Edit_Event_Copy").PerformClick(), Ok);
+            TestApp.Modal<frm_CopyPaste>(() => TestApp.Menu("mnu_Edit_Event_Copy").PerformClick(), Ok);
             TestApp.Run(() => Select(dtB));
-            TestApp.Modal<frm_CopyPaste>(() => Menu("mnu_Edit_Event_Paste").PerformClick(), Ok);
-            TestApp.Modal<frm_CopyPaste>(() => Menu("mnu_Event_Normal_EditCut").PerformClick(), Ok);
+            TestApp.Modal<frm_CopyPaste>(() => TestApp.Menu("mnu_Edit_Event_Paste").PerformClick(), Ok);
+            TestApp.Modal<frm_CopyPaste>(() => TestApp.Menu("mnu_Event_Normal_EditCut").PerformClick(), Ok);
             TestApp.Run(() => Select(dtC));
-            TestApp.Modal<frm_CopyPaste>(() => Menu("mnu_Event_Normal_EditPaste").PerformClick(), f =>
+            TestApp.Modal<frm_CopyPaste>(() => TestApp.Menu("mnu_Event_Normal_EditPaste").PerformClick(), f =>
             {
                 Assert.Equal("Déplacer", f.Controls["btn_Ok"].Text);
                 Ok(f);
@@ -276,7 +267,7 @@ namespace Calendar.Tests
         {
             DateTime dt = new DateTime(2031, 5, 20);
             TestApp.Run(() => Select(dt));
-            TestApp.Modal<frm_Event>(() => Menu("mnu_Edit_Event_New").PerformClick(), f =>
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Edit_Event_New").PerformClick(), f =>
             {
                 var ep = (cls_ErrorProvider)typeof(frm_Event).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 Ok(f);

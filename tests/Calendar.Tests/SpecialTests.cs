@@ -31,13 +31,6 @@ namespace Calendar.Tests
 
         private static xPanelDay Cell(DateTime this_Date) => Globals.My.listDays.First(d => d.myDate.Date == this_Date).myShapeItems;
 
-        /// <summary>An item of the Evénements menu or of the day's context menu.</summary>
-        private static Action Menu(string this_Item) => () => Find(((MenuStrip)Globals.My.frmMain.Controls["mnu_Main"]).Items.Cast<ToolStripItem>()
-            .Concat(Globals.My.cmnuEvent.Items.Cast<ToolStripItem>()), this_Item).PerformClick();
-
-        private static ToolStripItem Find(IEnumerable<ToolStripItem> this_Items, string this_Name) => this_Items.OfType<ToolStripMenuItem>()
-            .Select(i => i.Name == this_Name ? i : Find(i.DropDownItems.Cast<ToolStripItem>(), this_Name)).FirstOrDefault(i => i != null);
-
         private static T C<T>(Form this_Form, string this_Name) where T : Control => (T)this_Form.Controls.Find(this_Name, true)[0];
 
         private static void Ok(Form this_Form) => C<Button>(this_Form, "btn_Ok").PerformClick();
@@ -53,7 +46,7 @@ namespace Calendar.Tests
         {
             var dt = new DateTime(2032, 11, 2);
             Select(dt);
-            TestApp.Modal<frm_Spécial>(Menu("mnu_Edit_Special_New"), f =>
+            TestApp.Modal<frm_Spécial>(() => TestApp.Menu("mnu_Edit_Special_New").PerformClick(), f =>
             {
                 C<TextBox>(f, "txt_Titre").Text = "Formation";
                 C<CheckBox>(f, "chk_AM").Checked = true;
@@ -72,7 +65,7 @@ namespace Calendar.Tests
             });
             // Reopened from the day's context menu: the stored special is shown; the afternoon is
             // switched off, the whole day gets a code, the morning a colour picked from its list.
-            TestApp.Modal<frm_Spécial>(Menu("mnu_Event_Spécial_Action"), f =>
+            TestApp.Modal<frm_Spécial>(() => TestApp.Menu("mnu_Event_Spécial_Action").PerformClick(), f =>
             {
                 Assert.Equal("R) Récup", C<ComboBox>(f, "cbo_AM").Text);
                 C<CheckBox>(f, "chk_PM").Checked = false;
@@ -101,16 +94,16 @@ namespace Calendar.Tests
             foreach (var (iFrom, sCopy, iTo, sPaste) in new[] { (0, "mnu_Edit_Special_Copy", 1, "mnu_Edit_Special_Paste"), (1, "mnu_Event_Spécial_EditCut", 2, "mnu_Event_Spécial_EditPaste") })
             {
                 Select(dt.AddDays(iFrom));
-                TestApp.Run(Menu(sCopy));
+                TestApp.Run(() => TestApp.Menu(sCopy).PerformClick());
                 Select(dt.AddDays(iTo));
-                TestApp.Run(Menu(sPaste));
+                TestApp.Run(() => TestApp.Menu(sPaste).PerformClick());
             }
             TestApp.Run(() =>
             {
                 Assert.Equal(new[] { "Stage", null, "Stage" }, new[] { "20321115", "20321116", "20321117" }.Select(d => Special(d)._Objet));
                 Assert.Equal("[ Z ] - Stage", Cell(dt.AddDays(2))._Text);
             });
-            TestApp.Modal<frm_Spécial>(Menu("mnu_Edit_Special_New"), f =>
+            TestApp.Modal<frm_Spécial>(() => TestApp.Menu("mnu_Edit_Special_New").PerformClick(), f =>
             {
                 Assert.Equal("Stage", C<TextBox>(f, "txt_Titre").Text);
                 C<Button>(f, "btn_Delete").PerformClick();
@@ -133,7 +126,7 @@ namespace Calendar.Tests
                 b.Save(sFile, ImageFormat.Png);
             }
             Select(dt);
-            TestApp.Modal<frm_DayImage>(Menu("mnu_Event_ImageDuJour"), f =>
+            TestApp.Modal<frm_DayImage>(() => TestApp.Menu("mnu_Event_ImageDuJour").PerformClick(), f =>
             {
                 C<ComboBox>(f, "cbo_Image").SelectedItem = "soleil.png";
                 Assert.NotNull(C<xPanel>(f, "sha_Preview")._Image);
@@ -155,7 +148,7 @@ namespace Calendar.Tests
                 }
             });
             Select(dt);
-            TestApp.Modal<frm_DayImage>(Menu("mnu_Event_ImageDuJour"), f =>
+            TestApp.Modal<frm_DayImage>(() => TestApp.Menu("mnu_Event_ImageDuJour").PerformClick(), f =>
             {
                 Assert.Equal("soleil.png", C<ComboBox>(f, "cbo_Image").Text);
                 C<Button>(f, "btn_Delete").PerformClick();
@@ -168,7 +161,7 @@ namespace Calendar.Tests
         private static void DayOff(DateTime this_Date, string this_Info, string this_Type = "rdo_MMDD")
         {
             Select(this_Date);
-            TestApp.Modal<frm_DayOff>(Menu("mnu_Event_JourFérié"), f =>
+            TestApp.Modal<frm_DayOff>(() => TestApp.Menu("mnu_Event_JourFérié").PerformClick(), f =>
             {
                 C<TextBox>(f, "txt_Info").Text = this_Info;
                 C<RadioButton>(f, this_Type).Checked = true;
@@ -213,7 +206,7 @@ namespace Calendar.Tests
         {
             var dt = new DateTime(2032, 11, 10);
             Select(dt);
-            TestApp.Modal<frm_TW>(Menu("mnu_Edit_Hours"), f =>
+            TestApp.Modal<frm_TW>(() => TestApp.Menu("mnu_Edit_Hours").PerformClick(), f =>
             {
                 var g = C<DataGridView>(f, "grd_Heures");
                 Type(g, 0, 0, "8h30");
@@ -234,7 +227,7 @@ namespace Calendar.Tests
                 Assert.Equal("13.00-17:30=04:30 |8:30-12:15=03:45 Chez Hugo|9-10:00= ", string.Join("|", list.Select(t => t._TimeStart + "-" + t._TimeEnd + "=" + t._TimeTotal + " " + t._Comment)));
                 Assert.Equal("%", Cell(dt)._Labels[0]._Text);
             });
-            TestApp.Modal<frm_TW>(Menu("mnu_Event_Hours"), f =>
+            TestApp.Modal<frm_TW>(() => TestApp.Menu("mnu_Event_Hours").PerformClick(), f =>
             {
                 Assert.Equal("13.00 17:30 04:30 |8:30 12:15 03:45 Chez Hugo|9 10:00  ", Rows(C<DataGridView>(f, "grd_Heures")));
                 Assert.Equal("Total = 08:15", C<Label>(f, "lbl_Total").Text);

@@ -26,11 +26,6 @@ namespace Calendar.Tests
             TestApp.Init();
         }
 
-        private static ToolStripItem Menu(string this_Name)
-        {
-            return (ToolStripItem)typeof(frm_Main).GetField(this_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Globals.My.frmMain);
-        }
-
         private static T Get<T>(Form this_Form, string this_Name) where T : Control { return (T)this_Form.Controls.Find(this_Name, true)[0]; }
 
         /// <summary>
@@ -129,7 +124,7 @@ namespace Calendar.Tests
                 Globals.My.myDrawDates.Draw_Dates_Weeks(Globals.My.dtCurrentSelectedDate);
             });
 
-            var boxes = Answering(() => TestApp.Modal<frm_Outlook>(() => Menu("mnu_File_Synchroniser_Mois").PerformClick(), f =>
+            var boxes = Answering(() => TestApp.Modal<frm_Outlook>(() => TestApp.Menu("mnu_File_Synchroniser_Mois").PerformClick(), f =>
             {
                 // The editor shows both patterns; the one removed there is no longer applied (Réunion is listed).
                 Get<Button>(f, "btn_Exceptions").PerformClick();
@@ -164,9 +159,9 @@ namespace Calendar.Tests
                 Assert.True(Globals.My.myOleDB.Event_GetRecord_by_Key(sOwnKey, out cls_OLEDB.myEvent) && cls_OLEDB.myEvent._Objet == "Le mien");
                 Func<PictureBox> pic = () => Globals.My.listDays.Single(d => d.myDate.Date == new DateTime(2033, 3, 3)).myShapeItems.Controls.OfType<PictureBox>().SingleOrDefault();
                 Assert.NotNull(pic());
-                Menu("mnu_Display_HideItems_Outlook").PerformClick();
+                TestApp.Menu("mnu_Display_HideItems_Outlook").PerformClick();
                 Assert.Null(pic());
-                Menu("mnu_Display_HideItems_Outlook").PerformClick();
+                TestApp.Menu("mnu_Display_HideItems_Outlook").PerformClick();
                 Globals.My.Ini.WriteKey("Outlook", "Exceptions_0", "");
             });
             File.Delete(sSecrets);
@@ -191,7 +186,7 @@ namespace Calendar.Tests
                 Special("20330412", "V", "", "");
                 Globals.My.dtCurrentSelectedDate = new DateTime(2033, 4, 12);
             });
-            TestApp.Modal<frm_Google>(() => Menu("mnu_File_Google_Connection").PerformClick(), f =>
+            TestApp.Modal<frm_Google>(() => TestApp.Menu("mnu_File_Google_Connection").PerformClick(), f =>
             {
                 f.Controls["txt_Login"].Text = f.Controls["txt_Préfixe"].Text = "moi";
                 Get<Telmetec.xControls.xSplitButton>(f, "xbtn_Ok")._DropDowOpenMenu.Items["cmnu_Ok_Effacer"].PerformClick();
@@ -203,7 +198,7 @@ namespace Calendar.Tests
 
             List<string> boxes = null;
             Func<string[]> google = () => Globals.My.GoogleCalendar.GetEvents_by_Dates("20330401", "20330430").Select(e => e.Summary + " " + e.Start.Date).ToArray();
-            TestApp.Modal<frm_Outlook>(() => Menu("mnu_File_Synchroniser_Jour").PerformClick(), f =>
+            TestApp.Modal<frm_Outlook>(() => TestApp.Menu("mnu_File_Synchroniser_Jour").PerformClick(), f =>
             {
                 Get<CheckBox>(f, "chk_HideText").Checked = false;
                 // The dates button lists the day, asks to synchronise (answered OK) and synchronises.
@@ -226,7 +221,7 @@ namespace Calendar.Tests
                 Globals.My.sGoogle_Préfixe = "";
                 if (Globals.My.Option_Outlook_HideText != bHideText)
                 {
-                    Menu("mnu_File_Synchroniser_HideText").PerformClick();
+                    TestApp.Menu("mnu_File_Synchroniser_HideText").PerformClick();
                 }
             });
             File.Delete(Path.Combine(sJson, "client_secrets.json"));

@@ -91,6 +91,12 @@ namespace Calendar.Tests
             }
         }
 
+        /// <summary>An item of frm_Main's menus (main menu, toolbar, the day's context menu), by its name.</summary>
+        public static ToolStripMenuItem Menu(string this_Name)
+        {
+            return (ToolStripMenuItem)typeof(frm_Main).GetField(this_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_frmMain);
+        }
+
         /// <summary>A fresh database made from the shipped schema.</summary>
         public static void NewDatabase(string this_File)
         {
