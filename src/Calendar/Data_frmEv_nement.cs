@@ -14,6 +14,8 @@ namespace Calendar
         {
             // "TOUS" marks a new entry as covering every occurrence.
             Globals.My.Action_Occurrence = "TOUS";
+            // frm_Event's Load reads the shared event: a new one starts from none, not from the last edited.
+            cls_OLEDB.myEvent = new cls_OLEDB.Struct_Event();
 
             using (Form frm_Event = new frm_Event())
             {

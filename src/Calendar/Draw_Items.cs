@@ -117,8 +117,7 @@ namespace Calendar
             iL = 0;
             bCont = true;
             // The scan stops at the first missing index, so it relies on names being numbered
-            // 0,1,2… without gaps. Items skipped by the Outlook filter leave gaps, because they
-            // keep their list index, and any controls after such a gap stay in place.
+            // 0,1,2… without gaps: items are numbered as they are drawn.
             do
             {
                 sIKey = iC.ToString() + "_" + iL.ToString();
@@ -409,6 +408,7 @@ namespace Calendar
                 }
             }
             PictureBox _Lb = null;
+            int iDrawn = 0; // Items drawn, skipped ones aside
             for (int iL = 0; iL < myList.Count; iL++)
             {
                 // Check Outlook mode 
@@ -426,7 +426,7 @@ namespace Calendar
                     }
                     iTop += 1;
 
-                    string sI = iC.ToString() + "_" + iL.ToString();
+                    string sI = iC.ToString() + "_" + (iDrawn++).ToString();
                     _Lb = new PictureBox();
                     switch (code)
                     {

@@ -1273,16 +1273,11 @@ namespace Calendar
             // 10/07/2016
             if (chk_Répéter.Checked)
             {
-                // Every occurrence of a series stores the series' last date. An anniversary stores
-                // no end date, and a single event ends on its start date.
+                // Every occurrence of a series stores the series' last date. A single event and an
+                // anniversary end on their start date, which the birthdays' query reads.
                 sDateEnd = dtp_Date_Fin.Value.Year.ToString("0000") + dtp_Date_Fin.Value.Month.ToString("00") + dtp_Date_Fin.Value.Day.ToString("00");
             }
-            // event anniversaire a toujours qu'une seule occurence
-            else if (cbo_Code.SelectedItem.ToString() == "Anniversaire")
-            {
-                sDateEnd = "";
-            }
-            // sans répétition
+            // sans répétition, et event anniversaire a toujours qu'une seule occurence
             else
             {
                 sDateEnd = sDateStart;

@@ -367,6 +367,7 @@ namespace Calendar
             }
 
             // Get destination date
+            DateTime dtSource = dt;
             xPanelDay zxpaSender = (xPanelDay)sender;
             zxMoisDay = (xPanelDay)zxpaSender.Parent;
             d = Convert.ToInt16(zxpaSender._Text);
@@ -382,8 +383,8 @@ namespace Calendar
                     break;
             }
 
-            // Display refresh
-            Display_Year(dt.Year, dt.Month - 1);
+            // Display refresh: the whole year when the source day is in another month.
+            Display_Year(dt.Year, dtSource.Month == dt.Month ? dt.Month - 1 : -1);
         }
 
         private void e_MouseDown(object sender, MouseEventArgs e)

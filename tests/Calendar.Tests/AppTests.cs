@@ -132,6 +132,24 @@ namespace Calendar.Tests
         }
 
         [Fact]
+        public void A_second_start_is_refused_while_another_copy_of_the_program_runs()
+        {
+            // The other copy waits in its /wait box; this one's check at start is asked again.
+            Process p = Process.Start(new ProcessStartInfo("mono", "Calendar.exe /wait=60") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                Thread.Sleep(2000);
+                Assert.True(TestApp.Run(() => Globals.My.App.IsAlreadyStarted()));
+            }
+            finally
+            {
+                p.Kill();
+                p.WaitForExit();
+            }
+            Assert.False(TestApp.Run(() => Globals.My.App.IsAlreadyStarted()));
+        }
+
+        [Fact]
         public void A_propos_shows_the_name_version_and_copyright_of_the_assembly()
         {
             string[] sLabels = null;

@@ -125,10 +125,58 @@ namespace Calendar.Tests
             TestApp.Run(() =>
             {
                 var b = Events(new DateTime(2031, 9, 10)).Single(x => x._Objet == "Anniversaire de Léa");
-                Assert.Equal("B", b._Code + b._DateEnd);
+                Assert.Equal("B20310910", b._Code + b._DateEnd);
                 Select(new DateTime(2033, 9, 10));
                 Assert.StartsWith(Globals.My.cCode_NewControl_Birthday, Drawn(new DateTime(2033, 9, 10)).Single(p => (string)p.Tag == b._SystemKey).Name);
             });
+        }
+
+        [Fact]
+        public void An_anniversary_in_December_is_drawn_in_the_view_that_runs_into_January()
+        {
+            TestApp.Run(() => Select(new DateTime(2031, 12, 16)));
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            {
+                Ctl<ComboBox>(f, "cbo_Code").SelectedItem = "Anniversaire";
+                f.Controls["txt_Objet"].Text = "Anniversaire de Noé";
+                Ok(f);
+            });
+            TestApp.Run(() =>
+            {
+                string sKey = Events(new DateTime(2031, 12, 16)).Single(x => x._Objet == "Anniversaire de Noé")._SystemKey;
+                Select(new DateTime(2031, 12, 16));
+                Assert.Single(Drawn(new DateTime(2031, 12, 16)), p => (string)p.Tag == sKey);
+                Select(new DateTime(2032, 12, 16));
+                Assert.Single(Drawn(new DateTime(2032, 12, 16)), p => (string)p.Tag == sKey);
+            });
+        }
+
+        [Fact]
+        public void A_new_event_ends_on_its_own_day_after_another_event_was_opened_for_Modifier()
+        {
+            DateTime dtOld = new DateTime(2031, 11, 4), dtNew = new DateTime(2031, 11, 12);
+            string sKey = cls_SystemKey.NewKey();
+            TestApp.Run(() =>
+            {
+                Globals.My.myOleDB.Event_AddRecord(new cls_OLEDB.Struct_Event
+                {
+                    _SystemKey = sKey, _Code = "E", _DateStart = dtOld.ToString("yyyyMMdd"), _DateEnd = dtOld.ToString("yyyyMMdd"), _TimeStart = "",
+                    _TimeEnd = "", _Objet = "Banque", _Info = "", _Alarm = "", _Style = ""
+                });
+                Select(dtOld);
+                Globals.My.frmMain_Handler.Event_MouseUp(Drawn(dtOld).Single(p => (string)p.Tag == sKey), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            });
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Modifier").PerformClick(), f => Ctl<Button>(f, "btn_Cancel").PerformClick());
+            TestApp.Run(() => Select(dtNew));
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            {
+                f.Controls["txt_Objet"].Text = "Notaire";
+                Check(f, "chk_Répéter");
+                Ctl<TextBox>(f, "txt_Répéter_Tous_Les").Text = "1";
+                Ctl<ComboBox>(f, "cbo_Répéter_Tous_Les").SelectedItem = "jour";
+                Ok(f);
+            });
+            Assert.Equal("20311112", TestApp.Run(() => Events(dtNew).Single(x => x._Objet == "Notaire")._DateEnd));
         }
 
         /// <summary>Modifier on the event drawn on this_Day, for that day alone or (this_Tous) the series.</summary>

@@ -148,6 +148,30 @@ namespace Calendar.Tests
         }
 
         [Fact]
+        public void Year_view_redraws_the_month_a_special_was_moved_from()
+        {
+            string sRed = "#FF0000";
+            TestApp.Run(() =>
+            {
+                Assert.True(Globals.My.myOleDB.Special_AddRecord(new cls_OLEDB.Struct_Special
+                { _SystemKey = cls_SystemKey.NewKey(), _DateStart = "20470401", _Objet = "Salon", _Color = sRed, _Color_AM = "", _Color_PM = "" }));
+                Globals.My.myDrawDates.Draw_Dates_Weeks(new DateTime(2047, 4, 1));
+            });
+            int[] iColors = null;
+            TestApp.Modal<frm_Year>(() => Click("mnu_Display_Year"), f =>
+            {
+                // 1 April 2047 is a Monday (cell 0), 1 February a Friday (day d in cell d + 3).
+                Func<int, string, xPanelDay> cell = (m, s) => (xPanelDay)f.Controls.OfType<xPanelDay>().ElementAt(m).Controls["lbl_Day_" + m + "_" + s];
+                MethodInfo drop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
+                drop.Invoke(cell(1, "20"), new object[] { new DragEventArgs(new DataObject(cell(3, "0")), 4, 0, 0, DragDropEffects.All, DragDropEffects.Move) });
+                iColors = new[] { cell(1, "20")._BackColor.ToArgb(), cell(3, "0")._BackColor.ToArgb() };
+                f.Close();
+            });
+            Assert.Equal(System.Drawing.ColorTranslator.FromHtml(sRed).ToArgb(), iColors[0]);
+            Assert.NotEqual(System.Drawing.ColorTranslator.FromHtml(sRed).ToArgb(), iColors[1]);
+        }
+
+        [Fact]
         public void Zoom_and_Planning_show_the_selected_day_and_the_planning_buttons_reopen_it_on_another_day()
         {
             TestApp.Run(() =>
@@ -208,6 +232,30 @@ namespace Calendar.Tests
                     Click(item);
                     Assert.False(mnu.Checked);
                     Assert.Equal(2, Day(dt).myKeys.Count);
+                }
+            });
+        }
+
+        [Fact]
+        public void Hide_Outlook_leaves_no_item_behind_when_the_view_moves_on()
+        {
+            TestApp.Run(() =>
+            {
+                // "Agence" (Outlook) comes before "Bureau" on the day: hidden, it is not drawn ahead of it.
+                AddEvent("20470917", "Agence", true);
+                AddEvent("20470917", "Bureau", false);
+                Globals.My.myDrawDates.Draw_Dates_Weeks(new DateTime(2047, 9, 17));
+                Click("mnu_Display_HideItems_Outlook");
+                try
+                {
+                    Assert.Single(Day(new DateTime(2047, 9, 17)).myKeys);
+                    Click("mnu_View_Month_Next");
+                    Assert.All(Globals.My.listDays, d => Assert.Equal(d.myKeys.Count, d.myShapeItems.Controls.Cast<Control>()
+                        .Count(c => c.Name.StartsWith(Globals.My.cCode_NewControl_Event) || c.Name.StartsWith(Globals.My.cCode_NewControl_Birthday))));
+                }
+                finally
+                {
+                    Click("mnu_Display_HideItems_Outlook");
                 }
             });
         }

@@ -540,12 +540,33 @@ namespace Telmetec.App
             /// Returns true if able to find another process with the same name.
             try
             {
+                // Under Mono the other copies are listed under the runtime's name: they are found by
+                // the program's file in their command line.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    return System.Linq.Enumerable.Any(System.Diagnostics.Process.GetProcesses(), p => p.Id != _CurrentProcess.Id && IsCommandLineOf(p.Id));
+                }
                 // The current process is itself counted, so more than one process with the same
                 // name means another copy is running.
                 return ((System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length > 1));
             }
             catch (Exception)
             {
+                return false;
+            }
+        }
+
+        private bool IsCommandLineOf(int this_Id)
+        {
+            try
+            {
+                // The file the runtime runs: the first argument after it that is not an option.
+                string sFile = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Skip(System.IO.File.ReadAllText("/proc/" + this_Id + "/cmdline").Split('\0'), 1), s => !s.StartsWith("-"));
+                return string.Compare(System.IO.Path.GetFileName(sFile), _fiExe.Name, true) == 0;
+            }
+            catch (Exception)
+            {
+                // The process ended, or its command line can't be read.
                 return false;
             }
         }
