@@ -94,6 +94,7 @@ namespace Calendar
                 // The flag is set before Close so that FormClosing does not cancel the close.
                 Globals.My.bAllowCloseForm = true;
                 Close();
+                return;
             }
             // Handlers
             KeyDown += Globals.My.frmMain_Handler.FrmMain_KeyDown;

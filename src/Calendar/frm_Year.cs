@@ -740,8 +740,8 @@ namespace Calendar
 
             Globals.My.myCopyPaste.Special_Paste(dt, true);
 
-            // Display refresh
-            Display_Year(dt.Year, dt.Month - 1);
+            // Display refresh: the whole year, as a cut special leaves its month.
+            Display_Year(dt.Year);
         }
         
 

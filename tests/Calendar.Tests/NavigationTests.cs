@@ -148,7 +148,7 @@ namespace Calendar.Tests
         }
 
         [Fact]
-        public void Year_view_redraws_the_month_a_special_was_moved_from()
+        public void Year_view_redraws_the_month_a_special_was_moved_from_by_a_drag_or_Couper_and_Coller()
         {
             string sRed = "#FF0000";
             TestApp.Run(() =>
@@ -164,11 +164,21 @@ namespace Calendar.Tests
                 Func<int, string, xPanelDay> cell = (m, s) => (xPanelDay)f.Controls.OfType<xPanelDay>().ElementAt(m).Controls["lbl_Day_" + m + "_" + s];
                 MethodInfo drop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
                 drop.Invoke(cell(1, "20"), new object[] { new DragEventArgs(new DataObject(cell(3, "0")), 4, 0, 0, DragDropEffects.All, DragDropEffects.Move) });
-                iColors = new[] { cell(1, "20")._BackColor.ToArgb(), cell(3, "0")._BackColor.ToArgb() };
+                iColors = new[] { cell(1, "20")._BackColor.ToArgb(), cell(3, "0")._BackColor.ToArgb(), 0, 0 };
+                // Couper and Coller of the cell's menu take it back.
+                FieldInfo source = typeof(frm_Year).GetField("xPanelSource", BindingFlags.NonPublic | BindingFlags.Instance);
+                source.SetValue(f, cell(1, "20"));
+                cell(1, "20").ContextMenuStrip.Items["cmnu_Special_Cut"].PerformClick();
+                source.SetValue(f, cell(3, "0"));
+                cell(1, "20").ContextMenuStrip.Items["cmnu_Special_Paste"].PerformClick();
+                iColors[2] = cell(1, "20")._BackColor.ToArgb();
+                iColors[3] = cell(3, "0")._BackColor.ToArgb();
                 f.Close();
             });
-            Assert.Equal(System.Drawing.ColorTranslator.FromHtml(sRed).ToArgb(), iColors[0]);
-            Assert.NotEqual(System.Drawing.ColorTranslator.FromHtml(sRed).ToArgb(), iColors[1]);
+            int iRed = System.Drawing.ColorTranslator.FromHtml(sRed).ToArgb();
+            Assert.Equal(new[] { iRed, iRed }, new[] { iColors[0], iColors[3] });
+            Assert.NotEqual(iRed, iColors[1]);
+            Assert.NotEqual(iRed, iColors[2]);
         }
 
         [Fact]
