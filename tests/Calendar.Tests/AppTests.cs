@@ -214,10 +214,37 @@ namespace Calendar.Tests
                     frm.Close();
                 });
                 Assert.Equal(File.ReadAllBytes(typeof(UpdateServer.Program).Assembly.Location), File.ReadAllBytes(sTarget));
+
+                // A download that fails (here its file cannot be written) is told, and offers nothing to install.
+                File.Delete(sTarget);
+                Directory.CreateDirectory(sTarget);
+                string sMessage = null;
+                Action stop = TestApp.Watch<Form>(f =>
+                {
+                    sMessage = f.GetType().Name;
+                    f.Controls.OfType<Button>().First().PerformClick();
+                }, Globals.My.App.Name);
+                frm = CheckUpdates();
+                lnk = Field<LinkLabel>(frm, "lnk_Check");
+                for (int i = 0; i < 100 && sMessage == null && !TestApp.Run(() => lnk.Visible); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                stop();
+                TestApp.Run(() =>
+                {
+                    Assert.Equal("MessageBoxForm", sMessage);
+                    Assert.False(lnk.Visible);
+                    frm.Close();
+                });
             }
             finally
             {
                 WebRequest.DefaultWebProxy = former;
+                if (Directory.Exists(sTarget))
+                {
+                    Directory.Delete(sTarget);
+                }
                 File.Delete(sTarget);
             }
         }

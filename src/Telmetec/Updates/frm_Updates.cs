@@ -24,6 +24,7 @@ namespace Telmetec.Updates
         private string sURL = "http://updates.example/_Update/ftp/";
         private string sExe = "Check Update.exe";
         private string sTarget = "";
+        private WebClient Client;
         #endregion
 
         #region CLASSES - Constructeur/Destructeur
@@ -37,6 +38,11 @@ namespace Telmetec.Updates
 
         private void this_FormClosed(object sender, FormClosedEventArgs e)
         {
+            if (Client != null)
+            {
+                Client.CancelAsync();
+                Client.Dispose();
+            }
             Globals.My.frmMain.Set_Timer_Alarmes();
         }
 
@@ -95,6 +101,7 @@ namespace Telmetec.Updates
                     myHttpWebRequest.Method = "HEAD";
                     HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
                     myHttpWebResponse.LastModified.ToString();
+                    myHttpWebResponse.Close();
                     xpa_Check._BackColor = cPastelVert;
                     xpa_Check._BorderColor = Color.Green;
                     xpa_Check._Labels[0]._ForeColor = Color.Black;
@@ -122,7 +129,7 @@ namespace Telmetec.Updates
 
                 if (bOk)
                 {
-                    WebClient Client = new WebClient();
+                    Client = new WebClient();
                     Client.DownloadProgressChanged += Download_ProgressChanged;
                     Client.DownloadFileCompleted += Download_Completed;
                     try
@@ -148,6 +155,15 @@ namespace Telmetec.Updates
 
         private void Download_Completed(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                return;
+            }
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             pbar_Download.Value = 100;
             lnk_Check.Visible = true;
         }
