@@ -151,15 +151,16 @@ namespace Telmetec.Colors
 
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 e.Graphics.DrawRectangle(new Pen(System.Drawing.Color.DarkGray, 2), e.Bounds);
-                // Only color and label entries get a fill here. For none and browse entries, only
-                // the default background and border are drawn, so their labels are not shown in
-                // the combo.
+                // Color entries are filled with their colour. Label, none and browse entries show
+                // their label ("Aucun", "Autre...") on the combo's background.
                 switch (_Colors.Type)
                 {
                     case ENUM_ColorPicker.color:
                         e.Graphics.FillRectangle(new SolidBrush(_Colors.Color), e.Bounds);
                         break;
                     case ENUM_ColorPicker.label:
+                    case ENUM_ColorPicker.none:
+                    case ENUM_ColorPicker.browse:
                         e.Graphics.FillRectangle(new SolidBrush(_Cbo.BackColor), e.Bounds);
                         e.Graphics.DrawString(_Colors.Label, _Cbo.Font, Brushes.Black, e.Bounds.X, e.Bounds.Y);
                         break;
@@ -242,13 +243,14 @@ namespace Telmetec.Colors
             }
 
             // When the glyph is taller than the panel, the arrow is clamped to the panel height.
-            // Top is moved down by the excess, so with Bottom docking, for example, a 20 px glyph
-            // in a 16 px panel gives Top = -4 + 4 = 0.
+            // A bottom-docked Top is moved down by the excess, so with Bottom docking, for example,
+            // a 20 px glyph in a 16 px panel gives Top = -4 + 4 = 0; a top-docked one stays at 0.
             if ((_lbl_Arrow.Height > _pan_Color.ClientRectangle.Height))
             {
                 int _Margin = _lbl_Arrow.Height - _pan_Color.ClientRectangle.Height;
                 _lbl_Arrow.Height = _pan_Color.ClientRectangle.Height;
-                _lbl_Arrow.Top = _lbl_Arrow.Top + _Margin;
+                if ((_lbl_Arrow.Top < 0))
+                    _lbl_Arrow.Top = _lbl_Arrow.Top + _Margin;
             }
             _lbl_Arrow.Margin = new Padding(0);
 
@@ -652,11 +654,13 @@ namespace Telmetec.Colors
                     for (int _Index = 0; _Index <= _cbo_Color.Items.Count - 1; _Index++)
                     {
                         Color _c = ((STRUCT_ColorPicker)_cbo_Color.Items[_Index]).Color;
-                        // Only R, G and B are compared, so alpha is ignored. Transparent and Empty
-                        // both have RGB 0,0,0 and will match the first black-RGB item, such as
+                        ENUM_ColorPicker _t = ((STRUCT_ColorPicker)_cbo_Color.Items[_Index]).Type;
+                        // Only R, G and B are compared, so alpha is ignored. The none and browse
+                        // entries are skipped: their Transparent (RGB white) is only a placeholder.
+                        // Empty has RGB 0,0,0 and will match the first black-RGB item, such as
                         // Black in the forecolor list. If nothing matches, the selection and
                         // _CurrentSelectedItem stay as they were.
-                        if ((_value.R == _c.R & _value.G == _c.G & _value.B == _c.B))
+                        if ((_t != ENUM_ColorPicker.none & _t != ENUM_ColorPicker.browse & _value.R == _c.R & _value.G == _c.G & _value.B == _c.B))
                         {
                             // Setting SelectedIndex raises SelectedIndexChanged, which fires
                             // ColorSelected. The following line then overwrites
@@ -801,7 +805,7 @@ namespace Telmetec.Colors
 
                     // This draws a square box at the left, about as wide as the row is high minus
                     // 3, as a marker beside the highlighted swatch.
-                    _rectangle = new Rectangle(e.ClipRectangle.X + 3, e.ClipRectangle.Y + 2, e.ClipRectangle.Height - 3, e.ClipRectangle.Y + e.ClipRectangle.Height - 5);
+                    _rectangle = new Rectangle(e.ClipRectangle.X + 3, e.ClipRectangle.Y + 2, e.ClipRectangle.Height - 3, e.ClipRectangle.Height - 5);
                     e.Graphics.FillRectangle(new SolidBrush(System.Drawing.Color.White), _rectangle);
 
                     e.Graphics.DrawRectangle(new Pen(System.Drawing.Color.Black, 1), _rectangle);
