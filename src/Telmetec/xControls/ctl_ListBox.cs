@@ -17,7 +17,10 @@ namespace Telmetec.xControls
     {
         public ctl_ListBox()
         {
-            //No code		
+            // The handlers are attached once, here, so that they are in place whenever rows are
+            // measured (also when the draw mode change in OnCreateControl re-adds the items).
+            DrawItem += new DrawItemEventHandler(ctl_ListBox_DrawItem);
+            MeasureItem += new MeasureItemEventHandler(ctl_ListBox_MeasureItem);
         }
 
         private void ctl_ListBox_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
@@ -69,7 +72,7 @@ namespace Telmetec.xControls
                         e.Graphics,
                         r,
                         ref radius,
-                        new Pen(Color.Black, 1),
+                        Pens.Black,
                         lgb,
                         cls_RoundedRectangle.RectangleCorners.All);
                     
@@ -80,10 +83,11 @@ namespace Telmetec.xControls
                         e.Graphics,
                         r,
                         ref radius,
-                        new Pen(Color.LightGray, 1),
+                        Pens.LightGray,
                         lgb,
                         cls_RoundedRectangle.RectangleCorners.All);                    
                 }                
+                lgb.Dispose();
             }
             else    //--When selected
             {	                
@@ -100,7 +104,7 @@ namespace Telmetec.xControls
                         e.Graphics,
                         r,
                         ref radius,
-                        new Pen(Color.Red, 1),
+                        Pens.Red,
                         lgb,
                         cls_RoundedRectangle.RectangleCorners.All);                    
                 }
@@ -110,10 +114,11 @@ namespace Telmetec.xControls
                         e.Graphics,
                         r,
                         ref radius,
-                        new Pen(Color.LightGray, 1),
+                        Pens.LightGray,
                         lgb,
                         cls_RoundedRectangle.RectangleCorners.All);                    
                 }                
+                lgb.Dispose();
             }
 
             SizeF Size;
@@ -135,9 +140,12 @@ namespace Telmetec.xControls
                 // overflow or underfill the row height.
                 Size = TextRenderer.MeasureText(myItem.Text.text, myItem.Text.font);                
                 i_totalH_Text = (int)Math.Ceiling(Size.Height);
-                e.Graphics.DrawString(myItem.Text.text,
-                    myItem.Text.font, new SolidBrush(myItem.Text.color),
-                    i_X, i_Y);
+                using (SolidBrush _brush = new SolidBrush(myItem.Text.color))
+                {
+                    e.Graphics.DrawString(myItem.Text.text,
+                        myItem.Text.font, _brush,
+                        i_X, i_Y);
+                }
                 // Lines stack top-down. For example, heights 16 and 13 place Info at Y+16 and
                 // Comment at Y+29.
                 i_Y += i_totalH_Text;
@@ -148,9 +156,12 @@ namespace Telmetec.xControls
             {
                 Size = TextRenderer.MeasureText(myItem.Info.text, myItem.Info.font);
                 i_totalH_Info = (int)Math.Ceiling(Size.Height);
-                e.Graphics.DrawString(myItem.Info.text,
-                    myItem.Info.font, new SolidBrush(myItem.Info.color),
-                    i_X, i_Y );
+                using (SolidBrush _brush = new SolidBrush(myItem.Info.color))
+                {
+                    e.Graphics.DrawString(myItem.Info.text,
+                        myItem.Info.font, _brush,
+                        i_X, i_Y );
+                }
                 i_Y += i_totalH_Info;
             }
 
@@ -158,9 +169,12 @@ namespace Telmetec.xControls
             {
                 Size = TextRenderer.MeasureText(myItem.Comment.text, myItem.Comment.font);
                 i_totalH_Comment = (int)Math.Ceiling(Size.Height);
-                e.Graphics.DrawString(myItem.Comment.text,
-                    myItem.Comment.font, new SolidBrush(myItem.Comment.color),
-                    i_X, i_Y);
+                using (SolidBrush _brush = new SolidBrush(myItem.Comment.color))
+                {
+                    e.Graphics.DrawString(myItem.Comment.text,
+                        myItem.Comment.font, _brush,
+                        i_X, i_Y);
+                }
                 i_Y += i_totalH_Comment;
             }
 
@@ -228,12 +242,8 @@ namespace Telmetec.xControls
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            // Owner-draw variable mode is what makes MeasureItem run for each row. The handlers
-            // are attached after base creation, and they would be added again if the control were
-            // created a second time.
+            // Owner-draw variable mode is what makes MeasureItem run for each row.
             DrawMode = DrawMode.OwnerDrawVariable;
-            DrawItem += new DrawItemEventHandler(ctl_ListBox_DrawItem);
-            MeasureItem += new MeasureItemEventHandler(ctl_ListBox_MeasureItem);
         }
         protected override void OnPaint(PaintEventArgs e)
         {
