@@ -77,9 +77,10 @@ namespace Telmetec.Images
             System.Drawing.Image sReturn = null;
 
             string sDay = this_Date.Day.ToString("0");
-            // The abbreviated month name must have at least three characters, or Substring throws
-            // outside the try.
-            string sMonth = new System.Globalization.CultureInfo(System.Threading.Thread.CurrentThread.CurrentCulture.ToString()).DateTimeFormat.GetAbbreviatedMonthName(this_Date.Month).Substring(0, 3);
+            // The abbreviated month name is cut to its first three characters; a shorter one is
+            // kept whole.
+            string sMonth = new System.Globalization.CultureInfo(System.Threading.Thread.CurrentThread.CurrentCulture.ToString()).DateTimeFormat.GetAbbreviatedMonthName(this_Date.Month);
+            sMonth = sMonth.Substring(0, System.Math.Min(3, sMonth.Length));
 
             sMonth = sMonth.Substring(0, 1).ToUpper() + sMonth.Substring(1);
 
@@ -131,14 +132,21 @@ namespace Telmetec.Images
                     Rectangle rectDate = new Rectangle(0, iMonthDrawHeight - 1, this_Width - 1, this_Height - iMonthDrawHeight - 1);
                     Telmetec.RoundedRectangles.cls_RoundedRectangle.RectangleCorners rc = Telmetec.RoundedRectangles.cls_RoundedRectangle.RectangleCorners.Bottom;
 
-                    // Pens and brushes made inline here are never disposed.
-                    Telmetec.RoundedRectangles.cls_RoundedRectangle.DrawRoundedRectangle(g, rectDate,
-                            ref iCornerRadius, new Pen(_my_DateColorBorder, 1F), new SolidBrush(_my_DateColorBack), rc);
+                    using (Pen _pen = new Pen(_my_DateColorBorder, 1F))
+                    using (SolidBrush _brush = new SolidBrush(_my_DateColorBack))
+                    {
+                        Telmetec.RoundedRectangles.cls_RoundedRectangle.DrawRoundedRectangle(g, rectDate,
+                                ref iCornerRadius, _pen, _brush, rc);
+                    }
 
                     Rectangle rectMonth = new Rectangle(0, 0, this_Width, iMonthDrawHeight);
                     rc = Telmetec.RoundedRectangles.cls_RoundedRectangle.RectangleCorners.Top;
-                    Telmetec.RoundedRectangles.cls_RoundedRectangle.DrawRoundedRectangle(g, rectMonth,
-                            ref iCornerRadius, new Pen(_my_MonthColorBack), new SolidBrush(_my_MonthColorBack), rc);
+                    using (Pen _pen = new Pen(_my_MonthColorBack))
+                    using (SolidBrush _brush = new SolidBrush(_my_MonthColorBack))
+                    {
+                        Telmetec.RoundedRectangles.cls_RoundedRectangle.DrawRoundedRectangle(g, rectMonth,
+                                ref iCornerRadius, _pen, _brush, rc);
+                    }
 
                     StringFormat sMonthFormat = new StringFormat();
                     sMonthFormat.Alignment = StringAlignment.Center;
@@ -150,9 +158,17 @@ namespace Telmetec.Images
 
                     // MONTH
 
-                    g.DrawString(sMonth, _my_MonthFont, new SolidBrush(_my_MonthColorText), rectMonth.Width / 2, rectMonth.Height / 2 + 1, sMonthFormat);
+                    using (SolidBrush _brush = new SolidBrush(_my_MonthColorText))
+                    {
+                        g.DrawString(sMonth, _my_MonthFont, _brush, rectMonth.Width / 2, rectMonth.Height / 2 + 1, sMonthFormat);
+                    }
 
-                    g.DrawString(sDay, _my_DateFont, new SolidBrush(_my_DateColorText), rectDate.Width / 2, iMonthDrawHeight + (int)(rectDate.Height / 2), sFormat);
+                    using (SolidBrush _brush = new SolidBrush(_my_DateColorText))
+                    {
+                        g.DrawString(sDay, _my_DateFont, _brush, rectDate.Width / 2, iMonthDrawHeight + (int)(rectDate.Height / 2), sFormat);
+                    }
+                    sMonthFormat.Dispose();
+                    sFormat.Dispose();
 
                 }
 
