@@ -135,6 +135,51 @@ namespace Calendar.Tests
         }
 
         [Fact]
+        public void After_Modifier_frm_Alarme_shows_again_and_closing_it_ends_the_reminders()
+        {
+            Sql(cEvent + "('zgM1', 'E', 'Garage', '', '20340310', '08:00', '', '2', '20340308')");
+            int iShown = 0;
+            bool bDone = false;
+            frm_Alarme fLast = null;
+            // Each showing is a new frm_Alarme: Modifier (its event's frm_Event cancelled) in the first, the window's
+            // close box in the second, Annuler in any more.
+            var watcher = new Thread(() =>
+            {
+                for (int i = 0; i < 600 && !bDone; i++)
+                {
+                    Thread.Sleep(100);
+                    Globals.My.frmMain.BeginInvoke((Action)(() =>
+                    {
+                        frm_Alarme f = Application.OpenForms.OfType<frm_Alarme>().FirstOrDefault(x => x.Visible && x != fLast);
+                        if (f == null || bDone) return;
+                        fLast = f;
+                        var btn = (Button)f.Controls["xbtn_Alarme"];
+                        if (++iShown == 1)
+                        {
+                            TestApp.Watch<frm_Event>(e => ((Button)e.Controls.Find("btn_Cancel", true).Single()).PerformClick());
+                            Select((ctl_ListBox)f.Controls["xpa_ListAlarm"].Controls["clst_Alarm"], "zgM1");
+                            btn.ContextMenuStrip.Items["mnu_Alarme_UpdateItem"].PerformClick();
+                        }
+                        else if (iShown == 2) f.Close();
+                        else ((Button)f.Controls["btn_Cancel"]).PerformClick();
+                    }));
+                }
+            }) { IsBackground = true };
+            try
+            {
+                TestApp.Run(() => Globals.My.dtCurrentSelectedDate = new DateTime(2034, 3, 12));
+                watcher.Start();
+                TestApp.Run(() => cls_Alarmes.Show(true));
+                Assert.Equal(2, iShown);
+            }
+            finally
+            {
+                bDone = true;
+                Sql("DELETE FROM T_Event WHERE SystemKey = 'zgM1'");
+            }
+        }
+
+        [Fact]
         public void Find_each_category_finds_by_text_with_wildcard_and_any_case_sorted_and_opens_the_day()
         {
             Sql(cEvent + "('zgE', 'E', 'écluse Zorglub', 'quai 9', '20340405', '', 'Vélo Zorglub', '7', '20991231'), ('zgB', 'B', 'Zorglub anniversaire', '', '20340406', '', '', '', '');"

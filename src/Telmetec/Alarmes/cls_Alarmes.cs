@@ -34,8 +34,8 @@ namespace Telmetec.Alarmes
 
         /// <summary>
         /// Repeats while the alarm window sets sAlarmAction to a non-empty value, so one action in
-        /// it re-queries and shows the list again. sAlarmAction is cleared first so that a plain
-        /// close ends the loop.
+        /// it re-queries and shows the list again. sAlarmAction is cleared before each showing so
+        /// that a plain close ends the loop.
         /// </summary>
         public static void Show(bool showMessage = false)
         {
@@ -83,6 +83,7 @@ namespace Telmetec.Alarmes
                         return;
                     }
 
+                    Globals.My.sAlarmAction = "";
                     Display();
                     // The weeks are redrawn from the date saved before the loop, with 1 as the
                     // second argument.
