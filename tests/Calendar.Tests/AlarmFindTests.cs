@@ -182,7 +182,7 @@ namespace Calendar.Tests
         [Fact]
         public void Find_each_category_finds_by_text_with_wildcard_and_any_case_sorted_and_opens_the_day()
         {
-            Sql(cEvent + "('zgE', 'E', 'écluse Zorglub', 'quai 9', '20340405', '', 'Vélo Zorglub', '7', '20991231'), ('zgB', 'B', 'Zorglub anniversaire', '', '20340406', '', '', '', '');"
+            Sql(cEvent + "('zgE', 'E', 'écluse Zorglub', 'quai 9', '20340405', '', 'Vélo Zorglub', '7', '20991231'), ('zgB', 'B', 'Zorglub anniversaire', 'un cadeau', '20340406', '', '', '', '');"
                 + "INSERT INTO T_Special (SystemKey, DateStart, Objet, Attribut) VALUES ('zgS', '20340407', 'Fête Zorglub', 'École Zorglub');"
                 + "INSERT INTO T_Journal (SystemKey, DateStart, Texte) VALUES ('zgJ', '20340408', 'journal zorglub')");
             try
@@ -201,8 +201,9 @@ namespace Calendar.Tests
                     };
                     Assert.Equal(new[] { "zgE" }, find("Evénement", "ÉCLUSE*ZORG"));
                     Assert.Equal(new[] { "zgE" }, find("Evénement", "QUAI 9"));
-                    Assert.Empty(find("Evénement", "quai"));
+                    Assert.Equal(new[] { "zgE" }, find("Evénement", "quai"));
                     Assert.Equal(new[] { "zgB" }, find("Anniversaire", "zorglub"));
+                    Assert.Equal(new[] { "zgB" }, find("Anniversaire", "cadeau"));
                     Assert.Equal(new[] { "zgS" }, find("Spécial", "FÊTE zorglub"));
                     Assert.Equal(new[] { "zgE" }, find("Alarmes", "7"));
                     Assert.Equal(new[] { "zgE" }, find("Attribut (événements)", "vélo*"));

@@ -848,9 +848,9 @@ namespace Telmetec.OLEDB
                 _oDataAdapter = new OleDbDataAdapter(_sQry, _oConn);
                 if (String.IsNullOrWhiteSpace(this_Text) == false)
                 {
-                    // The text is wrapped in % so Objet matches anywhere in the field.
+                    // The text is wrapped in % so Objet and Info match anywhere in the field.
                     AddParameter("@Objet", "%" + this_Text + "%");
-                    AddParameter("@Info", this_Text);
+                    AddParameter("@Info", "%" + this_Text + "%");
                 }
                 _oCommBuild = new OleDbCommandBuilder(_oDataAdapter);
                 _oDS = new DataSet();
@@ -965,7 +965,7 @@ namespace Telmetec.OLEDB
                 if (String.IsNullOrWhiteSpace(this_Text) == false)
                 {
                     AddParameter("@Objet", "%" + this_Text + "%");
-                    AddParameter("@Info", this_Text);
+                    AddParameter("@Info", "%" + this_Text + "%");
                 }
                 _oCommBuild = new OleDbCommandBuilder(_oDataAdapter);
                 _oDS = new DataSet();
