@@ -172,5 +172,28 @@ namespace Calendar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void Start_with_windows_with_a_parameter_quotes_the_path_once_and_unticking_a_value_already_gone_works()
+        {
+            TestApp.Run(() =>
+            {
+                const string cRun = @"Software\Microsoft\Windows\CurrentVersion\Run";
+                string sExe = typeof(frm_Main).Assembly.Location;
+                ToolStripMenuItem mnu = TestApp.Menu("mnu_Options_BootRun");
+                bool bWas = mnu.Checked;
+                Assert.True(Globals.My.App.StartAutomatically(true, "/wait=5"));
+                Assert.True(Globals.My.App.StartAutomatically(true, "/wait=5"));
+                Assert.Equal("\"" + sExe + "\" /wait=5", Registry.CurrentUser.OpenSubKey(cRun).GetValue(Globals.My.App.Name));
+                Assert.True(Globals.My.App.IsAutomaticallyStarted());
+                Assert.Equal(sExe, Globals.My.App.Exe);
+                // Ticked, then the value removed by another program: unticking finds nothing to remove.
+                if (!mnu.Checked) mnu.PerformClick();
+                Registry.CurrentUser.OpenSubKey(cRun, true).DeleteValue(Globals.My.App.Name);
+                mnu.PerformClick();
+                Assert.False(mnu.Checked);
+                if (bWas) mnu.PerformClick();
+            });
+        }
     }
 }

@@ -348,15 +348,15 @@ namespace Telmetec.App
                 {
                     // put result exe without quote mark
                     // sStartUpValue needs double quote mark
+                    sRegValue = _sExe;
                     if (string.IsNullOrEmpty(This_Param) == false)
                     {
-                        // The quoted form with the parameter is written back into _sExe, so after
-                        // this call the Exe property and IsAutomaticallyStarted compare against
-                        // the quoted string, and a second call would quote it again.
-                        _sExe = sQt + _sExe + sQt + " " + This_Param;
+                        // The quoted form with the parameter goes to the registry only; _sExe
+                        // stays the bare path that Exe, IsAutomaticallyStarted and Restart use.
+                        sRegValue = sQt + _sExe + sQt + " " + This_Param;
                     }
 
-                    _regKey.SetValue(_sAppName, _sExe);
+                    _regKey.SetValue(_sAppName, sRegValue);
                     sRegValue = _regKey.GetValue(_sAppName).ToString();
 
                     _regKey.Flush();
@@ -368,15 +368,17 @@ namespace Telmetec.App
                 {
                     throw new Exception(ex.Message);
                 }
+                finally
+                {
+                    _regKey.Close();
+                }
             }
             else
             {
                 try
                 {
-                    // When no Run value exists, GetValue returns null and ToString throws, so
-                    // removing an entry that is absent ends in an exception rather than in
-                    // returning true.
-                    sRegValue = _regKey.GetValue(_sAppName).ToString();
+                    // When no Run value exists, GetValue gives "" and there is nothing to remove.
+                    sRegValue = _regKey.GetValue(_sAppName, "").ToString();
 
                     if (string.IsNullOrEmpty(sRegValue) == false)
                     {
@@ -390,6 +392,10 @@ namespace Telmetec.App
                 catch (Exception ex)
                 {
                     throw new Exception(ex.Message);
+                }
+                finally
+                {
+                    _regKey.Close();
                 }
             }
 
@@ -445,9 +451,8 @@ namespace Telmetec.App
                     else
                     {
                         // Screens lying left of the primary one have a negative X; the form is
-                        // placed at half of (X minus its width) instead of being centred in that
-                        // screen's working area.
-                        this_Form.Left = (tmpScreen[iScreen].Bounds.X - this_Form.Width) / 2;
+                        // centred in that screen's working area all the same.
+                        this_Form.Left = tmpScreen[iScreen].Bounds.X + (tmpScreen[iScreen].WorkingArea.Width - this_Form.Width) / 2;
                     }
 
                     this_Form.Top = tmpScreen[iScreen].Bounds.Y + (tmpScreen[iScreen].WorkingArea.Height - this_Form.Height) / 2;
@@ -533,6 +538,10 @@ namespace Telmetec.App
             {
                 return false;
             }
+            finally
+            {
+                if (_regKey != null) { _regKey.Close(); }
+            }
         }
 
         public bool IsAlreadyStarted()
@@ -605,10 +614,15 @@ namespace Telmetec.App
             {
                 if (IsAlreadyStarted() == true)
                 {
-                    // The handle used is the current process's own main window, not the other
-                    // instance's.
-                    ShowWindow(_CurrentProcess.MainWindowHandle, SW_SHOWMAXIMIZED);
-                    SetForegroundWindow(_CurrentProcess.MainWindowHandle);
+                    // The other instance's main window is shown, not this process's own.
+                    foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcessesByName(_CurrentProcess.ProcessName))
+                    {
+                        if (p.Id != _CurrentProcess.Id)
+                        {
+                            ShowWindow(p.MainWindowHandle, SW_SHOWMAXIMIZED);
+                            SetForegroundWindow(p.MainWindowHandle);
+                        }
+                    }
                 }
             }
             catch (Exception)
