@@ -129,9 +129,12 @@ namespace TelmeTec.AppConfig
                 try
                 {
                     ConnectionStringSettings addCnStr = new ConnectionStringSettings(this_Name, this_Connection, this_Provider);
-                    // The runtime ConnectionStrings collection is read-only, so this Add throws
-                    // and returns false; nothing is saved to the config file.
-                    ConfigurationManager.ConnectionStrings.Add(addCnStr);
+                    // The runtime ConnectionStrings collection is read-only: the entry is added to
+                    // the config file, then the section is read again.
+                    Configuration configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                    configFile.ConnectionStrings.ConnectionStrings.Add(addCnStr);
+                    configFile.Save(ConfigurationSaveMode.Modified);
+                    ConfigurationManager.RefreshSection("connectionStrings");
 
                     return true;
                 }
