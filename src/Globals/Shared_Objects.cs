@@ -425,7 +425,7 @@ public class cls_CRC32
             byte b = 0;
             foreach ( byte b_loopVariable in result) {
 				b = b_loopVariable;
-                str.Append(string.Format("{0:X1}", b));
+                str.Append(string.Format("{0:X2}", b));
             }
 
             Functionreturnvalue = str.ToString();
@@ -448,9 +448,9 @@ public class cls_CRC32
         uint crc = 0xFFFFFFFF;
 
         int bufferSize = sText.Length;
-        byte[] buffer = new byte[bufferSize + 1];
+        byte[] buffer = System.Text.Encoding.ASCII.GetBytes(sText);
 
-        for (int i = 0; i <= bufferSize; ++i)
+        for (int i = 0; i < bufferSize; ++i)
         {
             crc = (uint)((crc >> 8) ^ _crc32Table[(byte)(buffer[i] ^ crc) & 0xFF]);
         }
