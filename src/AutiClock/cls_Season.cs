@@ -171,11 +171,10 @@ namespace AutiClock
                         if (bShowProgress == true)
                         {
                             myPen.Color = Color.FromArgb(C.R, C.G, C.B);
-                            // Each day is a slice of 360/iDays degrees; the -90 offset is applied
-                            // to the day index, not to the angle, so the ring starts iA*90 degrees
-                            // back from the x axis.
-                            G.DrawPie(myPen, iX, iY, iSizeX, iSizeY, Convert.ToInt32((i - 90) * iA), Convert.ToInt32(iA));
-                            G.FillPie(new SolidBrush(Color.FromArgb(C.R, C.G, C.B)), iX, iY, iSizeX, iSizeY, Convert.ToInt32((i - 90) * iA), Convert.ToInt32(iA));
+                            // Each day is a slice of 360/iDays degrees, starting at -90 degrees
+                            // (the top) as the hand does.
+                            G.DrawPie(myPen, iX, iY, iSizeX, iSizeY, Convert.ToInt32(i * iA - 90), Convert.ToInt32(iA));
+                            G.FillPie(new SolidBrush(Color.FromArgb(C.R, C.G, C.B)), iX, iY, iSizeX, iSizeY, Convert.ToInt32(i * iA - 90), Convert.ToInt32(iA));
                         }
                         Col[i] = C;
                         dt = dt.AddDays(1);
