@@ -356,6 +356,7 @@ namespace Calendar
         public void Get_Items_from_Outlook()
         {
             bOutlookGetItems = true;
+            bUserCanceled = false;
 
             Globals.My.App.MouseBuzy();
 
@@ -417,6 +418,9 @@ namespace Calendar
                     // the prompt.
                     this.bUserCanceled = true;
                     this.btn_Pause.Enabled = false;
+                    this.xpa_Date.Enabled = true;
+                    Globals.My.App.MouseNormal();
+                    bOutlookGetItems = false;
                     return;
                 }
 
@@ -533,10 +537,12 @@ namespace Calendar
                             {
                                 sDate = item.Subject;
 
-                                // A series is expanded day by day over the selected range by
-                                // looking for an occurrence at the series start time on each day.
-                                // GetOccurrence raises an error when no occurrence exists at that
-                                // exact time, which sends the day to the exception search below.
+                                // With IncludeRecurrences each occurrence of a series comes as an
+                                // item of its own, so only its own day is looked at, for an
+                                // occurrence at its start time (the whole range would list the series
+                                // again for each occurrence). GetOccurrence raises an error when no
+                                // occurrence exists at that exact time, which sends the day to the
+                                // exception search below.
                                 if (item.IsRecurring == true)
                                 {
                                     // Get the recurrence pattern from the appointment.
@@ -549,7 +555,7 @@ namespace Calendar
                                     // DoEvents runs on every day so the stop button is handled. A
                                     // stop ends this series, and the outer loop ends at its next
                                     // check.
-                                    for (var d = dtStart; d < dtEnd; d = d.AddDays(1))
+                                    for (var d = item.Start.Date; d < item.Start.Date.AddDays(1); d = d.AddDays(1))
                                     {
                                         Application.DoEvents();
 
@@ -567,9 +573,7 @@ namespace Calendar
                                             dt = new DateTime(d.Year, d.Month, d.Day, item.Start.Hour, item.Start.Minute, item.Start.Second);
 
                                             // Only the success of the call matters. The row
-                                            // records the series item itself with the computed
-                                            // date, so every row of one series shares one
-                                            // AppointmentItem.
+                                            // records the occurrence item with the computed date.
                                             rp.GetOccurrence(dt);
                                             Add_Item_Outlook(item, dt, dtStart, dtEnd, isReccuring: true);
                                             bRecurrenceFound = true;
@@ -1092,6 +1096,7 @@ namespace Calendar
         /// </summary>
         private void Outlook_Synchroniser(bool this_Synchronise_Outlook, bool this_Synchronise_Google)
         {
+            bUserCanceled = false;
             // DISPLAY MOUSE WAIT
             Globals.My.App.MouseBuzy();
 
@@ -1717,8 +1722,8 @@ namespace Calendar
                 this.iEndD = Convert.ToInt16(cls_Dates.Date_Get_Last_Day_Of_Month(sDate));
             }
 
-            // Unchecking the month box also unchecks the day box, so this branch then gives months
-            // 1 to 12.
+            // Unchecking the month box also unchecks the day box, so this branch then gives 1
+            // January to 31 December.
             if (this.chk_Date_Month.Checked == true)
             {
                 this.iStartM = Convert.ToInt16(this.chk_Date_Month.Tag.ToString());
@@ -1728,6 +1733,7 @@ namespace Calendar
             {
                 this.iStartM = 1;
                 this.iEndM = 12;
+                this.iEndD = 31;
             }
 
             this.iStartY = Globals.My.dtCurrentSelectedDate.Year;

@@ -18,11 +18,18 @@ namespace Microsoft.Office.Interop.Outlook
 
 		public int Count { get { return _List.Count; } }
 
-		public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
+		/// <summary>With IncludeRecurrences a series gives each of its occurrences, up to its end date, and not itself.</summary>
+		public IEnumerator GetEnumerator() { return Expand(a => a.GetRecurrencePattern()._dtUntil?.AddDays(1) ?? DateTime.MaxValue.AddDays(-1)).GetEnumerator(); }
+
+		/// <summary>The items, each series (not an occurrence already taken from one) as its occurrences up to this_Last with IncludeRecurrences.</summary>
+		private IEnumerable<AppointmentItem> Expand(Func<AppointmentItem, DateTime> this_Last)
+		{
+			return _List.SelectMany(a => IncludeRecurrences && a.IsRecurring && a.GetRecurrencePattern()._Master == a ? Occurrences(a, this_Last(a)) : new[] { a });
+		}
 
 		/// <summary>
 		/// Keeps the items that meet every clause [Start] or [End] &gt; or &lt; "date" (dates in the current culture). With
-		/// IncludeRecurrences a series is kept, once, when one of its occurrences meets them.
+		/// IncludeRecurrences a series gives each of its occurrences that meets them.
 		/// </summary>
 		public Items Restrict(string Filter)
 		{
@@ -34,7 +41,7 @@ namespace Microsoft.Office.Interop.Outlook
 			}
 			Func<AppointmentItem, bool> match = a => clauses.All(c => Math.Sign((c.Start ? a.Start : a.End).CompareTo(c.Date)) == (c.After ? 1 : -1));
 			DateTime dtLast = clauses.Max(c => c.Date);
-			return new Items(_List.Where(a => (IncludeRecurrences && a.IsRecurring ? Occurrences(a, dtLast) : new[] { a }).Any(match)).ToList()) { IncludeRecurrences = IncludeRecurrences };
+			return new Items(Expand(a => dtLast).Where(match).ToList()) { IncludeRecurrences = IncludeRecurrences };
 		}
 
 		private static IEnumerable<AppointmentItem> Occurrences(AppointmentItem this_Item, DateTime this_Last)

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Outlook
 {
 	public class RecurrencePattern
 	{
-		private readonly AppointmentItem _Master;
+		internal readonly AppointmentItem _Master;
 		internal readonly int _iEvery;
 		internal readonly DateTime? _dtUntil;
 

@@ -226,5 +226,28 @@ namespace Calendar.Tests
             });
             File.Delete(Path.Combine(sJson, "client_secrets.json"));
         }
+
+        [Fact]
+        public void Year_listing_runs_to_31_December_and_a_listing_Outlook_failed_can_be_run_again_from_the_dates()
+        {
+            File.WriteAllText(sOutlook, "<outlook><appointment");
+            TestApp.Run(() => Globals.My.dtCurrentSelectedDate = new DateTime(2033, 11, 10));
+            bool bDates = false;
+            var listed = new List<string>();
+            var boxes = Answering(() => TestApp.Modal<frm_Outlook>(() => TestApp.Menu("mnu_File_Synchroniser_Mois").PerformClick(), f =>
+            {
+                // The whole year of a 30-day month: the month box unchecked.
+                Get<CheckBox>(f, "chk_Date_Month").Checked = false;
+                f.Get_Items_from_Outlook();
+                bDates = Get<Control>(f, "xpa_Date").Enabled;
+                File.WriteAllText(sOutlook, "<outlook><appointment subject='Réveillon' start='2033-12-31T20:00:00' end='2033-12-31T23:00:00'/></outlook>");
+                f.Get_Items_from_Outlook();
+                listed.AddRange(Get<ListView>(f, "lsv_Outlook").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                f.Close();
+            }));
+            Assert.Equal(new[] { "Calendar 2013" }, boxes);
+            Assert.True(bDates);
+            Assert.Equal(new[] { "Réveillon" }, listed);
+        }
     }
 }

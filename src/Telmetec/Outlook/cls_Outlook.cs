@@ -19,8 +19,9 @@ namespace Telmetec.Outlook
 			nsLeBossEstIci = appBigBoss.GetNamespace("MAPI");
 			folderCalendarBigBoss = nsLeBossEstIci.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderCalendar);
 			itemsCalendarBigBoss = folderCalendarBigBoss.Items;
-			// Recurrences must be included before enumeration, or only master items are returned.
-			itemsCalendarBigBoss.IncludeRecurrences = true;
+			// Recurrences are left out of the enumeration, so a series comes once, as its master item,
+			// and is expanded below.
+			itemsCalendarBigBoss.IncludeRecurrences = false;
 
 			foreach (Microsoft.Office.Interop.Outlook.AppointmentItem appItem in itemsCalendarBigBoss) {
 				if (appItem.IsRecurring) {
