@@ -557,7 +557,7 @@ namespace Calendar
 						var myFlags = TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter;
 						// Every row of an event holds _Objet, so the title repeats on each quarter
 						// and is cut with an ellipsis when too wide.
-						TextRenderer.DrawText(e.Graphics, e.Value.ToString(), GrdSender.Font, e.CellBounds, ColorTranslator.FromHtml(oTagEvent.Value._ColorText), myFlags);
+						TextRenderer.DrawText(e.Graphics, e.Value.ToString(), e.CellStyle.Font, e.CellBounds, ColorTranslator.FromHtml(oTagEvent.Value._ColorText), myFlags);
 					}
 				} else {
 					e.PaintContent(e.ClipBounds);
@@ -966,10 +966,11 @@ namespace Calendar
 			bool bFindBuzy = false;
 			for (int i = iCurrRow; i < grd_Planning.Rows.Count; i++) {
 				// Banner rows keep the default column-0 colors, so only time rows can match. This
-				// search also runs downward only.
+				// search also runs downward only. As in FindFree, the view never scrolls to a banner
+				// row, which cannot be the first displayed one.
 				bFindBuzy = grd_Planning.Rows[i].Cells[0].Style.BackColor == lbl_Buzy.BackColor && grd_Planning.Rows[i].Cells[0].Style.ForeColor == lbl_Buzy.ForeColor;
 				if (bFindBuzy == true) {
-					grd_Planning.FirstDisplayedScrollingRowIndex = (i > 0 ? i - 1 : i);
+					grd_Planning.FirstDisplayedScrollingRowIndex = (i > 0 && grd_Planning.Rows[i - 1].Frozen == false ? i - 1 : i);
 					// Dé-sélectionner les lignes
 					grd_Planning.ClearSelection();
 

@@ -269,5 +269,49 @@ namespace Calendar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void Planning_writes_an_event_in_its_bold_style()
+        {
+            TestApp.Run(() =>
+            {
+                foreach (var (sStyle, sStart, sEnd) in new[] { ("", "10:00", "10:15"), ("{g}", "10:30", "10:45") })
+                {
+                    Assert.True(Globals.My.myOleDB.Event_AddRecord(new cls_OLEDB.Struct_Event
+                    {
+                        _SystemKey = cls_SystemKey.NewKey(), _Code = "E", _DateStart = "20471112", _DateEnd = "20471112", _TimeStart = sStart, _TimeEnd = sEnd,
+                        _Objet = "Conférence annuelle", _Info = "", _Alarm = "", _Style = sStyle, _ColorText = "#000000", _ColorBack = "#FFFFFF", _Outlook = false
+                    }), Globals.My.myOleDB.ExceptionError);
+                }
+                Globals.My.myDrawDates.Draw_Dates_Weeks(new DateTime(2047, 11, 12));
+            });
+            var ink = new Dictionary<string, int>();
+            TestApp.Modal<frm_Planning>(() => Click("mnu_Display_Planning"), f =>
+            {
+                var grd = (DataGridView)f.Controls.Find("grd_Planning", true)[0];
+                var rows = grd.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Tag != null).Select(r => r.Index).ToList();
+                grd.FirstDisplayedScrollingRowIndex = rows[0];
+                grd.ClearSelection();
+                using (var bmp = new System.Drawing.Bitmap(grd.Width, grd.Height))
+                {
+                    grd.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, grd.Width, grd.Height));
+                    foreach (int r in rows)
+                    {
+                        var rc = grd.GetCellDisplayRectangle(1, r, false);
+                        int n = 0;
+                        for (int x = rc.Left; x < rc.Right; x++)
+                        {
+                            for (int y = rc.Top; y < rc.Bottom; y++)
+                            {
+                                n += bmp.GetPixel(x, y).GetBrightness() < 0.3 ? 1 : 0;
+                            }
+                        }
+                        ink[((cls_OLEDB.Struct_Event)grd.Rows[r].Cells[1].Tag)._Style] = n;
+                    }
+                }
+                f.Close();
+            });
+            Assert.True(ink["{g}"] > ink[""] * 1.1, ink["{g}"] + " / " + ink[""]);
+        }
     }
 }
