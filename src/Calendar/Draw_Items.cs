@@ -157,7 +157,8 @@ namespace Calendar
             {
                 // Dispose also removes the control from its parent. That is why removal is
                 // collected into a list first, instead of disposing while the name scan is
-                // running.
+                // running. An item's image is its own, and the picture box does not dispose it.
+                (txtToRem[iL] as PictureBox)?.Image?.Dispose();
                 txtToRem[iL].Dispose();
             }
             txtToRem.Clear();
@@ -453,9 +454,9 @@ namespace Calendar
                     _Lb.BringToFront();
 
                     // The next item starts one pixel below this image's bottom, so items stack in
-                    // order of start time. The image height comes from Add_Item_I; if that call
-                    // fails before assigning an image, this line throws.
-                    iTop += _Lb.Image.Height + 1;
+                    // order of start time. The height comes from Add_Item_I, set even when the
+                    // drawing of the image fails.
+                    iTop += _Lb.Height + 1;
                 }
             }
         }
@@ -537,6 +538,7 @@ namespace Calendar
 
             _Height = iFontSize;
             _Width = picBox.Width;
+            picBox.Height = _Height;
 
             try
             {
@@ -600,7 +602,10 @@ namespace Calendar
 
                     if (myDay._Style.Contains("{b}"))
                     {
-                        cls_RoundedRectangle.DrawRoundedRectangle(gr, rctEle, ref _BorderWidth, new Pen(borderColor), myBrush, cls_RoundedRectangle.RectangleCorners.All);
+                        using (Pen borderPen = new Pen(borderColor))
+                        {
+                            cls_RoundedRectangle.DrawRoundedRectangle(gr, rctEle, ref _BorderWidth, borderPen, myBrush, cls_RoundedRectangle.RectangleCorners.All);
+                        }
                     }
                     else
                     {
@@ -704,9 +709,11 @@ namespace Calendar
                     }
 
                     picBox.Image = myImage;
-                    picBox.Height = _Height;
                     picBox.Tag = myDay._SystemKey;
                     _Font.Dispose();
+                    currentPen.Dispose();
+                    myForeBrush.Dispose();
+                    myBrush.Dispose();
                 }
             }
             catch { }
