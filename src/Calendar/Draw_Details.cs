@@ -380,8 +380,8 @@ namespace Calendar
             PictureBox pic_Control = new PictureBox();
             pic_Control.Name = "pic_Journal";
             pic_Control.Tag = "Journal";
-            // The picture is square, half the page width, and centred horizontally. It is added
-            // after the text box, so it sits on top of the text.
+            // The picture is square, half the page width, and centred horizontally. It shares the
+            // page with the text box: frm_Main shows one or the other (Masquer le journal).
             pic_Control.Top = 21;
             pic_Control.TabStop = false;
             pic_Control.BorderStyle = BorderStyle.None;
