@@ -1315,9 +1315,8 @@ namespace Calendar
                                         cls_OLEDB.myEvent._TimeEnd = ap.item.End.Hour.ToString("00") + ":" + ap.item.End.Minute.ToString("00");
                                         // The end date is forced onto the start date and only the
                                         // end time is kept, so these records never span days. For
-                                        // a series row, ap.item is the series itself, whose End
-                                        // usually lies on its first occurrence; this also moves
-                                        // the end onto the occurrence day.
+                                        // a series row, ap.item is the occurrence itself, whose End
+                                        // lies on the occurrence day.
                                         if (cls_OLEDB.myEvent._DateStart != cls_OLEDB.myEvent._DateEnd)
                                         {
                                             cls_OLEDB.myEvent._DateEnd = cls_OLEDB.myEvent._DateStart;

@@ -228,7 +228,7 @@ namespace Calendar.Tests
         }
 
         [Fact]
-        public void Year_listing_runs_to_31_December_and_a_listing_Outlook_failed_can_be_run_again_from_the_dates()
+        public void Year_listing_runs_to_31_December_lists_each_occurrence_once_and_a_listing_Outlook_failed_can_be_run_again()
         {
             File.WriteAllText(sOutlook, "<outlook><appointment");
             TestApp.Run(() => Globals.My.dtCurrentSelectedDate = new DateTime(2033, 11, 10));
@@ -240,14 +240,18 @@ namespace Calendar.Tests
                 Get<CheckBox>(f, "chk_Date_Month").Checked = false;
                 f.Get_Items_from_Outlook();
                 bDates = Get<Control>(f, "xpa_Date").Enabled;
-                File.WriteAllText(sOutlook, "<outlook><appointment subject='Réveillon' start='2033-12-31T20:00:00' end='2033-12-31T23:00:00'/></outlook>");
+                // A weekly series with its second occurrence moved: each occurrence listed once.
+                File.WriteAllText(sOutlook, "<outlook><appointment subject='Réveillon' start='2033-12-31T20:00:00' end='2033-12-31T23:00:00'/>" +
+                    "<appointment subject='Yoga' start='2033-12-05T10:00:00' end='2033-12-05T11:00:00' every='7' until='2033-12-19'>" +
+                    "<exception date='2033-12-12T10:00:00' start='2033-12-13T11:00:00' end='2033-12-13T12:00:00'/></appointment></outlook>");
                 f.Get_Items_from_Outlook();
-                listed.AddRange(Get<ListView>(f, "lsv_Outlook").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                listed.AddRange(Get<ListView>(f, "lsv_Outlook").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text + " " + i.SubItems[1].Text).OrderBy(x => x));
                 f.Close();
             }));
             Assert.Equal(new[] { "Calendar 2013" }, boxes);
             Assert.True(bDates);
-            Assert.Equal(new[] { "Réveillon" }, listed);
+            Func<int, int, int, string> at = (d, h, m) => new DateTime(2033, 12, d, h, m, 0).ToShortDateString() + " " + new DateTime(2033, 12, d, h, m, 0).ToShortTimeString();
+            Assert.Equal(new[] { "Réveillon " + at(31, 20, 0), "Yoga " + at(5, 10, 0), "Yoga " + at(13, 11, 0), "Yoga " + at(19, 10, 0) }, listed);
         }
     }
 }
