@@ -779,25 +779,31 @@ namespace Calendar
             string DateAlarm = mydate.Year.ToString("0000") + mydate.Month.ToString("00") + mydate.Day.ToString("00");
             switch (cls_OLEDB.myEvent._Code)
             {
-                // For code "B", the next alarm is _Alarm days before the next anniversary of
-                // _DateStart, and _Alarm is kept. Example: start 25-Dec, _Alarm "5", now
-                // 26-Dec-2015. This year's date is not in the future, so iYear = 1. 25-Dec minus 5
-                // days is 20-Dec, giving "20161220". On the anniversary day itself Now is past
+                // For code "B", the next alarm is _Alarm days before the first anniversary of
+                // _DateStart whose alarm date is still to come, and _Alarm is kept. Example: start
+                // 25-Dec, _Alarm "5", now 22-Dec-2015. This year's alarm date, 20-Dec, is not in the
+                // future, so iYear = 1, giving "20161220". On the alarm day itself Now is past
                 // midnight, so it also moves to next year. When _Alarm is empty, today's date is
                 // kept.
                 case "B":       // les jours X jours avant l'anniversaire
                     string s = cls_OLEDB.myEvent._Alarm;
                     if (!String.IsNullOrEmpty(s))
                     {
-                        int iDaysBefore = Convert.ToInt16(s);
+                        // As in the display above, the day count is the first value of the list, and one
+                        // that can't be read counts as 0.
+                        int iDaysBefore;
+                        try
+                        { iDaysBefore = Convert.ToInt16(s.Split(',')[0]); }
+                        catch (Exception)
+                        { iDaysBefore = 0; }
                         DateAlarm = cls_OLEDB.myEvent._DateStart;
                         DateAlarm = cls_Dates.Format_Date2String(DateAlarm, "DD", false) + "-" + cls_Dates.Format_Date2String(DateAlarm, "MMM", false) + "-" + DateTime.Now.Year.ToString("0000");
                         DateTime evdate = Convert.ToDateTime(DateAlarm);
                         int iYear = 0;
-                        if (DateTime.Compare(DateTime.Now, evdate) >= 0)
-                        { iYear = 1; }
-                        evdate = evdate.AddDays(-iDaysBefore);
-                        DateAlarm = (evdate.Year + iYear).ToString("0000") + evdate.Month.ToString("00") + evdate.Day.ToString("00");
+                        while (DateTime.Compare(DateTime.Now, evdate.AddYears(iYear).AddDays(-iDaysBefore)) >= 0)
+                        { iYear++; }
+                        evdate = evdate.AddYears(iYear).AddDays(-iDaysBefore);
+                        DateAlarm = evdate.Year.ToString("0000") + evdate.Month.ToString("00") + evdate.Day.ToString("00");
                     }
                     // Mettre à jour
                     if (Globals.My.myOleDB.Event_UpdateRecord_Alarm(cls_OLEDB.myEvent, cls_OLEDB.myEvent._Alarm, DateAlarm) == false)

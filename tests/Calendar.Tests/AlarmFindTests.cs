@@ -85,8 +85,8 @@ namespace Calendar.Tests
                     Select(lst, "zgA2");
                     btnDone.PerformClick();
                 });
-                // An event's reminder is cleared with today's date; a birthday's moves to 5 days before the next one.
-                DateTime dtNext = new DateTime(DateTime.Now.Year, 6, 20);
+                // An event's reminder is cleared with today's date; a birthday's moves to 5 days before the next one still to come.
+                DateTime dtNext = new DateTime(DateTime.Now.Year, 6, 15);
                 TestApp.Run(() =>
                 {
                     Assert.Equal("|" + DateTime.Now.ToString("yyyyMMdd"), Reminder("zgA1"));
@@ -96,6 +96,34 @@ namespace Calendar.Tests
             finally
             {
                 Sql("DELETE FROM T_Event WHERE SystemKey LIKE 'zgA%'");
+            }
+        }
+
+        [Fact]
+        public void A_birthday_reminder_done_after_it_came_moves_to_the_next_year_with_or_without_its_hour()
+        {
+            // A birthday in 2 days, reminded 5 days before: its reminder came 3 days ago.
+            DateTime dtBirthday = DateTime.Today.AddDays(2);
+            string sDue = dtBirthday.AddDays(-5).ToString("yyyyMMdd"), sBirth = "1980" + dtBirthday.ToString("MMdd");
+            Sql(cEvent + "('zgA4', 'B', 'Julie', '', '" + sBirth + "', '', '', '5', '" + sDue + "'), ('zgA5', 'B', 'Jules', '', '" + sBirth + "', '', '', '5,08:30', '" + sDue + "')");
+            DateTime dtSelected = TestApp.Run(() => Globals.My.dtCurrentSelectedDate);
+            try
+            {
+                TestApp.Run(() => Globals.My.dtCurrentSelectedDate = DateTime.Today);
+                Verify((lst, btnDone) =>
+                {
+                    Select(lst, "zgA4");
+                    btnDone.PerformClick();
+                    Select(lst, "zgA5");
+                    btnDone.PerformClick();
+                });
+                string sNext = dtBirthday.AddYears(1).AddDays(-5).ToString("yyyyMMdd");
+                TestApp.Run(() => Assert.Equal("5|" + sNext + " 5,08:30|" + sNext, Reminder("zgA4") + " " + Reminder("zgA5")));
+            }
+            finally
+            {
+                TestApp.Run(() => Globals.My.dtCurrentSelectedDate = dtSelected);
+                Sql("DELETE FROM T_Event WHERE SystemKey IN ('zgA4', 'zgA5')");
             }
         }
 
