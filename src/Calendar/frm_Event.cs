@@ -752,8 +752,9 @@ namespace Calendar
         private string Heures_Durée()
         {
             // Returns "" when any field is blank, any field is not numeric, or both times are
-            // equal. Only the time of day counts: 09:15 to 10:45 gives "(durée = 01:30)". Only the
-            // hours and minutes of the span are shown.
+            // equal. Only the time of day counts: 09:15 to 10:45 gives "(durée = 01:30)", and an
+            // end before the start is on the next day: 23:45 to 00:15 gives "(durée = 00:30)".
+            // Only the hours and minutes of the span are shown.
             if (string.IsNullOrWhiteSpace(txt_Date_Début_HH.Text))
             {
                 return "";
@@ -791,6 +792,10 @@ namespace Calendar
             dt2 = DateTime.Today.Date;
             dt2 = dt2.AddHours(hourEnd);
             dt2 = dt2.AddMinutes(minuteEnd);
+            if (DateTime.Compare(dt2, dt1) < 0)
+            {
+                dt2 = dt2.AddDays(1);
+            }
 
             Delai = dt2 - dt1;
 
@@ -1103,6 +1108,11 @@ namespace Calendar
                 catch (Exception ex)
                 {
                     errorProvider.Validate_Digit(cbo_Alarme, cbo_Alarme.Text);
+                    if (errorProvider.Get_Error(cbo_Alarme) == "")
+                    {
+                        // Digits too many for Int16 pass the digit check.
+                        errorProvider.Set_Error(cbo_Alarme, "Entrez un nombre plus petit.");
+                    }
                     if (errorProvider.Get_Error(cbo_Alarme) != "")
                     {
                         cbo_Alarme.Select();
@@ -1180,10 +1190,15 @@ namespace Calendar
                 int qty;
                 try
                 {
-                    // A blank or unparsable count gives a step of 1.
+                    // A blank or unparsable count gives a step of 1, and so does a count of 0 or
+                    // less, which would not move the date.
                     qty = Convert.ToInt16(string.IsNullOrEmpty(txt_Répéter_Tous_Les.Text) ? "1" : txt_Répéter_Tous_Les.Text);
                 }
                 catch (Exception ex)
+                {
+                    qty = 1;
+                }
+                if (qty < 1)
                 {
                     qty = 1;
                 }
@@ -1582,9 +1597,14 @@ namespace Calendar
                 int qty;
                 try
                 {
+                    // As in btn_Ok_Click, a count of 0 or less steps by 1 like a blank one.
                     qty = Convert.ToInt16(string.IsNullOrEmpty(txt_Répéter_Tous_Les.Text) ? "1" : txt_Répéter_Tous_Les.Text);
                 }
                 catch (Exception ex)
+                {
+                    qty = 1;
+                }
+                if (qty < 1)
                 {
                     qty = 1;
                 }

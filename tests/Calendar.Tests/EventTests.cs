@@ -247,6 +247,59 @@ namespace Calendar.Tests
             });
         }
 
+        /// <summary>Presses this_Button on the MessageBox shown next: under Mono, a modal form of the UI thread.</summary>
+        private static void Answer(string this_Button)
+        {
+            new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 600 && !TestApp.Run(() =>
+                {
+                    Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                    m?.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == this_Button).PerformClick();
+                    return m != null;
+                }); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        [Fact]
+        public void A_repeat_count_of_0_steps_by_1_and_Supprimer_deletes_that_series()
+        {
+            DateTime dt = new DateTime(2031, 7, 7);
+            TestApp.Run(() => Select(dt));
+            TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>
+            {
+                f.Controls["txt_Objet"].Text = "Tisane";
+                Check(f, "chk_Répéter");
+                Ctl<TextBox>(f, "txt_Répéter_Tous_Les").Text = "0";
+                Ctl<ComboBox>(f, "cbo_Répéter_Tous_Les").SelectedItem = "jour";
+                Ctl<DateTimePicker>(f, "dtp_Date_Fin").Value = dt.AddDays(2);
+                Ok(f);
+            });
+            Func<string> tisane = () => string.Join(" ", Enumerable.Range(0, 4).Select(i => Events(dt.AddDays(i)).Count(x => x._Objet == "Tisane")));
+            Assert.Equal("1 1 1 0", TestApp.Run(tisane));
+
+            TestApp.Run(() =>
+            {
+                string sKey = Events(dt).Single(x => x._Objet == "Tisane")._SystemKey;
+                Globals.My.frmMain_Handler.Event_MouseUp(Drawn(dt).Single(p => (string)p.Tag == sKey), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            });
+            TestApp.Modal<frm_Occurrence>(() => TestApp.Menu("mnu_Event_Normal_Modifier").PerformClick(), o =>
+            {
+                Ctl<RadioButton>(o, "rdo_Tous").Checked = true;
+                TestApp.Watch<frm_Event>(f =>
+                {
+                    Assert.Equal("0", Ctl<TextBox>(f, "txt_Répéter_Tous_Les").Text);
+                    Answer("Yes");
+                    Ctl<Button>(f, "btn_Delete").PerformClick();
+                });
+                Ok(o);
+            });
+            Assert.Equal("0 0 0 0", TestApp.Run(tisane));
+        }
+
         [Fact]
         public void Attribute_keeps_the_colours_and_style_under_a_name_that_fills_them_in_later()
         {
