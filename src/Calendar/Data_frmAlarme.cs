@@ -16,11 +16,14 @@ namespace Calendar
         /// </summary>
         public void New_Alarme()
         {
-            Form frm_Alarme = new frm_Alarme();
-            frm_Alarme.Controls["lbl_SystemKey"].Text = "";
-            frm_Alarme.Controls["lbl_I"].Text = "";
+            DialogResult dialogResult;
+            using (Form frm_Alarme = new frm_Alarme())
+            {
+                frm_Alarme.Controls["lbl_SystemKey"].Text = "";
+                frm_Alarme.Controls["lbl_I"].Text = "";
 
-            DialogResult dialogResult = frm_Alarme.ShowDialog();
+                dialogResult = frm_Alarme.ShowDialog();
+            }
 
             if (dialogResult == DialogResult.OK)
             {
@@ -35,11 +38,14 @@ namespace Calendar
         /// </summary>
         public void Edit_Alarme(string this_Key, int this_I)
         {
-            Form frm_Alarme = new frm_Alarme();
-            frm_Alarme.Controls["lbl_SystemKey"].Text = this_Key;
-            frm_Alarme.Controls["lbl_I"].Text = this_I.ToString();
+            DialogResult dialogResult;
+            using (Form frm_Alarme = new frm_Alarme())
+            {
+                frm_Alarme.Controls["lbl_SystemKey"].Text = this_Key;
+                frm_Alarme.Controls["lbl_I"].Text = this_I.ToString();
 
-            DialogResult dialogResult = frm_Alarme.ShowDialog();
+                dialogResult = frm_Alarme.ShowDialog();
+            }
 
             if (dialogResult == DialogResult.OK)
             {
@@ -70,11 +76,15 @@ namespace Calendar
             }
             else
             {
-                // Any exception from the delete or the redraw is swallowed, so the user gets no
-                // feedback.
+                // A delete that fails is told, as in frm_Event; an exception from the redraw is
+                // swallowed.
                 try
                 {
-                    Globals.My.myOleDB.Event_DeleteRecord(cls_OLEDB.myEvent);
+                    if (!Globals.My.myOleDB.Event_DeleteRecord(cls_OLEDB.myEvent))
+                    {
+                        MessageBox.Show("Une erreur est survenue lors de la suppression des données.", "Zut, ça ne marche pas !",
+                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
                     Globals.My.myDrawDates.Draw_Dates_Weeks(Globals.My.dtCurrentSelectedDate, 1);
                 }
                 catch (Exception)

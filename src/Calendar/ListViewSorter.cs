@@ -27,12 +27,12 @@ namespace Calendar
 			string str1 = lvi1.SubItems[ByColumn].Text;
 			
 			int Result;
-			// Operands are swapped for Ascending, so this comparer yields the reverse of the
-			// ListView's Sorting setting.
+			// Operands are swapped for Descending, so this comparer follows the ListView's
+			// Sorting setting.
 			if (lvi2.ListView.Sorting == SortOrder.Ascending) {
-				Result = String.Compare(str2, str1);
-			} else {
 				Result = String.Compare(str1, str2);
+			} else {
+				Result = String.Compare(str2, str1);
 			}
 			// Records the column on every comparison, so after a sort LastSort holds the column
 			// just used.

@@ -536,6 +536,8 @@ namespace Calendar
             xpa_Objet._BackColor = Color.Empty;
             xpa_Info._BackColor = Color.Empty;
             xpa_DayAlarm._BackColor = Color.Empty;
+            // Both boxes show the one picture made for the previous selection: it is released.
+            pic_Alarme_L.Image?.Dispose();
             pic_Alarme_L.Image = null;
             pic_Alarme_R.Image = null;
             xpa_Objet._Labels[0]._Text = "";
@@ -569,23 +571,28 @@ namespace Calendar
             // ----------------------------------------
             xpa_Alarm._BackColor = ColorTranslator.FromHtml(cls_OLEDB.myEvent._ColorBack);
             // OBJET
+            xpa_Objet._Labels[0]._Font?.Dispose();
             xpa_Objet._Labels[0]._Font = new Font(clst_Alarm.Font.Name, Globals.My.FontSize + 4, FontStyle.Bold);
             xpa_Objet._Labels[0]._Text = cls_OLEDB.myEvent._Objet;
             xpa_Objet._BackColor = ColorTranslator.FromHtml(cls_OLEDB.myEvent._ColorBack);
             xpa_Objet._Labels[0]._ForeColor = ColorTranslator.FromHtml(cls_OLEDB.myEvent._ColorText);
             // INFO
+            xpa_Info._Labels[0]._Font?.Dispose();
             xpa_Info._Labels[0]._Font = new Font(clst_Alarm.Font.Name, Globals.My.FontSize + 1, FontStyle.Regular);
             xpa_Info._Labels[0]._Text = cls_OLEDB.myEvent._Info;
             xpa_Info._BackColor = ColorTranslator.FromHtml(cls_OLEDB.myEvent._ColorBack);
             xpa_Info._Labels[0]._ForeColor = ColorTranslator.FromHtml(cls_OLEDB.myEvent._ColorText);
             // DATE
+            xpa_Date._Labels[0]._Font?.Dispose();
             xpa_Date._Labels[0]._Font = new Font(clst_Alarm.Font.Name, Globals.My.FontSize + 1, FontStyle.Bold);
             xpa_Date._Labels[0]._Text = cls_Dates.Format_Date2String(cls_OLEDB.myEvent._DateStart, "DDDD DD MMM", true);
             xpa_Date.Tag = cls_OLEDB.myEvent._DateStart;
             // Date Start
+            xpa_TimeStart._Labels[0]._Font?.Dispose();
             xpa_TimeStart._Labels[0]._Font = new Font(clst_Alarm.Font.Name, Globals.My.FontSize + 1, FontStyle.Regular);
             xpa_TimeStart._Labels[0]._Text = cls_OLEDB.myEvent._TimeStart;
             // Date End
+            xpa_TimeEnd._Labels[0]._Font?.Dispose();
             xpa_TimeEnd._Labels[0]._Font = new Font(clst_Alarm.Font.Name, Globals.My.FontSize + 1, FontStyle.Regular);
             xpa_TimeEnd._Labels[0]._Text = cls_OLEDB.myEvent._TimeEnd;
             // DATE ALARM
