@@ -804,8 +804,10 @@ namespace Calendar
                         catch (Exception)
                         { iDaysBefore = 0; }
                         DateAlarm = cls_OLEDB.myEvent._DateStart;
-                        DateAlarm = cls_Dates.Format_Date2String(DateAlarm, "DD", false) + "-" + cls_Dates.Format_Date2String(DateAlarm, "MMM", false) + "-" + DateTime.Now.Year.ToString("0000");
-                        DateTime evdate = Convert.ToDateTime(DateAlarm);
+                        // The day is read in the leap year 2000, so that 29 February is read too, and
+                        // brought to this year (on the 28th in other years).
+                        DateAlarm = cls_Dates.Format_Date2String(DateAlarm, "DD", false) + "-" + cls_Dates.Format_Date2String(DateAlarm, "MMM", false) + "-2000";
+                        DateTime evdate = Convert.ToDateTime(DateAlarm).AddYears(DateTime.Now.Year - 2000);
                         int iYear = 0;
                         while (DateTime.Compare(DateTime.Now, evdate.AddYears(iYear).AddDays(-iDaysBefore)) >= 0)
                         { iYear++; }

@@ -105,7 +105,7 @@ namespace Calendar.Tests
             // A birthday in 2 days, reminded 5 days before: its reminder came 3 days ago.
             DateTime dtBirthday = DateTime.Today.AddDays(2);
             string sDue = dtBirthday.AddDays(-5).ToString("yyyyMMdd"), sBirth = "1980" + dtBirthday.ToString("MMdd");
-            Sql(cEvent + "('zgA4', 'B', 'Julie', '', '" + sBirth + "', '', '', '5', '" + sDue + "'), ('zgA5', 'B', 'Jules', '', '" + sBirth + "', '', '', '5,08:30', '" + sDue + "')");
+            Sql(cEvent + "('zgA4', 'B', 'Julie', '', '" + sBirth + "', '', '', '5', '" + sDue + "'), ('zgA5', 'B', 'Jules', '', '" + sBirth + "', '', '', '5,08:30', '" + sDue + "'), ('zgA6', 'B', 'Léon', '', '19800229', '', '', '5', '" + sDue + "')");
             DateTime dtSelected = TestApp.Run(() => Globals.My.dtCurrentSelectedDate);
             try
             {
@@ -116,14 +116,18 @@ namespace Calendar.Tests
                     btnDone.PerformClick();
                     Select(lst, "zgA5");
                     btnDone.PerformClick();
+                    Select(lst, "zgA6");
+                    btnDone.PerformClick();
                 });
                 string sNext = dtBirthday.AddYears(1).AddDays(-5).ToString("yyyyMMdd");
                 TestApp.Run(() => Assert.Equal("5|" + sNext + " 5,08:30|" + sNext, Reminder("zgA4") + " " + Reminder("zgA5")));
+                // Born on 29 February: in other years the reminder counts from the 28th, and it is still to come.
+                Assert.True(string.Compare(TestApp.Run(() => Reminder("zgA6")), "5|" + DateTime.Today.ToString("yyyyMMdd")) > 0);
             }
             finally
             {
                 TestApp.Run(() => Globals.My.dtCurrentSelectedDate = dtSelected);
-                Sql("DELETE FROM T_Event WHERE SystemKey IN ('zgA4', 'zgA5')");
+                Sql("DELETE FROM T_Event WHERE SystemKey IN ('zgA4', 'zgA5', 'zgA6')");
             }
         }
 
