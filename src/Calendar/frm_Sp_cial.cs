@@ -63,18 +63,20 @@ namespace Calendar
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
 
+                DialogResult = DialogResult.Cancel;
                 return;
             }
             if (mySpecial != null)
             {
-                // Only one record per day can be edited. Several is an error, and the form stays
-                // unfilled.
+                // Only one record per day can be edited. Several is an error, and the form is
+                // closed unfilled, as its OK would read empty lists.
                 if (mySpecial.Count > 1)
                 {
                     MessageBox.Show("Erreur : trop de données [Special] pour cette date.",
                                     "Zut, ça ne marche pas !",
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning);
+                    DialogResult = DialogResult.Cancel;
                     return;
                 }
             }
@@ -199,9 +201,9 @@ namespace Calendar
 
 			// Must come after chk_AM_CheckedChanged and after the stored colours are applied. A
 			// selected code then sets its preset colour, re-checks the border and disables the
-			// picker, overriding the earlier Enabled value.
-			cbo_AM_SelectedIndexChanged(sender, e);
-			cbo_PM_SelectedIndexChanged(sender, e);
+			// picker, overriding the earlier Enabled value; with no code the stored colour stays.
+			if (cbo_AM.SelectedIndex > 0) cbo_AM_SelectedIndexChanged(sender, e);
+			if (cbo_PM.SelectedIndex > 0) cbo_PM_SelectedIndexChanged(sender, e);
 		}
 
 		void frm_Spécial_KeyDown(object sender, KeyEventArgs e)

@@ -83,6 +83,9 @@ namespace Calendar.Tests
                 Assert.Equal(cls_Color.cColor_VertPastel.ToArgb(), Cell(dt)._BackColor.ToArgb());
                 Assert.False(Cell(dt)._Display_PM);
             });
+            // Reopened and saved unchanged: the morning keeps the colour it has without a code.
+            TestApp.Modal<frm_Spécial>(() => TestApp.Menu("mnu_Event_Spécial_Action").PerformClick(), f => Ok(f));
+            TestApp.Run(() => Assert.Equal("#C0C0FF", Special("20321102")._Color_AM));
         }
 
         [Fact]
@@ -113,6 +116,48 @@ namespace Calendar.Tests
             {
                 Assert.Null(Special("20321117")._SystemKey);
                 Assert.Equal("", Cell(dt.AddDays(2))._Text);
+            });
+        }
+
+        [Fact]
+        public void Special_dialog_on_a_day_holding_two_specials_says_so_and_closes_unfilled()
+        {
+            var dt = new DateTime(2032, 11, 20);
+            TestApp.Run(() =>
+            {
+                foreach (string sObjet in new[] { "Stage", "Cours" })
+                {
+                    Assert.True(Globals.My.myOleDB.Special_AddRecord(new cls_OLEDB.Struct_Special
+                    { _SystemKey = cls_SystemKey.NewKey(), _DateStart = "20321120", _Objet = sObjet, _Color = "", _Color_AM = "", _Color_PM = "" }));
+                }
+            });
+            Select(dt);
+            bool bMessage = false, bOpen = false;
+            Action stopOpen = () => { };
+            Action stopMessage = TestApp.Watch<Form>(f =>
+            {
+                bMessage = true;
+                f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                // Still open after its message, the unfilled dialog would be left to an OK that
+                // reads its empty lists: it is cancelled here.
+                stopOpen = TestApp.Watch<frm_Spécial>(d =>
+                {
+                    bOpen = d.DialogResult == DialogResult.None;
+                    C<Button>(d, "btn_Cancel").PerformClick();
+                });
+            }, "Zut, ça ne marche pas !");
+            TestApp.Run(() => TestApp.Menu("mnu_Edit_Special_New").PerformClick());
+            stopMessage();
+            stopOpen();
+            Assert.True(bMessage);
+            Assert.False(bOpen);
+            TestApp.Run(() =>
+            {
+                Globals.My.myOleDB.Special_GetRecords_by_Date("20321120", out IList<cls_OLEDB.Struct_Special> list);
+                foreach (var s in list)
+                {
+                    Globals.My.myOleDB.Special_DeleteRecord(s);
+                }
             });
         }
 
