@@ -395,7 +395,10 @@ namespace Calendar
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // The flag is set before Close so that FormClosing does not cancel the close.
+                    Globals.My.bAllowCloseForm = true;
                     Close();
+                    return;
                 }
                 // ready to draw
                 // Draw the Form
@@ -538,6 +541,7 @@ namespace Calendar
         {
             Form frmNewDate = new frm_NewDate();
             var dResult = frmNewDate.ShowDialog();
+            frmNewDate.Dispose();
             if (dResult == DialogResult.OK)
             {
                 // The view is redrawn at dtCurrentSelectedDate only when the dialog returns OK.

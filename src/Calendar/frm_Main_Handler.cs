@@ -208,7 +208,6 @@ namespace Calendar
         //
         public void FrmMain_KeyDown(object sender, KeyEventArgs e)
         {
-            String sModif;
             DateTime dt = Globals.My.dtCurrentSelectedDate;
 
             int iI = Globals.My.iSelectedIndexCurrent;
@@ -297,11 +296,8 @@ namespace Calendar
                         return;
                     }
 
-                    // Plain Home builds a first-of-month string such as "01/mars/2024" and parses
-                    // it with the current culture, so the month name must parse back in that
-                    // culture.
-                    sModif = "01/" + dt.ToString("MMMM") + "/" + dt.Year.ToString("0000");
-                    dt = Convert.ToDateTime(sModif);
+                    // Plain Home goes to the first of the month.
+                    dt = new DateTime(dt.Year, dt.Month, 1);
                     Globals.My.myDrawDates.Draw_Dates_Weeks(dt, 1);
                     break;
                 case Keys.End:
@@ -318,8 +314,7 @@ namespace Calendar
 
                     // Plain End goes to the last day of the month: first of the month, plus one
                     // month, minus one day (2024-02 gives 29/02/2024).
-                    sModif = "01/" + dt.ToString("MMMM") + "/" + dt.Year.ToString("0000");
-                    dt = Convert.ToDateTime(sModif);
+                    dt = new DateTime(dt.Year, dt.Month, 1);
                     dt = dt.AddMonths(1);
                     dt = dt.AddDays(-1);
                     Globals.My.myDrawDates.Draw_Dates_Weeks(dt, 2);
