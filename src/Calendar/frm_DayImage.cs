@@ -67,8 +67,8 @@ namespace Calendar
             foreach (FileInfo f in images.GetFiles("*.*"))
             {
                 // Each extension is wrapped in slashes so only whole extensions match, and case is
-                // ignored. A file without an extension never matches.
-                if (cExtensions.IndexOf("/" + f.Extension.ToLower() + "/") > -1 && !f.Extension.StartsWith("_"))
+                // ignored. A file without an extension, or named with a leading "_", never matches.
+                if (cExtensions.IndexOf("/" + f.Extension.ToLower() + "/") > -1 && !f.Name.StartsWith("_"))
                     cbo_Image.Items.Add(f.Name);
             }
 
@@ -201,7 +201,7 @@ namespace Calendar
             string sDate = dt.Month.ToString("00") + dt.Day.ToString("00");
 
             // SUPPRIME EVENTUELLE IMAGE ET RECREE UNE NOUVELLE
-            if (myDaysImages != null && !Globals.My.myOleDB.DaysImage_DeleteRecord(myDaysImages[0]))
+            if (myDaysImages != null && myDaysImages.Count > 0 && !Globals.My.myOleDB.DaysImage_DeleteRecord(myDaysImages[0]))
             {
                 myDaysImages = new List<Telmetec.OLEDB.cls_OLEDB.Struct_DayImage>();
                 MessageBox.Show("Une erreur est survenue lors de la suppression du jour image", Globals.My.App.Name,
