@@ -18,6 +18,7 @@ namespace Calendar
 				    Globals.My.myDrawDates.Draw_Dates_Weeks(Globals.My.dtCurrentSelectedDate, -Globals.My.iSelectedIndexCurrent);
 					break;
 			}
+			f.Dispose();
 		}
 	}
 }

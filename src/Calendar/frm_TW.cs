@@ -161,6 +161,9 @@ namespace Calendar
                     }
                 }
             }
+            // From here myTWs lists the records written, so that OK pressed again after a failed
+            // add deletes them before writing the whole grid once more.
+            cls_OLEDB.myTWs = new System.Collections.Generic.List<cls_OLEDB.Struct_TW>();
             cls_OLEDB.Struct_TW myTW = new cls_OLEDB.Struct_TW();
 
             for (int i = 0; i < grd_Heures.RowCount; i++)
@@ -207,12 +210,15 @@ namespace Calendar
 
                     // On ajoute que si <> null
                     if ((!String.IsNullOrWhiteSpace(myTW._TimeStart) | !String.IsNullOrWhiteSpace(myTW._TimeEnd) | !String.IsNullOrWhiteSpace(myTW._Comment)))
+                    {
                         if (!Globals.My.myOleDB.TW_AddRecord(myTW))
                         {
                             Globals.My.App.MouseNormal();
                             MessageBox.Show("Une erreur est survenue lors de l'ajout des données.", "Zut, ça ne marche pas !", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
+                        cls_OLEDB.myTWs.Add(myTW);
+                    }
 
                 }
                 catch (Exception exx)
@@ -288,6 +294,8 @@ namespace Calendar
                 DateTime dtValue2 = new DateTime(dtNow.Year, dtNow.Month, dtNow.Day, Int32.Parse(sHH2), Int32.Parse(sMM2), 0);
 
                 TimeSpan t = dtValue2 - dtValue1;
+                // An end before the start is past midnight: 22:00 to 06:00 gives 08:00.
+                if (t < TimeSpan.Zero) t = t.Add(TimeSpan.FromDays(1));
                 sHH1 = t.Hours.ToString("00");
                 sTmp = sHH1 + ":" + t.Minutes.ToString("00");
             }
