@@ -24,6 +24,7 @@ namespace Calendar
             frm_Spécial.Controls["lbl_I"].Text = ""; // new key
 
             _Result = frm_Spécial.ShowDialog();
+            frm_Spécial.Dispose();
             if (_Result == DialogResult.OK)
             {
                 // Redraws with the negated current index so the same cell stays selected.
@@ -43,6 +44,7 @@ namespace Calendar
             frm_Event.Controls["lbl_I"].Text = this_I.ToString();
 
             _Result = frm_Event.ShowDialog();
+            frm_Event.Dispose();
             if (_Result == DialogResult.OK)
             {
                 Globals.My.myDrawDates.Draw_Dates_Weeks(Globals.My.dtCurrentSelectedDate, 1);
@@ -73,7 +75,13 @@ namespace Calendar
 
             try
             {
-                Globals.My.myOleDB.Event_DeleteRecord(cls_OLEDB.myEvent);
+                if (!Globals.My.myOleDB.Event_DeleteRecord(cls_OLEDB.myEvent))
+                {
+                    MessageBox.Show("Une erreur est survenue lors de la suppression des données [Special].",
+                                    "Zut, ça ne marche pas !",
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning);
+                }
                 Globals.My.myDrawDates.Draw_Dates_Weeks(Globals.My.dtCurrentSelectedDate, 1);
             }
             catch (Exception ex)
