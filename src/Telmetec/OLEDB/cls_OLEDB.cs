@@ -759,10 +759,10 @@ namespace Telmetec.OLEDB
             // The result is "yyyy" followed by the month-day part returned by Format_Date2String.
             // It is compared as text against DateStart, so stored rows written with the literal
             // "yyyy" prefix match on any year.
-            String sDateAnam = "yyyy" + Dates.cls_Dates.Format_Date2String(this_Date, "MMDD");
+            String sDateYearly = "yyyy" + Dates.cls_Dates.Format_Date2String(this_Date, "MMDD");
             // The same idea applies to a day-of-month pattern: the literal "yyyymm" followed by
             // the day part.
-            String sDateAnannum = "yyyymm" + Dates.cls_Dates.Format_Date2String(this_Date, "DD");
+            String sDateMonthly = "yyyymm" + Dates.cls_Dates.Format_Date2String(this_Date, "DD");
             try
             {
                 _sQry = "SELECT * FROM T_Event ";                           // get from Evenements
@@ -779,8 +779,8 @@ namespace Telmetec.OLEDB
                 AddParameter("@Code", this_EventCode);
                 AddParameter("@SerieID", this_SerieID);
                 AddParameter("@Date", this_Date);
-                AddParameter("@DateAnam", sDateAnam);
-                AddParameter("@DateAnannum", sDateAnannum);
+                AddParameter("@DateYearly", sDateYearly);
+                AddParameter("@DateMonthly", sDateMonthly);
                 _oCommBuild = new OleDbCommandBuilder(_oDataAdapter);
                 _oDS = new DataSet();
 
