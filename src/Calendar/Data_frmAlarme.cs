@@ -62,7 +62,7 @@ namespace Calendar
             String strQuestion = "Voulez-vous supprimer cet événement 'Spécial' ?";
 
             // If the read fails, the question is asked without date or title, and the delete is
-            // then given whatever cls_OLEDB.myEvent already holds.
+            // then given the empty record the read left in cls_OLEDB.myEvent.
             if (Globals.My.myOleDB.Event_GetRecord_by_Key(this_Key, out cls_OLEDB.myEvent))
             {
                 strQuestion = strQuestion + Environment.NewLine;

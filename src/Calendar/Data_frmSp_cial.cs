@@ -58,7 +58,7 @@ namespace Calendar
             string Message = "Voulez-vous supprimer cet événement 'Spécial' ?";
 
             // The record is loaded into the shared static cls_OLEDB.myEvent, which is also the
-            // record passed to the delete call; when it is not found, the message shows no date or
+            // record passed to the delete call; when the read fails, the message shows no date or
             // subject.
             if (Globals.My.myOleDB.Event_GetRecord_by_Key(this_Key, out cls_OLEDB.myEvent) == true)
             {
