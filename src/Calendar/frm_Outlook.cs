@@ -575,7 +575,7 @@ namespace Calendar
                                             // Only the success of the call matters. The row
                                             // records the occurrence item with the computed date.
                                             rp.GetOccurrence(dt);
-                                            Add_Item_Outlook(item, dt, dtStart, dtEnd, isReccuring: true);
+                                            Add_Item_Outlook(item, dt, dtStart, dtEnd, isRecurring: true);
                                             bRecurrenceFound = true;
                                         }
                                         catch (Exception ex)
@@ -612,7 +612,7 @@ namespace Calendar
                                                         dtTemp = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day,
                                                                                           apptItem.Start.Hour, apptItem.Start.Minute, apptItem.Start.Second);
 
-                                                        Add_Item_Outlook(apptItem, dtTemp, dtStart, dtEnd, isReccuring: true);
+                                                        Add_Item_Outlook(apptItem, dtTemp, dtStart, dtEnd, isRecurring: true);
                                                     }
                                                 }
                                                 catch (Exception ex2)
@@ -679,7 +679,7 @@ namespace Calendar
         /// in listMyEvents (written by this program) or listOutlook. dt is the occurrence date for
         /// a series and item.Start otherwise.
         /// </summary>
-        private void Add_Item_Outlook(AppointmentItem item, DateTime dt, DateTime dtStart, DateTime dtEnd, bool isReccuring = false)
+        private void Add_Item_Outlook(AppointmentItem item, DateTime dt, DateTime dtStart, DateTime dtEnd, bool isRecurring = false)
         {
             int lng1, lng2, lng3;
 
@@ -764,7 +764,7 @@ namespace Calendar
             }
             else
             {
-                lvi.SubItems.Add(isReccuring ? "r" : "");
+                lvi.SubItems.Add(isRecurring ? "r" : "");
             }
             lvi.SubItems.Add(item.Subject);
 
