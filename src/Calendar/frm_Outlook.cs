@@ -1246,11 +1246,11 @@ namespace Calendar
 
                                     r = false;
 
-                                    // bErr is true when Importance could be read, and only then is
+                                    // bImportanceRead is true when Importance could be read, and only then is
                                     // a record written; high importance maps to "{g}" and low to
                                     // "{i}". Otherwise r stays false, and the error box below is
                                     // shown for this row.
-                                    bool bErr = true;
+                                    bool bImportanceRead = true;
                                     try
                                     {
                                         // Importance
@@ -1272,14 +1272,14 @@ namespace Calendar
                                                 Style = "";
                                                 break;
                                         }
-                                        bErr = true;
+                                        bImportanceRead = true;
                                     }
                                     catch (Exception ex)
                                     {
-                                        bErr = false;
+                                        bImportanceRead = false;
                                     }
 
-                                    if (bErr == true)
+                                    if (bImportanceRead == true)
                                     {
                                         // cls_OLEDB.myEvent is one shared record reused for every
                                         // row, so every field is assigned each time to keep the
