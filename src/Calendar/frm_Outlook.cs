@@ -681,18 +681,18 @@ namespace Calendar
         /// </summary>
         private void Add_Item_Outlook(AppointmentItem item, DateTime dt, DateTime dtStart, DateTime dtEnd, bool isRecurring = false)
         {
-            int lng1, lng2, lng3;
+            int lngDate, lngStart, lngEnd;
 
             // Dates are compared as yyyyMMdd integers, with both bounds inclusive. Example: 5
             // March 2024 gives 20240305. dtEnd is the day after the last selected day, so for 1 to
-            // 31 March 2024, lng3 is 20240401.
-            lng1 = Convert.ToInt32(dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00"));
-            lng2 = Convert.ToInt32(dtStart.Year.ToString("0000") + dtStart.Month.ToString("00") + dtStart.Day.ToString("00"));
-            lng3 = Convert.ToInt32(dtEnd.Year.ToString("0000") + dtEnd.Month.ToString("00") + dtEnd.Day.ToString("00"));
+            // 31 March 2024, lngEnd is 20240401.
+            lngDate = Convert.ToInt32(dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00"));
+            lngStart = Convert.ToInt32(dtStart.Year.ToString("0000") + dtStart.Month.ToString("00") + dtStart.Day.ToString("00"));
+            lngEnd = Convert.ToInt32(dtEnd.Year.ToString("0000") + dtEnd.Month.ToString("00") + dtEnd.Day.ToString("00"));
 
 
             // On récupère seulement ce que l'on veut
-            if (lng1 < lng2 || lng1 > lng3)
+            if (lngDate < lngStart || lngDate > lngEnd)
             {
                 return;
             }
