@@ -604,15 +604,15 @@ namespace Calendar
                                                     // Only the calendar dates are compared, so an
                                                     // occurrence moved to another time of the same day
                                                     // still matches.
-                                                    DateTime dtTemp = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day, 0, 0, 0);
-                                                    DateTime dtTemp2 = new DateTime(d.Year, d.Month, d.Day, 0, 0, 0);
+                                                    DateTime dtException = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day, 0, 0, 0);
+                                                    DateTime dtDay = new DateTime(d.Year, d.Month, d.Day, 0, 0, 0);
 
-                                                    if (dtTemp == dtTemp2)
+                                                    if (dtException == dtDay)
                                                     {
-                                                        dtTemp = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day,
+                                                        dtException = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day,
                                                                                           apptItem.Start.Hour, apptItem.Start.Minute, apptItem.Start.Second);
 
-                                                        Add_Item_Outlook(apptItem, dtTemp, dtStart, dtEnd, isRecurring: true);
+                                                        Add_Item_Outlook(apptItem, dtException, dtStart, dtEnd, isRecurring: true);
                                                     }
                                                 }
                                                 catch (Exception ex2)
