@@ -974,7 +974,7 @@ namespace Calendar
                 var YearM = this.iStartY.ToString("0000") + this.iStartM.ToString("00") + this.iStartD.ToString("00");
                 var YearP = this.iEndY.ToString("0000") + this.iEndM.ToString("00") + this.iEndD.ToString("00");
 
-                // Google switched on in its menu after the listing is connected now.
+                // Google switched on in its menu after the listing is connected here.
                 if (Globals.My.GoogleCalendar == null) { Get_Items_from_Google(); }
                 // The deletion has already happened when the prompt below appears. Cancel adds
                 // nothing and sets bUserCanceled.
