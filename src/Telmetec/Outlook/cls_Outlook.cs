@@ -27,18 +27,18 @@ namespace Telmetec.Outlook
 				if (appItem.IsRecurring) {
 					var recur = appItem.GetRecurrencePattern();
 					// Seconds are dropped so the probe time matches the occurrence start exactly.
-					System.DateTime dtStartWeek = new System.DateTime(appItem.Start.Date.Year, appItem.Start.Date.Month, appItem.Start.Date.Day, appItem.Start.Hour, appItem.Start.Minute, 0);
+					System.DateTime dtStart = new System.DateTime(appItem.Start.Date.Year, appItem.Start.Date.Month, appItem.Start.Date.Day, appItem.Start.Hour, appItem.Start.Minute, 0);
 					// Only the first year after the series start is scanned, one probe per day.
-					System.DateTime dtEndWeek = dtStartWeek.AddYears(1);
-					System.DateTime dtDayWeek = dtStartWeek;
-					while (dtDayWeek <= dtEndWeek) {
+					System.DateTime dtEnd = dtStart.AddYears(1);
+					System.DateTime dtDay = dtStart;
+					while (dtDay <= dtEnd) {
 						try {
 							// GetOccurrence throws when no occurrence starts at that time; the
 							// empty catch treats this as "skip this day".
-							recur.GetOccurrence(dtDayWeek);
+							recur.GetOccurrence(dtDay);
 							this_List.Items.Add(appItem);
 						} catch {}
-						dtDayWeek = dtDayWeek.AddDays(1);
+						dtDay = dtDay.AddDays(1);
 					}
 				} else {
 					this_List.Items.Add(appItem);
