@@ -1033,9 +1033,9 @@ namespace Calendar
 			Globals.My.sCurrentSelectedKey = oEvent._SystemKey;
 
 			var Outlook = false;
-			var DayOnCall = false;
+			var Birthday = false;
 			if (Globals.My.myOleDB.Event_GetRecord_by_Key(Globals.My.sCurrentSelectedKey, out Telmetec.OLEDB.cls_OLEDB.myEvent)) {
-				DayOnCall = Telmetec.OLEDB.cls_OLEDB.myEvent._Code == "B";
+				Birthday = Telmetec.OLEDB.cls_OLEDB.myEvent._Code == "B";
 				Outlook = Telmetec.OLEDB.cls_OLEDB.myEvent._Outlook;
 			}
 
@@ -1044,7 +1044,7 @@ namespace Calendar
 			if (Outlook == true) {
 				MessageBox.Show("Vous ne pouvez pas modifier un événement importé à partir d'Outlook.", Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
-			} else if (DayOnCall == true) {
+			} else if (Birthday == true) {
 				// Dans ce cas, c'est sure il s'agit d"une journée (Code = "B")
 				// On repart à toutes les données de la journée (simplement)
 				DateTime day = Convert.ToDateTime(Telmetec.Dates.cls_Dates.Format_Date2String(Telmetec.OLEDB.cls_OLEDB.myEvent._DateStart, "DD-MMM-YYYY", false));
