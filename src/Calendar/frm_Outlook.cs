@@ -575,7 +575,7 @@ namespace Calendar
                                             // Only the success of the call matters. The row
                                             // records the occurrence item with the computed date.
                                             rp.GetOccurrence(dt);
-                                            Add_Item_Outlook(item, dt, dtStart, dtEnd, isReccuring: true);
+                                            Add_Item_Outlook(item, dt, dtStart, dtEnd, isRecurring: true);
                                             bRecurrenceFound = true;
                                         }
                                         catch (Exception ex)
@@ -604,15 +604,15 @@ namespace Calendar
                                                     // Only the calendar dates are compared, so an
                                                     // occurrence moved to another time of the same day
                                                     // still matches.
-                                                    DateTime dtTemp = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day, 0, 0, 0);
-                                                    DateTime dtTemp2 = new DateTime(d.Year, d.Month, d.Day, 0, 0, 0);
+                                                    DateTime dtException = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day, 0, 0, 0);
+                                                    DateTime dtDay = new DateTime(d.Year, d.Month, d.Day, 0, 0, 0);
 
-                                                    if (dtTemp == dtTemp2)
+                                                    if (dtException == dtDay)
                                                     {
-                                                        dtTemp = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day,
+                                                        dtException = new DateTime(apptItem.Start.Year, apptItem.Start.Month, apptItem.Start.Day,
                                                                                           apptItem.Start.Hour, apptItem.Start.Minute, apptItem.Start.Second);
 
-                                                        Add_Item_Outlook(apptItem, dtTemp, dtStart, dtEnd, isReccuring: true);
+                                                        Add_Item_Outlook(apptItem, dtException, dtStart, dtEnd, isRecurring: true);
                                                     }
                                                 }
                                                 catch (Exception ex2)
@@ -679,20 +679,20 @@ namespace Calendar
         /// in listMyEvents (written by this program) or listOutlook. dt is the occurrence date for
         /// a series and item.Start otherwise.
         /// </summary>
-        private void Add_Item_Outlook(AppointmentItem item, DateTime dt, DateTime dtStart, DateTime dtEnd, bool isReccuring = false)
+        private void Add_Item_Outlook(AppointmentItem item, DateTime dt, DateTime dtStart, DateTime dtEnd, bool isRecurring = false)
         {
-            int lng1, lng2, lng3;
+            int lngDate, lngStart, lngEnd;
 
             // Dates are compared as yyyyMMdd integers, with both bounds inclusive. Example: 5
             // March 2024 gives 20240305. dtEnd is the day after the last selected day, so for 1 to
-            // 31 March 2024, lng3 is 20240401.
-            lng1 = Convert.ToInt32(dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00"));
-            lng2 = Convert.ToInt32(dtStart.Year.ToString("0000") + dtStart.Month.ToString("00") + dtStart.Day.ToString("00"));
-            lng3 = Convert.ToInt32(dtEnd.Year.ToString("0000") + dtEnd.Month.ToString("00") + dtEnd.Day.ToString("00"));
+            // 31 March 2024, lngEnd is 20240401.
+            lngDate = Convert.ToInt32(dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00"));
+            lngStart = Convert.ToInt32(dtStart.Year.ToString("0000") + dtStart.Month.ToString("00") + dtStart.Day.ToString("00"));
+            lngEnd = Convert.ToInt32(dtEnd.Year.ToString("0000") + dtEnd.Month.ToString("00") + dtEnd.Day.ToString("00"));
 
 
             // On récupère seulement ce que l'on veut
-            if (lng1 < lng2 || lng1 > lng3)
+            if (lngDate < lngStart || lngDate > lngEnd)
             {
                 return;
             }
@@ -764,7 +764,7 @@ namespace Calendar
             }
             else
             {
-                lvi.SubItems.Add(isReccuring ? "r" : "");
+                lvi.SubItems.Add(isRecurring ? "r" : "");
             }
             lvi.SubItems.Add(item.Subject);
 
@@ -974,7 +974,7 @@ namespace Calendar
                 var YearM = this.iStartY.ToString("0000") + this.iStartM.ToString("00") + this.iStartD.ToString("00");
                 var YearP = this.iEndY.ToString("0000") + this.iEndM.ToString("00") + this.iEndD.ToString("00");
 
-                // Google switched on in its menu after the listing is connected now.
+                // Google switched on in its menu after the listing is connected here.
                 if (Globals.My.GoogleCalendar == null) { Get_Items_from_Google(); }
                 // The deletion has already happened when the prompt below appears. Cancel adds
                 // nothing and sets bUserCanceled.
@@ -1246,11 +1246,11 @@ namespace Calendar
 
                                     r = false;
 
-                                    // bErr is true when Importance could be read, and only then is
+                                    // bImportanceRead is true when Importance could be read, and only then is
                                     // a record written; high importance maps to "{g}" and low to
                                     // "{i}". Otherwise r stays false, and the error box below is
                                     // shown for this row.
-                                    bool bErr = true;
+                                    bool bImportanceRead = true;
                                     try
                                     {
                                         // Importance
@@ -1272,14 +1272,14 @@ namespace Calendar
                                                 Style = "";
                                                 break;
                                         }
-                                        bErr = true;
+                                        bImportanceRead = true;
                                     }
                                     catch (Exception ex)
                                     {
-                                        bErr = false;
+                                        bImportanceRead = false;
                                     }
 
-                                    if (bErr == true)
+                                    if (bImportanceRead == true)
                                     {
                                         // cls_OLEDB.myEvent is one shared record reused for every
                                         // row, so every field is assigned each time to keep the
