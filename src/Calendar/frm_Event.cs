@@ -1036,7 +1036,7 @@ namespace Calendar
 
             string sValue = cbo_Alarme.Text;
 
-            string sOutfit, sHours;
+            string sAlarmDays, sHours;
 
             // Anniversaries skip the repetition checks because they are always saved as a single
             // date.
@@ -1090,20 +1090,20 @@ namespace Calendar
             // Récupérer l'evénement
             // ----------------------
 
-            sOutfit = "";
+            sAlarmDays = "";
 
             // A previous alarm error is cleared before the check runs again.
             errorProvider.Set_Error(cbo_Alarme, string.Empty);
 
             if (chk_Alarme.Checked)
             {
-                sOutfit = cbo_Alarme.Text;
+                sAlarmDays = cbo_Alarme.Text;
                 // vérifie 
                 try
                 {
                     // The day count must fit in Int16; the same conversion is done again for each
                     // occurrence below.
-                    Convert.ToInt16(sOutfit);
+                    Convert.ToInt16(sAlarmDays);
                 }
                 catch (Exception ex)
                 {
@@ -1338,12 +1338,12 @@ namespace Calendar
                 // alarme veille
                 string sDateAlarm = "";
 
-                if (!string.IsNullOrEmpty(sOutfit))
+                if (!string.IsNullOrEmpty(sAlarmDays))
                 {
-                    var qtyOutfit = Convert.ToInt16(sOutfit);
+                    var qtyAlarmDays = Convert.ToInt16(sAlarmDays);
                     // The alarm date is the occurrence date minus the day count, so two days
                     // before the 1st of a month falls in the previous month.
-                    DateTime dateAlarm = item.AddDays(-qtyOutfit);
+                    DateTime dateAlarm = item.AddDays(-qtyAlarmDays);
                     sDateAlarm = dateAlarm.Year.ToString("0000") + dateAlarm.Month.ToString("00") + dateAlarm.Day.ToString("00");
                 }
 
@@ -1398,7 +1398,7 @@ namespace Calendar
                 cls_OLEDB.myEvent._ColorBorder = sBorderColor;
 
                 // The value is empty when the alarm is off; two days at 08:30 gives "2,08:30".
-                cls_OLEDB.myEvent._Alarm = sOutfit + (string.IsNullOrWhiteSpace(sHours) ? "" : "," + sHours);
+                cls_OLEDB.myEvent._Alarm = sAlarmDays + (string.IsNullOrWhiteSpace(sHours) ? "" : "," + sHours);
 
                 cls_OLEDB.myEvent._DateAlarm = sDateAlarm;
 
