@@ -1409,13 +1409,13 @@ namespace Calendar
                 // date, or -1. In edit mode a date with no stored match becomes -2 while the record
                 // being edited is free, and that record is updated under its own key instead of a
                 // new one being added.
-                var _SystemKey = Globals.My.myOleDB.Event_SeekDate(myEvents, sDateStart);
-                if ((_SystemKey == -1) && bEdit_Key_Free && (!string.IsNullOrWhiteSpace(sModeEdit_SystemKey)))
+                var iEvent = Globals.My.myOleDB.Event_SeekDate(myEvents, sDateStart);
+                if ((iEvent == -1) && bEdit_Key_Free && (!string.IsNullOrWhiteSpace(sModeEdit_SystemKey)))
                 {
-                    _SystemKey = -2;
+                    iEvent = -2;
                 }
 
-                if (_SystemKey == -1)
+                if (iEvent == -1)
                 {
                     // Each added occurrence gets its own new key.
                     cls_OLEDB.myEvent._SystemKey = cls_SystemKey.NewKey();
@@ -1436,26 +1436,26 @@ namespace Calendar
                 }
                 else
                 {
-                    if (_SystemKey == -2)
+                    if (iEvent == -2)
                     {
                         cls_OLEDB.myEvent._SystemKey = sModeEdit_SystemKey;
                         bEdit_Key_Free = false;
                     }
                     else
                     {
-                        cls_OLEDB.myEvent._SystemKey = myEvents[_SystemKey]._SystemKey;
+                        cls_OLEDB.myEvent._SystemKey = myEvents[iEvent]._SystemKey;
                     }
 
                     if (Globals.My.myOleDB.Event_UpdateRecord(cls_OLEDB.myEvent))
                     {
                         qtyUpdate += 1;
-                        if (_SystemKey != -2)
+                        if (iEvent != -2)
                         {
                             // A matched occurrence leaves myEvents. What remains after the loop is
                             // the stored occurrences that no generated date claimed, and those are
                             // deleted below when bEdit_Série is set. The index is looked up again
                             // on each pass, so this removal cannot shift a later lookup.
-                            myEvents.Remove(myEvents[_SystemKey]);
+                            myEvents.Remove(myEvents[iEvent]);
                         }
                     }
                     else
@@ -1689,10 +1689,10 @@ namespace Calendar
                 sDate = item.Year.ToString("0000") + item.Month.ToString("00") + item.Day.ToString("00");
                 // Only dates listed in myDates are deleted. A failure stops the loop and leaves
                 // the remaining dates untouched.
-                int _SystemKey = Globals.My.myOleDB.Event_SeekDate(myEvents, sDate);
-                if (_SystemKey != -1)
+                int iEvent = Globals.My.myOleDB.Event_SeekDate(myEvents, sDate);
+                if (iEvent != -1)
                 {
-                    if (Globals.My.myOleDB.Event_DeleteRecord(myEvents[_SystemKey]))
+                    if (Globals.My.myOleDB.Event_DeleteRecord(myEvents[iEvent]))
                     {
                         qtyDelete++;
                     }
