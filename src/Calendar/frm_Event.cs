@@ -90,7 +90,7 @@ namespace Calendar
             }
 
             string sDate, sDate2, sDate3, sValue;
-            string[] array;
+            string[] aParts;
             Color cColor;
 
             sDate = Globals.My.dtCurrentSelectedDate.Day.ToString("00");
@@ -226,11 +226,11 @@ namespace Calendar
                 // _TimeStart and _TimeEnd are "HH:MM". A missing part throws
                 // IndexOutOfRangeException and the event opens without hours. An empty value
                 // splits into a single empty part and ends the same way.
-                array = cls_OLEDB.myEvent._TimeStart.Split(':');
+                aParts = cls_OLEDB.myEvent._TimeStart.Split(':');
 
                 try
                 {
-                    txt_Date_Début_HH.Text = array[0];
+                    txt_Date_Début_HH.Text = aParts[0];
                 }
                 catch ( Exception ex)
                 {
@@ -239,18 +239,18 @@ namespace Calendar
 
                 try
                 {
-                    txt_Date_Début_MM.Text = array[1];
+                    txt_Date_Début_MM.Text = aParts[1];
                 }
                 catch ( Exception ex)
                 {
                     chk_Heures.Checked = false;
                 }
 
-                array = cls_OLEDB.myEvent._TimeEnd.Split(':');
+                aParts = cls_OLEDB.myEvent._TimeEnd.Split(':');
 
                 try
                 {
-                    txt_Date_Fin_HH.Text = array[0];
+                    txt_Date_Fin_HH.Text = aParts[0];
                 }
                 catch ( Exception ex)
                 {
@@ -259,7 +259,7 @@ namespace Calendar
 
                 try
                 {
-                    txt_Date_Fin_MM.Text = array[1];
+                    txt_Date_Fin_MM.Text = aParts[1];
                 }
                 catch ( Exception ex)
                 {
@@ -290,12 +290,12 @@ namespace Calendar
                 // _Alarm is either "days" or "days,HH:MM", so "2,08:30" means two days before, at
                 // 08:30. Without a comma the whole value is the day count and no hour is set.
                 sDate = cls_OLEDB.myEvent._Alarm;
-                array = sDate.Split(',');
+                aParts = sDate.Split(',');
 
                 try
                 {
-                    sDate = array[0];
-                    sDate2 = array[1];
+                    sDate = aParts[0];
+                    sDate2 = aParts[1];
                 }
                 catch (Exception ex)
                 {
@@ -303,7 +303,7 @@ namespace Calendar
                     sDate2 = "";
                 }
 
-                array = sDate2.Split(':');
+                aParts = sDate2.Split(':');
 
                 // The box is checked first, then unchecked below if either part of the hour is
                 // missing.
@@ -311,7 +311,7 @@ namespace Calendar
 
                 try
                 {
-                    txt_Alarme_HH.Text = array[0];
+                    txt_Alarme_HH.Text = aParts[0];
                 }
                 catch ( Exception ex)
                 {
@@ -321,7 +321,7 @@ namespace Calendar
 
                 try
                 {
-                    txt_Alarme_MM.Text = array[1];
+                    txt_Alarme_MM.Text = aParts[1];
                 }
                 catch ( Exception ex)
                 {
@@ -434,13 +434,13 @@ namespace Calendar
                 sValue = cls_OLEDB.myEvent._Icon;
                 if (!string.IsNullOrWhiteSpace(sValue))
                 {
-                    array = null;
+                    aParts = null;
 
                     try
                     {
-                        array = sValue.Split(',');
-                        lbl_Icon.Font = new Font(array[0].ToString(), 10F, FontStyle.Regular);
-                        lbl_Icon.Text = array[1];
+                        aParts = sValue.Split(',');
+                        lbl_Icon.Font = new Font(aParts[0].ToString(), 10F, FontStyle.Regular);
+                        lbl_Icon.Text = aParts[1];
                     }
                     catch (Exception)
                     {
@@ -448,7 +448,7 @@ namespace Calendar
 
                     try
                     {
-                        cColor = ColorTranslator.FromHtml(array[2]);
+                        cColor = ColorTranslator.FromHtml(aParts[2]);
                     }
                     catch (Exception ex)
                     {
@@ -459,7 +459,7 @@ namespace Calendar
 
                     try
                     {
-                        cColor = ColorTranslator.FromHtml(array[3]);
+                        cColor = ColorTranslator.FromHtml(aParts[3]);
                     }
                     catch (Exception ex)
                     {
@@ -480,21 +480,21 @@ namespace Calendar
                     {
                         try
                         {
-                            array = sValue.Split(',');
+                            aParts = sValue.Split(',');
                             // _CodeRepeat is either "Chaque,<item text>" (two parts) or "Tous
                             // les,N,unit" (three parts); for example, "Tous les,2,semaine" means
                             // every two weeks. cbo_Répéter is set first so its handler shows the
                             // matching controls.
-                            cbo_Répéter.SelectedIndex = cbo_Répéter.FindStringExact(array[0]);
+                            cbo_Répéter.SelectedIndex = cbo_Répéter.FindStringExact(aParts[0]);
 
-                            if (array.Length == 2)
+                            if (aParts.Length == 2)
                             {
-                                cbo_Répéter_Chaque.SelectedIndex = cbo_Répéter_Chaque.FindStringExact(array[1]);
+                                cbo_Répéter_Chaque.SelectedIndex = cbo_Répéter_Chaque.FindStringExact(aParts[1]);
                             }
                             else
                             {
-                                txt_Répéter_Tous_Les.Text = array[1];
-                                cbo_Répéter_Tous_Les.SelectedIndex = cbo_Répéter_Tous_Les.FindStringExact(array[2]);
+                                txt_Répéter_Tous_Les.Text = aParts[1];
+                                cbo_Répéter_Tous_Les.SelectedIndex = cbo_Répéter_Tous_Les.FindStringExact(aParts[2]);
                             }
                         }
                         catch (Exception ex)
@@ -534,11 +534,11 @@ namespace Calendar
                     // malformed value leaves hours off and the boxes empty.
                     chk_Heures.Checked = true;
 
-                    array = Globals.My.Planning_Selection.TimeStart.Split(':');
+                    aParts = Globals.My.Planning_Selection.TimeStart.Split(':');
 
                     try
                     {
-                        txt_Date_Début_HH.Text = array[0];
+                        txt_Date_Début_HH.Text = aParts[0];
                     }
                     catch (Exception ex)
                     {
@@ -547,18 +547,18 @@ namespace Calendar
 
                     try
                     {
-                        txt_Date_Début_MM.Text = array[1];
+                        txt_Date_Début_MM.Text = aParts[1];
                     }
                     catch (Exception ex)
                     {
                         chk_Heures.Checked = false;
                     }
 
-                    array = Globals.My.Planning_Selection.TimeEnd.Split(':');
+                    aParts = Globals.My.Planning_Selection.TimeEnd.Split(':');
 
                     try
                     {
-                        txt_Date_Fin_HH.Text = array[0];
+                        txt_Date_Fin_HH.Text = aParts[0];
                     }
                     catch (Exception ex)
                     {
@@ -567,7 +567,7 @@ namespace Calendar
 
                     try
                     {
-                        txt_Date_Fin_MM.Text = array[1];
+                        txt_Date_Fin_MM.Text = aParts[1];
                     }
                     catch (Exception ex)
                     {
