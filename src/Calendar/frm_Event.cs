@@ -439,7 +439,7 @@ namespace Calendar
                     try
                     {
                         aParts = sValue.Split(',');
-                        lbl_Icon.Font = new Font(aParts[0].ToString(), 10F, FontStyle.Regular);
+                        lbl_Icon.Font = new Font(aParts[0], 10F, FontStyle.Regular);
                         lbl_Icon.Text = aParts[1];
                     }
                     catch (Exception)
@@ -678,8 +678,8 @@ namespace Calendar
             cp_ColorBorder._cpColorSelected += new xSplitButtonColorPicker.ColorSelectedHandler(cpColorBorder_ColorSelected);
 
             // Gestion des bulles d'aide
-            tipTool.SetToolTip((Control)cp_ColorText, " Couleur du texte ");
-            tipTool.SetToolTip((Control)cp_ColorBack, " Couleur du fond ");
+            tipTool.SetToolTip(cp_ColorText, " Couleur du texte ");
+            tipTool.SetToolTip(cp_ColorBack, " Couleur du fond ");
 
             // ----------------------------------------------------------------------
             // Initialisation des controles en fonction des options des sous-Modules
@@ -1754,14 +1754,14 @@ namespace Calendar
             errorProvider.Set_Error(cbo_Répéter_Chaque, string.Empty);
 
             bool visible;
-            visible = (string.Compare(sValue, "Tous les".ToString(), true) == 0);
+            visible = (string.Compare(sValue, "Tous les", true) == 0);
             cbo_Répéter_Tous_Les.Enabled = visible;
             cbo_Répéter_Tous_Les.Visible = visible;
 
             txt_Répéter_Tous_Les.Enabled = visible;
             txt_Répéter_Tous_Les.Visible = visible;
 
-            visible = (string.Compare(sValue, "Chaque".ToString(), true) == 0 ? true : false);
+            visible = (string.Compare(sValue, "Chaque", true) == 0 ? true : false);
             cbo_Répéter_Chaque.Enabled = visible;
             cbo_Répéter_Chaque.Visible = visible;
         }
