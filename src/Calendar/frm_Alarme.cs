@@ -446,8 +446,7 @@ namespace Calendar
                 iItem.Text.color = Color.Black;
                 // The list shows only the start date. The start time is added in parentheses only
                 // when it is not blank.
-                string user_date = cls_Dates.Format_Date2String(s._DateStart, "DD-MM-YYYY", false);
-                iItem.Info.text = user_date;
+                iItem.Info.text = cls_Dates.Format_Date2String(s._DateStart, "DD-MM-YYYY", false);
                 iItem.Info.font = new Font(clst_Alarm.Font.Name, Globals.My.FontSize, FontStyle.Regular);
                 iItem.Info.color = Color.Black;
                 if (!String.IsNullOrWhiteSpace(s._TimeStart))
