@@ -96,9 +96,6 @@ namespace Calendar
             sDate = Globals.My.dtCurrentSelectedDate.Day.ToString("00");
             sDate2 = cls_Dates.Nom_du_Jour(Globals.My.dtCurrentSelectedDate.DayOfWeek, true);
             sDate3 = Globals.My.dtCurrentSelectedDate.Month.ToString("00");
-            cls_Dates.Nom_du_Mois(Globals.My.dtCurrentSelectedDate.Month, false);
-
-            Globals.My.dtCurrentSelectedDate.Year.ToString("0000");
 
             sValue = "";
 
