@@ -90,15 +90,12 @@ namespace Calendar
             }
 
             string sDate, sDate2, sDate3, sValue;
-            string[] array;
+            string[] aParts;
             Color cColor;
 
             sDate = Globals.My.dtCurrentSelectedDate.Day.ToString("00");
             sDate2 = cls_Dates.Nom_du_Jour(Globals.My.dtCurrentSelectedDate.DayOfWeek, true);
             sDate3 = Globals.My.dtCurrentSelectedDate.Month.ToString("00");
-            cls_Dates.Nom_du_Mois(Globals.My.dtCurrentSelectedDate.Month, false);
-
-            Globals.My.dtCurrentSelectedDate.Year.ToString("0000");
 
             sValue = "";
 
@@ -226,11 +223,11 @@ namespace Calendar
                 // _TimeStart and _TimeEnd are "HH:MM". A missing part throws
                 // IndexOutOfRangeException and the event opens without hours. An empty value
                 // splits into a single empty part and ends the same way.
-                array = cls_OLEDB.myEvent._TimeStart.Split(':');
+                aParts = cls_OLEDB.myEvent._TimeStart.Split(':');
 
                 try
                 {
-                    txt_Date_Début_HH.Text = array[0];
+                    txt_Date_Début_HH.Text = aParts[0];
                 }
                 catch ( Exception ex)
                 {
@@ -239,18 +236,18 @@ namespace Calendar
 
                 try
                 {
-                    txt_Date_Début_MM.Text = array[1];
+                    txt_Date_Début_MM.Text = aParts[1];
                 }
                 catch ( Exception ex)
                 {
                     chk_Heures.Checked = false;
                 }
 
-                array = cls_OLEDB.myEvent._TimeEnd.Split(':');
+                aParts = cls_OLEDB.myEvent._TimeEnd.Split(':');
 
                 try
                 {
-                    txt_Date_Fin_HH.Text = array[0];
+                    txt_Date_Fin_HH.Text = aParts[0];
                 }
                 catch ( Exception ex)
                 {
@@ -259,7 +256,7 @@ namespace Calendar
 
                 try
                 {
-                    txt_Date_Fin_MM.Text = array[1];
+                    txt_Date_Fin_MM.Text = aParts[1];
                 }
                 catch ( Exception ex)
                 {
@@ -290,12 +287,12 @@ namespace Calendar
                 // _Alarm is either "days" or "days,HH:MM", so "2,08:30" means two days before, at
                 // 08:30. Without a comma the whole value is the day count and no hour is set.
                 sDate = cls_OLEDB.myEvent._Alarm;
-                array = sDate.Split(',');
+                aParts = sDate.Split(',');
 
                 try
                 {
-                    sDate = array[0];
-                    sDate2 = array[1];
+                    sDate = aParts[0];
+                    sDate2 = aParts[1];
                 }
                 catch (Exception ex)
                 {
@@ -303,7 +300,7 @@ namespace Calendar
                     sDate2 = "";
                 }
 
-                array = sDate2.Split(':');
+                aParts = sDate2.Split(':');
 
                 // The box is checked first, then unchecked below if either part of the hour is
                 // missing.
@@ -311,7 +308,7 @@ namespace Calendar
 
                 try
                 {
-                    txt_Alarme_HH.Text = array[0];
+                    txt_Alarme_HH.Text = aParts[0];
                 }
                 catch ( Exception ex)
                 {
@@ -321,7 +318,7 @@ namespace Calendar
 
                 try
                 {
-                    txt_Alarme_MM.Text = array[1];
+                    txt_Alarme_MM.Text = aParts[1];
                 }
                 catch ( Exception ex)
                 {
@@ -434,13 +431,13 @@ namespace Calendar
                 sValue = cls_OLEDB.myEvent._Icon;
                 if (!string.IsNullOrWhiteSpace(sValue))
                 {
-                    array = null;
+                    aParts = null;
 
                     try
                     {
-                        array = sValue.Split(',');
-                        lbl_Icon.Font = new Font(array[0].ToString(), 10F, FontStyle.Regular);
-                        lbl_Icon.Text = array[1];
+                        aParts = sValue.Split(',');
+                        lbl_Icon.Font = new Font(aParts[0], 10F, FontStyle.Regular);
+                        lbl_Icon.Text = aParts[1];
                     }
                     catch (Exception)
                     {
@@ -448,7 +445,7 @@ namespace Calendar
 
                     try
                     {
-                        cColor = ColorTranslator.FromHtml(array[2]);
+                        cColor = ColorTranslator.FromHtml(aParts[2]);
                     }
                     catch (Exception ex)
                     {
@@ -459,7 +456,7 @@ namespace Calendar
 
                     try
                     {
-                        cColor = ColorTranslator.FromHtml(array[3]);
+                        cColor = ColorTranslator.FromHtml(aParts[3]);
                     }
                     catch (Exception ex)
                     {
@@ -480,21 +477,21 @@ namespace Calendar
                     {
                         try
                         {
-                            array = sValue.Split(',');
+                            aParts = sValue.Split(',');
                             // _CodeRepeat is either "Chaque,<item text>" (two parts) or "Tous
                             // les,N,unit" (three parts); for example, "Tous les,2,semaine" means
                             // every two weeks. cbo_Répéter is set first so its handler shows the
                             // matching controls.
-                            cbo_Répéter.SelectedIndex = cbo_Répéter.FindStringExact(array[0]);
+                            cbo_Répéter.SelectedIndex = cbo_Répéter.FindStringExact(aParts[0]);
 
-                            if (array.Length == 2)
+                            if (aParts.Length == 2)
                             {
-                                cbo_Répéter_Chaque.SelectedIndex = cbo_Répéter_Chaque.FindStringExact(array[1]);
+                                cbo_Répéter_Chaque.SelectedIndex = cbo_Répéter_Chaque.FindStringExact(aParts[1]);
                             }
                             else
                             {
-                                txt_Répéter_Tous_Les.Text = array[1];
-                                cbo_Répéter_Tous_Les.SelectedIndex = cbo_Répéter_Tous_Les.FindStringExact(array[2]);
+                                txt_Répéter_Tous_Les.Text = aParts[1];
+                                cbo_Répéter_Tous_Les.SelectedIndex = cbo_Répéter_Tous_Les.FindStringExact(aParts[2]);
                             }
                         }
                         catch (Exception ex)
@@ -534,11 +531,11 @@ namespace Calendar
                     // malformed value leaves hours off and the boxes empty.
                     chk_Heures.Checked = true;
 
-                    array = Globals.My.Planning_Selection.TimeStart.Split(':');
+                    aParts = Globals.My.Planning_Selection.TimeStart.Split(':');
 
                     try
                     {
-                        txt_Date_Début_HH.Text = array[0];
+                        txt_Date_Début_HH.Text = aParts[0];
                     }
                     catch (Exception ex)
                     {
@@ -547,18 +544,18 @@ namespace Calendar
 
                     try
                     {
-                        txt_Date_Début_MM.Text = array[1];
+                        txt_Date_Début_MM.Text = aParts[1];
                     }
                     catch (Exception ex)
                     {
                         chk_Heures.Checked = false;
                     }
 
-                    array = Globals.My.Planning_Selection.TimeEnd.Split(':');
+                    aParts = Globals.My.Planning_Selection.TimeEnd.Split(':');
 
                     try
                     {
-                        txt_Date_Fin_HH.Text = array[0];
+                        txt_Date_Fin_HH.Text = aParts[0];
                     }
                     catch (Exception ex)
                     {
@@ -567,7 +564,7 @@ namespace Calendar
 
                     try
                     {
-                        txt_Date_Fin_MM.Text = array[1];
+                        txt_Date_Fin_MM.Text = aParts[1];
                     }
                     catch (Exception ex)
                     {
@@ -678,8 +675,8 @@ namespace Calendar
             cp_ColorBorder._cpColorSelected += new xSplitButtonColorPicker.ColorSelectedHandler(cpColorBorder_ColorSelected);
 
             // Gestion des bulles d'aide
-            tipTool.SetToolTip((Control)cp_ColorText, " Couleur du texte ");
-            tipTool.SetToolTip((Control)cp_ColorBack, " Couleur du fond ");
+            tipTool.SetToolTip(cp_ColorText, " Couleur du texte ");
+            tipTool.SetToolTip(cp_ColorBack, " Couleur du fond ");
 
             // ----------------------------------------------------------------------
             // Initialisation des controles en fonction des options des sous-Modules
@@ -1036,7 +1033,7 @@ namespace Calendar
 
             string sValue = cbo_Alarme.Text;
 
-            string sOutfit, sHours;
+            string sAlarmDays, sHours;
 
             // Anniversaries skip the repetition checks because they are always saved as a single
             // date.
@@ -1090,20 +1087,20 @@ namespace Calendar
             // Récupérer l'evénement
             // ----------------------
 
-            sOutfit = "";
+            sAlarmDays = "";
 
             // A previous alarm error is cleared before the check runs again.
             errorProvider.Set_Error(cbo_Alarme, string.Empty);
 
             if (chk_Alarme.Checked)
             {
-                sOutfit = cbo_Alarme.Text;
+                sAlarmDays = cbo_Alarme.Text;
                 // vérifie 
                 try
                 {
                     // The day count must fit in Int16; the same conversion is done again for each
                     // occurrence below.
-                    Convert.ToInt16(sOutfit);
+                    Convert.ToInt16(sAlarmDays);
                 }
                 catch (Exception ex)
                 {
@@ -1338,12 +1335,12 @@ namespace Calendar
                 // alarme veille
                 string sDateAlarm = "";
 
-                if (!string.IsNullOrEmpty(sOutfit))
+                if (!string.IsNullOrEmpty(sAlarmDays))
                 {
-                    var qtyOutfit = Convert.ToInt16(sOutfit);
+                    var qtyAlarmDays = Convert.ToInt16(sAlarmDays);
                     // The alarm date is the occurrence date minus the day count, so two days
                     // before the 1st of a month falls in the previous month.
-                    DateTime dateAlarm = item.AddDays(-qtyOutfit);
+                    DateTime dateAlarm = item.AddDays(-qtyAlarmDays);
                     sDateAlarm = dateAlarm.Year.ToString("0000") + dateAlarm.Month.ToString("00") + dateAlarm.Day.ToString("00");
                 }
 
@@ -1398,7 +1395,7 @@ namespace Calendar
                 cls_OLEDB.myEvent._ColorBorder = sBorderColor;
 
                 // The value is empty when the alarm is off; two days at 08:30 gives "2,08:30".
-                cls_OLEDB.myEvent._Alarm = sOutfit + (string.IsNullOrWhiteSpace(sHours) ? "" : "," + sHours);
+                cls_OLEDB.myEvent._Alarm = sAlarmDays + (string.IsNullOrWhiteSpace(sHours) ? "" : "," + sHours);
 
                 cls_OLEDB.myEvent._DateAlarm = sDateAlarm;
 
@@ -1409,13 +1406,13 @@ namespace Calendar
                 // date, or -1. In edit mode a date with no stored match becomes -2 while the record
                 // being edited is free, and that record is updated under its own key instead of a
                 // new one being added.
-                var _SystemKey = Globals.My.myOleDB.Event_SeekDate(myEvents, sDateStart);
-                if ((_SystemKey == -1) && bEdit_Key_Free && (!string.IsNullOrWhiteSpace(sModeEdit_SystemKey)))
+                var iEvent = Globals.My.myOleDB.Event_SeekDate(myEvents, sDateStart);
+                if ((iEvent == -1) && bEdit_Key_Free && (!string.IsNullOrWhiteSpace(sModeEdit_SystemKey)))
                 {
-                    _SystemKey = -2;
+                    iEvent = -2;
                 }
 
-                if (_SystemKey == -1)
+                if (iEvent == -1)
                 {
                     // Each added occurrence gets its own new key.
                     cls_OLEDB.myEvent._SystemKey = cls_SystemKey.NewKey();
@@ -1436,26 +1433,26 @@ namespace Calendar
                 }
                 else
                 {
-                    if (_SystemKey == -2)
+                    if (iEvent == -2)
                     {
                         cls_OLEDB.myEvent._SystemKey = sModeEdit_SystemKey;
                         bEdit_Key_Free = false;
                     }
                     else
                     {
-                        cls_OLEDB.myEvent._SystemKey = myEvents[_SystemKey]._SystemKey;
+                        cls_OLEDB.myEvent._SystemKey = myEvents[iEvent]._SystemKey;
                     }
 
                     if (Globals.My.myOleDB.Event_UpdateRecord(cls_OLEDB.myEvent))
                     {
                         qtyUpdate += 1;
-                        if (_SystemKey != -2)
+                        if (iEvent != -2)
                         {
                             // A matched occurrence leaves myEvents. What remains after the loop is
                             // the stored occurrences that no generated date claimed, and those are
                             // deleted below when bEdit_Série is set. The index is looked up again
                             // on each pass, so this removal cannot shift a later lookup.
-                            myEvents.Remove(myEvents[_SystemKey]);
+                            myEvents.Remove(myEvents[iEvent]);
                         }
                     }
                     else
@@ -1689,10 +1686,10 @@ namespace Calendar
                 sDate = item.Year.ToString("0000") + item.Month.ToString("00") + item.Day.ToString("00");
                 // Only dates listed in myDates are deleted. A failure stops the loop and leaves
                 // the remaining dates untouched.
-                int _SystemKey = Globals.My.myOleDB.Event_SeekDate(myEvents, sDate);
-                if (_SystemKey != -1)
+                int iEvent = Globals.My.myOleDB.Event_SeekDate(myEvents, sDate);
+                if (iEvent != -1)
                 {
-                    if (Globals.My.myOleDB.Event_DeleteRecord(myEvents[_SystemKey]))
+                    if (Globals.My.myOleDB.Event_DeleteRecord(myEvents[iEvent]))
                     {
                         qtyDelete++;
                     }
@@ -1754,14 +1751,14 @@ namespace Calendar
             errorProvider.Set_Error(cbo_Répéter_Chaque, string.Empty);
 
             bool visible;
-            visible = (string.Compare(sValue, "Tous les".ToString(), true) == 0);
+            visible = (string.Compare(sValue, "Tous les", true) == 0);
             cbo_Répéter_Tous_Les.Enabled = visible;
             cbo_Répéter_Tous_Les.Visible = visible;
 
             txt_Répéter_Tous_Les.Enabled = visible;
             txt_Répéter_Tous_Les.Visible = visible;
 
-            visible = (string.Compare(sValue, "Chaque".ToString(), true) == 0 ? true : false);
+            visible = (string.Compare(sValue, "Chaque", true) == 0 ? true : false);
             cbo_Répéter_Chaque.Enabled = visible;
             cbo_Répéter_Chaque.Visible = visible;
         }
