@@ -26,11 +26,11 @@ namespace Calendar
 
             //***** Panel Principale *****
             Globals.My.panDetails = new Panel();
-            Globals.My.panDetails.Top = 7 + iMenu;
+            Globals.My.panDetails.Top = Globals.My.Draw_Margin + iMenu;
             // The details panel takes 15% of the client width less 14 px, with a minimum of 206
             // px. For example, a width of 1600 gives 226 and 1000 gives 136, which is raised to
             // 206.
-            int iLargeur = (iWidth * 15 / 100) - 14;
+            int iLargeur = (iWidth * Globals.My.Size_Details / Globals.My.Size_Full) - 2 * Globals.My.Draw_Margin;
             if (iLargeur < 206)
             {
                 iLargeur = 206;
@@ -43,8 +43,8 @@ namespace Calendar
             }
             Globals.My.panDetails.Width = iLargeur;
             // The panel starts out on the right. The swap step below sets the final side.
-            Globals.My.panDetails.Left = iWidth - Globals.My.panDetails.Width - 7;
-            Globals.My.panDetails.Height = iHeight - 14;
+            Globals.My.panDetails.Left = iWidth - Globals.My.panDetails.Width - Globals.My.Draw_Margin;
+            Globals.My.panDetails.Height = iHeight - 2 * Globals.My.Draw_Margin;
             Globals.My.panDetails.BorderStyle = BorderStyle.FixedSingle;
             Globals.My.panDetails.BackColor = Color.FromArgb(240, 240, 240);
             Globals.My.panDetails.Name = "panel_Details";
@@ -52,13 +52,13 @@ namespace Calendar
             this_Form.Controls.Add(Globals.My.panDetails);
 
             Globals.My.panViews = new Panel();
-            Globals.My.panViews.Top = 7 + iMenu;
+            Globals.My.panViews.Top = Globals.My.Draw_Margin + iMenu;
 
-            Globals.My.panViews.Left = 7;
+            Globals.My.panViews.Left = Globals.My.Draw_Margin;
             // The views panel fills whatever the details panel leaves, with 7 px margins on both
             // sides. It must be sized after panDetails.Width is final.
-            Globals.My.panViews.Width = iWidth - Globals.My.panDetails.Width - 14;
-            Globals.My.panViews.Height = iHeight - 14;
+            Globals.My.panViews.Width = iWidth - Globals.My.panDetails.Width - 2 * Globals.My.Draw_Margin;
+            Globals.My.panViews.Height = iHeight - 2 * Globals.My.Draw_Margin;
             Globals.My.panViews.BorderStyle = BorderStyle.None;
             Globals.My.panViews.BackColor = Color.LightGray;
             Globals.My.panViews.Name = "panel_Views";
@@ -82,14 +82,14 @@ namespace Calendar
 
             if (this_View == Globals.My.View_Details.Left)
             {
-                Globals.My.panDetails.Left = 7;
-                Globals.My.panViews.Left = iWidth - Globals.My.panViews.Width - 7;
+                Globals.My.panDetails.Left = Globals.My.Draw_Margin;
+                Globals.My.panViews.Left = iWidth - Globals.My.panViews.Width - Globals.My.Draw_Margin;
                 Globals.My.Ini.WriteKey("Details", "Swap", "L");
             }
             else
             {
-                Globals.My.panDetails.Left = iWidth - Globals.My.panDetails.Width - 7;
-                Globals.My.panViews.Left = 7;
+                Globals.My.panDetails.Left = iWidth - Globals.My.panDetails.Width - Globals.My.Draw_Margin;
+                Globals.My.panViews.Left = Globals.My.Draw_Margin;
                 Globals.My.Ini.WriteKey("Details", "Swap", "R");
             }
         }
