@@ -11,7 +11,7 @@ namespace Calendar
 		public void Draw_Weeks_Panels()
 		{
 
-			int X, Y;
+			int iTop, iLeft;
 			int panWidth = 7;
 			int panSep = 7;
 			int lWidth, i;
@@ -20,14 +20,14 @@ namespace Calendar
 			Size myTextSize;
 			string[] myArrayJours;
 
-			int myFirstWeek, myLastWeek;
+			int myDateHeight;
 			Size mySize = Globals.My.panViews.ClientSize;
 			lWidth = mySize.Width;
 			// Column width leaves a 7-pixel gap before and after each of the 7 columns; for
 			// example a 707-pixel client gives (707 - 7) / 7 - 7 = 93.
 			lWidth = (lWidth - panWidth) / 7 - panWidth;
-			X = 7;
-			Y = 7;
+			iTop = 7;
+			iLeft = 7;
 			myArrayJours = new string[] {
 				"Lundi",
 				"Mardi",
@@ -37,20 +37,20 @@ namespace Calendar
 				"Samedi",
 				"Dimanche"
 			};
-			// Runs 7 times, once per weekday header; Y is the running left edge, advanced by the
+			// Runs 7 times, once per weekday header; iLeft is the running left edge, advanced by the
 			// width plus the 7-pixel gap.
-			for (int week = 0; week <= 6; week++)
+			for (int jour = 0; jour <= 6; jour++)
 			{
 
 				Label myLabel = new Label();
 				myLabel.AutoSize = false;
 				myLabel.Top = 0;
-				myLabel.Left = Y;
+				myLabel.Left = iLeft;
 				myLabel.Width = lWidth;
 				myLabel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 				myLabel.TextAlign = ContentAlignment.MiddleCenter;
 				myLabel.Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize + 1f, FontStyle.Bold);
-				myLabel.Text = myArrayJours[week];
+				myLabel.Text = myArrayJours[jour];
 				// The label's graphics are only used to measure the bold header font, so the
 				// header height follows the font size.
 				Graphics MyGraphics = myLabel.CreateGraphics();
@@ -71,12 +71,12 @@ namespace Calendar
 				myLabel.AutoSize = false;
 				Globals.My.panViews.Controls.Add(myLabel);
 
-				Y = Y + myLabel.Width + 7;
+				iLeft = iLeft + myLabel.Width + 7;
 			}
-			// X is the running top of each week row and starts just under the header row.
-			X = 7 + iHday;
+			// iTop is the running top of each week row and starts just under the header row.
+			iTop = 7 + iHday;
 			i = 0;
-			myFirstWeek = -1;
+			myDateHeight = -1;
 			// Builds 6 rows of 7 days, which gives the 42 entries that Display_Weeks_Panels
 			// indexes from 0 to 41 without a count check.
 			for (int semaine = 1; semaine <= 6; semaine++)
@@ -84,15 +84,15 @@ namespace Calendar
 				// A fresh struct is stored per day; it is copied into listDays by value, so
 				// reusing one would not share state.
 				Globals.My.structDay = new Globals.My.Struct_Day();
-				Y = 7;
+				iLeft = 7;
 				for (int jour = 1; jour <= 7; jour++)
 				{
 					//panDate
 					myShapeDate = new xPanel();
 					myShapeItems = new xPanelDay();
 
-					myShapeDate.Top = X;
-					myShapeDate.Left = Y;
+					myShapeDate.Top = iTop;
+					myShapeDate.Left = iLeft;
 					myShapeDate.Width = lWidth;
 					myShapeDate._CornerIsTopLeft = true;
 					myShapeDate._CornerIsTopRight = true;
@@ -112,17 +112,17 @@ namespace Calendar
 
 					// The date strip height is measured once, on "12/12", and reused for all 42
 					// panels.
-					if (myFirstWeek == -1)
+					if (myDateHeight == -1)
 					{
 						myTextSize = myShapeDate._GetTextSize("12/12", myShapeDate._Labels[0]._Font);
-						myFirstWeek = myTextSize.Height;
+						myDateHeight = myTextSize.Height;
 					}
 					myShapeDate._Labels[0]._Text = "";
-					myShapeDate.Height = myFirstWeek;
+					myShapeDate.Height = myDateHeight;
 
 					//panItems
-					myShapeItems.Top = X + myShapeDate.Height - 5;
-					myShapeItems.Left = Y;
+					myShapeItems.Top = iTop + myShapeDate.Height - 5;
+					myShapeItems.Left = iLeft;
 					// Splits the height left after the header and one date strip into 6 rows with
 					// a 5-pixel margin; a short pane can make this negative.
 					myShapeItems.Height = (Globals.My.panViews.Height - myShapeDate.Height - iHday - 42) / 6 - 5;
@@ -160,12 +160,12 @@ namespace Calendar
 					// weekday.
 					Globals.My.listDays.Add(Globals.My.structDay);
 
-					Y = Y + myShapeItems.Width + 7;
+					iLeft = iLeft + myShapeItems.Width + 7;
 					i = i + 1;
 				}
 				// The next row starts below the last panel of this row; every panel in a row has
 				// the same height, so the last one stands for all.
-				X = X + Globals.My.listDays[i - 1].myShapeDate.Height + Globals.My.listDays[i - 1].myShapeItems.Height + 7;
+				iTop = iTop + Globals.My.listDays[i - 1].myShapeDate.Height + Globals.My.listDays[i - 1].myShapeItems.Height + 7;
 			}
 		}
 
