@@ -12,8 +12,6 @@ namespace Calendar
 		{
 
 			int iTop, iLeft;
-			int panWidth = 7;
-			int panSep = 7;
 			int lWidth, i;
 			xPanel myShapeDate;
 			xPanelDay myShapeItems;
@@ -25,9 +23,9 @@ namespace Calendar
 			lWidth = mySize.Width;
 			// Column width leaves a 7-pixel gap before and after each of the 7 columns; for
 			// example a 707-pixel client gives (707 - 7) / 7 - 7 = 93.
-			lWidth = (lWidth - panWidth) / 7 - panWidth;
-			iTop = 7;
-			iLeft = 7;
+			lWidth = (lWidth - Globals.My.Draw_Margin) / 7 - Globals.My.Draw_Margin;
+			iTop = Globals.My.Draw_Margin;
+			iLeft = Globals.My.Draw_Margin;
 			myArrayJours = new string[] {
 				"Lundi",
 				"Mardi",
@@ -71,10 +69,10 @@ namespace Calendar
 				myLabel.AutoSize = false;
 				Globals.My.panViews.Controls.Add(myLabel);
 
-				iLeft = iLeft + myLabel.Width + 7;
+				iLeft = iLeft + myLabel.Width + Globals.My.Draw_Margin;
 			}
 			// iTop is the running top of each week row and starts just under the header row.
-			iTop = 7 + iHday;
+			iTop = Globals.My.Draw_Margin + iHday;
 			i = 0;
 			myDateHeight = -1;
 			// Builds 6 rows of 7 days, which gives the 42 entries that Display_Weeks_Panels
@@ -84,7 +82,7 @@ namespace Calendar
 				// A fresh struct is stored per day; it is copied into listDays by value, so
 				// reusing one would not share state.
 				Globals.My.structDay = new Globals.My.Struct_Day();
-				iLeft = 7;
+				iLeft = Globals.My.Draw_Margin;
 				for (int jour = 1; jour <= 7; jour++)
 				{
 					//panDate
@@ -160,12 +158,12 @@ namespace Calendar
 					// weekday.
 					Globals.My.listDays.Add(Globals.My.structDay);
 
-					iLeft = iLeft + myShapeItems.Width + 7;
+					iLeft = iLeft + myShapeItems.Width + Globals.My.Draw_Margin;
 					i = i + 1;
 				}
 				// The next row starts below the last panel of this row; every panel in a row has
 				// the same height, so the last one stands for all.
-				iTop = iTop + Globals.My.listDays[i - 1].myShapeDate.Height + Globals.My.listDays[i - 1].myShapeItems.Height + 7;
+				iTop = iTop + Globals.My.listDays[i - 1].myShapeDate.Height + Globals.My.listDays[i - 1].myShapeItems.Height + Globals.My.Draw_Margin;
 			}
 		}
 
@@ -194,7 +192,7 @@ namespace Calendar
 			// A zero measurement falls back to 20 pixels; 2 more pixels are then added, so at
 			// least 22.
 			if (myTextSize.Height == 0)
-				myTextSize.Height = 20;
+				myTextSize.Height = Globals.My.Shape_Height;
 			myTextSize.Height = myTextSize.Height + 2;
 
 			//coins arrondis
@@ -234,7 +232,7 @@ namespace Calendar
 				{
 					Globals.My.listDays[X3].myShapeDate.Height = myTextSize.Height;
 					Globals.My.listDays[X3].myShapeItems.Height = Y - myTextSize.Height;
-					Globals.My.listDays[X3].myShapeDate.Top = Globals.My.listDays[X3 - 7].myShapeItems.Top + Globals.My.listDays[X3 - 7].myShapeItems.Height + 7;
+					Globals.My.listDays[X3].myShapeDate.Top = Globals.My.listDays[X3 - 7].myShapeItems.Top + Globals.My.listDays[X3 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
 					Globals.My.listDays[X3].myShapeItems.Top = Globals.My.listDays[X3].myShapeDate.Top + Globals.My.listDays[X3].myShapeDate.Height;
 					myDay = Globals.My.listDays[X3];
 					myDay.myViewMode = Globals.My.View_Mode.Aperçu;
@@ -246,7 +244,7 @@ namespace Calendar
 				{
 					Globals.My.listDays[X4].myShapeDate.Height = myTextSize.Height;
 					Globals.My.listDays[X4].myShapeItems.Height = Z - myTextSize.Height;
-					Globals.My.listDays[X4].myShapeDate.Top = Globals.My.listDays[X4 - 7].myShapeItems.Top + Globals.My.listDays[X4 - 7].myShapeItems.Height + 7;
+					Globals.My.listDays[X4].myShapeDate.Top = Globals.My.listDays[X4 - 7].myShapeItems.Top + Globals.My.listDays[X4 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
 					Globals.My.listDays[X4].myShapeItems.Top = Globals.My.listDays[X4].myShapeDate.Top + Globals.My.listDays[X4].myShapeDate.Height;
 					myDay = Globals.My.listDays[X4];
 					myDay.myViewMode = Globals.My.View_Mode.Normal;
@@ -286,7 +284,7 @@ namespace Calendar
 			{
 				Globals.My.listDays[X7].myShapeDate.Height = myTextSize.Height;
 				Globals.My.listDays[X7].myShapeItems.Height = Y - myTextSize.Height;
-				Globals.My.listDays[X7].myShapeDate.Top = Globals.My.listDays[X7 - 7].myShapeItems.Top + Globals.My.listDays[X7 - 7].myShapeItems.Height + 7;
+				Globals.My.listDays[X7].myShapeDate.Top = Globals.My.listDays[X7 - 7].myShapeItems.Top + Globals.My.listDays[X7 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
 				Globals.My.listDays[X7].myShapeItems.Top = Globals.My.listDays[X7].myShapeDate.Top + Globals.My.listDays[X7].myShapeDate.Height;
 				myDay = Globals.My.listDays[X7];
 				myDay.myViewMode = Globals.My.View_Mode.Normal;
@@ -298,7 +296,7 @@ namespace Calendar
 			{
 				Globals.My.listDays[X8].myShapeDate.Height = myTextSize.Height;
 				Globals.My.listDays[X8].myShapeItems.Height = Y - myTextSize.Height;
-				Globals.My.listDays[X8].myShapeDate.Top = Globals.My.listDays[X8 - 7].myShapeItems.Top + Globals.My.listDays[X8 - 7].myShapeItems.Height + 7;
+				Globals.My.listDays[X8].myShapeDate.Top = Globals.My.listDays[X8 - 7].myShapeItems.Top + Globals.My.listDays[X8 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
 				Globals.My.listDays[X8].myShapeItems.Top = Globals.My.listDays[X8].myShapeDate.Top + Globals.My.listDays[X8].myShapeDate.Height;
 				myDay = Globals.My.listDays[X8];
 				myDay.myViewMode = Globals.My.View_Mode.Normal;
@@ -310,7 +308,7 @@ namespace Calendar
 			{
 				Globals.My.listDays[X9].myShapeDate.Height = myTextSize.Height;
 				Globals.My.listDays[X9].myShapeItems.Height = Y - myTextSize.Height;
-				Globals.My.listDays[X9].myShapeDate.Top = Globals.My.listDays[X9 - 7].myShapeItems.Top + Globals.My.listDays[X9 - 7].myShapeItems.Height + 7;
+				Globals.My.listDays[X9].myShapeDate.Top = Globals.My.listDays[X9 - 7].myShapeItems.Top + Globals.My.listDays[X9 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
 				Globals.My.listDays[X9].myShapeItems.Top = Globals.My.listDays[X9].myShapeDate.Top + Globals.My.listDays[X9].myShapeDate.Height;
 				Globals.My.listDays[X9].myShapeDate.Show();
 				Globals.My.listDays[X9].myShapeItems.Show();
