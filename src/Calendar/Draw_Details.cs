@@ -14,9 +14,9 @@ namespace Calendar
     {
         public void Draw_Details_Panel()
         {
-            string ssText;
+            string sText;
             
-            int iHeight1, iSpace;
+            int iTextWidth, iSpace;
 
             int iInit;
             int iTabWidth;
@@ -50,7 +50,7 @@ namespace Calendar
                 // This is the widest sample text the month label has to hold. The loop shrinks the
                 // font until this sample fits the label, so every real month and year will fit
                 // too.
-                ssText = "septembre 9999";
+                sText = "septembre 9999";
                 // The loop always runs at least once, so the first size tried is 15, one point
                 // below the starting value. There is no lower bound, which means a very narrow
                 // label keeps shrinking the size.
@@ -58,9 +58,9 @@ namespace Calendar
                 {
                     iInit--;
                     xpaLabel_Detail._Labels[0]._Font = new Font(Globals.My.frmMain.Font.Name, iInit, FontStyle.Bold);
-                    SizeF myTextMonth = TextRenderer.MeasureText(ssText, xpaLabel_Detail._Labels[0]._Font);
-                    iHeight1 = Convert.ToInt32(Math.Ceiling(myTextMonth.Width));
-                } while (iHeight1 > xpaLabel_Detail.Width);
+                    SizeF myTextMonth = TextRenderer.MeasureText(sText, xpaLabel_Detail._Labels[0]._Font);
+                    iTextWidth = Convert.ToInt32(Math.Ceiling(myTextMonth.Width));
+                } while (iTextWidth > xpaLabel_Detail.Width);
             }
             xpaLabel_Detail._BackColor = Color.Red;
             xpaLabel_Detail._Labels[0]._ForeColor = Color.Yellow;
@@ -95,14 +95,14 @@ namespace Calendar
                 iInit = 12;
                 // This is the worst-case width for the day-of-year and week-number text. It is
                 // padded with spaces so the text keeps a margin inside the rounded label.
-                ssText = " Jour 999 / Semaine 99 ";
+                sText = " Jour 999 / Semaine 99 ";
                 do
                 {
                     iInit--;
                     xpaWeek._Labels[0]._Font = new Font(Globals.My.frmMain.Font.Name, iInit, FontStyle.Regular);
-                    SizeF myTextWeek = TextRenderer.MeasureText(ssText, xpaWeek._Labels[0]._Font);
-                    iHeight1 = Convert.ToInt32(Math.Ceiling(myTextWeek.Width));
-                } while (iHeight1 > xpaWeek.Width);
+                    SizeF myTextWeek = TextRenderer.MeasureText(sText, xpaWeek._Labels[0]._Font);
+                    iTextWidth = Convert.ToInt32(Math.Ceiling(myTextWeek.Width));
+                } while (iTextWidth > xpaWeek.Width);
             }
             xpaWeek._BackColor = Color.FromArgb(255, 192, 192);
             xpaWeek._Labels[0]._ForeColor = Color.Blue;
@@ -142,8 +142,8 @@ namespace Calendar
             Globals.My.myTabSaisons.TabPages.Add(ttpCurrentTab);
 
             Font myFontX = new Font(Globals.My.frmMain.Font.Name, 11, FontStyle.Regular);
-            ssText = "Printemps";
-            SizeF mySizeXpaSeason = TextRenderer.MeasureText(ssText, myFontX);
+            sText = "Printemps";
+            SizeF mySizeXpaSeason = TextRenderer.MeasureText(sText, myFontX);
 
             xPanel myxpaSeason = new xPanel();
             myxpaSeason.Name = "pan_Season";
@@ -227,13 +227,13 @@ namespace Calendar
             // Builds an H[H]MMSS number, so 6:00:00 gives 60000 and 17:59:59 gives 175959. The
             // hour is not zero-padded, which keeps the value a plain integer that can be compared
             // directly against these bounds.
-            String ssCurrentTime = dtCurrent.Hour.ToString("0") + dtCurrent.Minute.ToString("00") + dtCurrent.Second.ToString("00");
+            String sCurrentTime = dtCurrent.Hour.ToString("0") + dtCurrent.Minute.ToString("00") + dtCurrent.Second.ToString("00");
 
-            int iCurrentTimeInSecond = Convert.ToInt32(ssCurrentTime);
+            int iCurrentTime = Convert.ToInt32(sCurrentTime);
 
             // From 06:00:00 through 17:59:59 the season picture is selected, and at every other
             // time the moon tab is selected. The check runs only once, when the panel is built.
-            if (iCurrentTimeInSecond >= 60000 && iCurrentTimeInSecond <= 175959)
+            if (iCurrentTime >= 60000 && iCurrentTime <= 175959)
             {
                 Globals.My.myTabSaisons.SelectedTab = Globals.My.myTabSaisons.TabPages["tap_Saisons"];
             }
@@ -411,17 +411,17 @@ namespace Calendar
         {
             TextBox txtControl = (TextBox)sender;
 
-            using (frm_InputText frmzInput = new frm_InputText())
+            using (frm_InputText frmInput = new frm_InputText())
             {
-                frmzInput.Text = "Mémo";
+                frmInput.Text = "Mémo";
 
-                frmzInput.Controls["txt_Input"].Text = txtControl.Text;
-                frmzInput.Controls["txt_Input"].BackColor = txtControl.BackColor;
-                frmzInput.Controls["txt_Input"].Font = new Font(frmzInput.Font.Name, 12, FontStyle.Bold);
+                frmInput.Controls["txt_Input"].Text = txtControl.Text;
+                frmInput.Controls["txt_Input"].BackColor = txtControl.BackColor;
+                frmInput.Controls["txt_Input"].Font = new Font(frmInput.Font.Name, 12, FontStyle.Bold);
 
-                frmzInput.Controls["lbl_Tag"].Text = "MEMO";
+                frmInput.Controls["lbl_Tag"].Text = "MEMO";
 
-                DialogResult myDialogResult = frmzInput.ShowDialog();
+                DialogResult myDialogResult = frmInput.ShowDialog();
                 if (myDialogResult == DialogResult.OK)
                 {
                     // The text box is refilled from the store rather than from the dialog, so it
@@ -462,26 +462,26 @@ namespace Calendar
         {
             TextBox txtControl = (TextBox)sender;
 
-            using (frm_InputText frmzInput = new frm_InputText())
+            using (frm_InputText frmInput = new frm_InputText())
             {
-                frmzInput.Text = "Journal";
+                frmInput.Text = "Journal";
 
-                frmzInput.Controls["txt_Input"].Text = txtControl.Text;
-                frmzInput.Controls["txt_Input"].BackColor = txtControl.BackColor;
-                frmzInput.Controls["txt_Input"].Font = new Font(frmzInput.Font.Name, 11, FontStyle.Regular);
+                frmInput.Controls["txt_Input"].Text = txtControl.Text;
+                frmInput.Controls["txt_Input"].BackColor = txtControl.BackColor;
+                frmInput.Controls["txt_Input"].Font = new Font(frmInput.Font.Name, 11, FontStyle.Regular);
 
-                frmzInput.Controls["lbl_Tag"].Text = "JOURNAL";
+                frmInput.Controls["lbl_Tag"].Text = "JOURNAL";
 
-                DialogResult myDialogResult = frmzInput.ShowDialog();
+                DialogResult myDialogResult = frmInput.ShowDialog();
                 if (myDialogResult == DialogResult.OK)
                 {
-                    string ssDate;
+                    string sDate;
 
                     // The date key is built as YYYYMMDD from the selected date. For example, 5
                     // March 2024 gives "20240305".
-                    ssDate = Globals.My.dtCurrentSelectedDate.Year.ToString("0000") + Globals.My.dtCurrentSelectedDate.Month.ToString("00") +
+                    sDate = Globals.My.dtCurrentSelectedDate.Year.ToString("0000") + Globals.My.dtCurrentSelectedDate.Month.ToString("00") +
                               Globals.My.dtCurrentSelectedDate.Day.ToString("00");
-                    if (Globals.My.myOleDB.Journal_GetRecords_by_Date(ssDate, out cls_OLEDB.myJournals) && cls_OLEDB.myJournals != null)
+                    if (Globals.My.myOleDB.Journal_GetRecords_by_Date(sDate, out cls_OLEDB.myJournals) && cls_OLEDB.myJournals != null)
                     {
                         cls_OLEDB.myJournal = cls_OLEDB.myJournals[0];
 
