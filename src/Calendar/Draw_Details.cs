@@ -257,10 +257,10 @@ namespace Calendar
 
             // The memo and journal get separate tab controls only when each half would be taller
             // than 280 px. Otherwise both pages share a single tab control.
-            if ((iSpace / 2) > 280)
+            if ((iSpace / 2) > Globals.My.cTabTextes_MaxHeight)
             {
                 //Deux Tab
-                iSpace = (iSpace - 7) / 2;
+                iSpace = (iSpace - Globals.My.Draw_Margin) / 2;
 
                 Globals.My.myTabTextes.Height = iSpace;
 
@@ -268,7 +268,7 @@ namespace Calendar
                 Globals.My.myTabJournal.Name = "tab_Textes2";
                 Globals.My.myTabJournal.Width = iTabWidth;
                 Globals.My.myTabJournal.Height = iSpace;
-                Globals.My.myTabJournal.Top = Globals.My.myTabTextes.Top + Globals.My.myTabTextes.Height + 7;
+                Globals.My.myTabJournal.Top = Globals.My.myTabTextes.Top + Globals.My.myTabTextes.Height + Globals.My.Draw_Margin;
                 Globals.My.myTabJournal.Left = xpaWeek.Left;
                 Globals.My.myTabJournal.TabStop = false;
             }
