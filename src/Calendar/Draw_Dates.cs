@@ -265,11 +265,9 @@ namespace Calendar
 						{
 							Globals.My.listDays[i].myShapeItems._ImageSizeFit = 30;
 						}
-						string _Case1 = listDayImageTmp[0]._Image;
-						string _Case1Var1 = _Case1.ToUpper();
 						// "@ DATE" in any case draws the date as a square image whose side is a
 						// percentage of the panel width.
-						if (_Case1Var1 == "@ DATE")
+						if (listDayImageTmp[0]._Image.ToUpper() == "@ DATE")
 						{
 							cls_ImageCalendar xImage = new cls_ImageCalendar(new Font(Globals.My.listDays[i].myShapeDate.Font.Name, Globals.My.FontSize + 2f));
 							// For example a 93-pixel panel at 30 percent gives 93 * 30 / 100 = 27
@@ -290,8 +288,7 @@ namespace Calendar
 						}
 						Globals.My.listDays[i].myShapeItems._ImagePadding = 5;
 						Globals.My.listDays[i].myShapeItems._ImageSizeMode = xPanel.ENUM_SizeMode.Fit;
-						string _Case2 = listDayImageTmp[0]._Alignment;
-						switch (_Case2)
+						switch (listDayImageTmp[0]._Alignment)
 						{
 							case "BottomCenter":
 								{
