@@ -32,12 +32,12 @@ namespace Calendar
 				Globals.My.myTabJournal.TabPages["tap_Journal"].Controls["txt_Journal"].Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Regular);
 			}
 
-			DayOfWeek this_FirstDayOfWeek = DayOfWeek.Monday;
+			DayOfWeek firstDayOfWeek = DayOfWeek.Monday;
 			DateTime tmpDate;
 
 			string tmpDay;
 			int currentMonth;
-			int currentWeek = -1;
+			int currentDay = -1;
 			bool bTest1, bTest2, bTest3;
 			IList<cls_OLEDB.Struct_DayOff> listDayOff;
 			IList<cls_OLEDB.Struct_DayImage> listDayImage;
@@ -63,14 +63,14 @@ namespace Calendar
 			if (this_WeekIndex > 0)
 			{
 				tmpDate = tmpDate.AddDays((this_WeekIndex - 1) * -7);
-				while (tmpDate.DayOfWeek != this_FirstDayOfWeek)
+				while (tmpDate.DayOfWeek != firstDayOfWeek)
 				{
 					tmpDate = tmpDate.AddDays(-1);
 				}
 			}
 			else
 			{
-				for (int my_Week = -this_WeekIndex; my_Week >= 1; my_Week += -1)
+				for (int my_Day = -this_WeekIndex; my_Day >= 1; my_Day += -1)
 				{
 					tmpDate = tmpDate.AddDays(-1);
 				}
@@ -98,7 +98,7 @@ namespace Calendar
 				// outside the 42 days.
 				if (DateTime.Compare(tmpDate.Date, this_Date.Date)==0)
 				{
-					currentWeek = i;
+					currentDay = i;
 				}
 
 				//panDate
@@ -372,18 +372,18 @@ namespace Calendar
 				Globals.My.listDays[saveBorder] = xDay;
 			}
 
-			for (int AM = 0; AM <= Globals.My.listDays.Count - 1; AM++)
+			for (int i = 0; i <= Globals.My.listDays.Count - 1; i++)
 			{
-				Globals.My.listDays[AM].myShapeItems._BackColor_AM = default(Color);
-				Globals.My.listDays[AM].myShapeItems._BackColor_PM = default(Color);
+				Globals.My.listDays[i].myShapeItems._BackColor_AM = default(Color);
+				Globals.My.listDays[i].myShapeItems._BackColor_PM = default(Color);
 			}
 
 			// With a negative index the current panel is taken as the number of days moved back,
 			// not the matched date.
 			if (this_WeekIndex < 0)
-				currentWeek = -this_WeekIndex;
+				currentDay = -this_WeekIndex;
 
-			Globals.My.myCurrentDate.Select_Current_Day(currentWeek);
+			Globals.My.myCurrentDate.Select_Current_Day(currentDay);
 			Globals.My.myDrawItems.Draw_Dates_Items();
 		}
 
