@@ -495,27 +495,27 @@ namespace Calendar
                 }
             }
 
-            FontStyle _fontStype = new FontStyle();
-            _fontStype = FontStyle.Regular;
+            FontStyle _fontStyle = new FontStyle();
+            _fontStyle = FontStyle.Regular;
             if (myDay._Style.Contains("{g}"))
             {
-                _fontStype = _fontStype | FontStyle.Bold;
+                _fontStyle = _fontStyle | FontStyle.Bold;
             }
             if (myDay._Style.Contains("{i}"))
             {
-                _fontStype = _fontStype | FontStyle.Italic;
+                _fontStyle = _fontStyle | FontStyle.Italic;
             }
             if (myDay._Style.Contains("{-}"))
             {
-                _fontStype = _fontStype | FontStyle.Strikeout;
+                _fontStyle = _fontStyle | FontStyle.Strikeout;
             }
             if (Globals.My.listDays[iC].myViewMode == Globals.My.View_Mode.Aperçu)
             {
-                _Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, _fontStype);
+                _Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, _fontStyle);
             }
             else
             {
-                _Font = new Font(Globals.My.frmMain.Font.Name, (Globals.My.FontSize - 1), _fontStype);
+                _Font = new Font(Globals.My.frmMain.Font.Name, (Globals.My.FontSize - 1), _fontStyle);
             }
             // Calcul de la longueur totale
             iTextSize = TextRenderer.MeasureText(sText, _Font);
@@ -742,26 +742,26 @@ namespace Calendar
             iAge = dtCurrent.Year - dtBirthday.Year;
 
             // Month of the birthday.
-            int intPresentMonth = dtBirthday.Month;
+            int iBirthdayMonth = dtBirthday.Month;
             // Month of the current date.
-            int intUserDOB = dtCurrent.Month;
+            int iCurrentMonth = dtCurrent.Month;
 
             // If the current month is earlier than the birthday month, the
             // birthday has not yet come this year. If the months are the same,
             // the day is checked.
-            if (intUserDOB < intPresentMonth)
+            if (iCurrentMonth < iBirthdayMonth)
             {
                 iAge--;
             }
-            else if (intUserDOB == intPresentMonth)
+            else if (iCurrentMonth == iBirthdayMonth)
             {
                 // Day of the birthday.
-                int intPresentDay = dtBirthday.Day;
+                int iBirthdayDay = dtBirthday.Day;
                 // Day of the current date.
-                int intUserDOBDay = dtCurrent.Day;
+                int iCurrentDay = dtCurrent.Day;
                 // If the current day is earlier than the birthday, the birthday
                 // has not yet come this year.
-                if (intUserDOBDay < intPresentDay)
+                if (iCurrentDay < iBirthdayDay)
                 {
                     iAge--;
                 }
