@@ -655,8 +655,7 @@ namespace Calendar
                     Font iFont2;
                     if (!string.IsNullOrWhiteSpace(myDay._CodeRepeat))
                     {
-                        Char cTemp = Convert.ToChar(67);
-                        sTxt = cTemp.ToString();
+                        sTxt = Convert.ToChar(67).ToString();
                         iFont2 = new Font("MS Outlook", _Font.Size - 2, FontStyle.Regular);
                         iTextSize2 = gr.MeasureString(sTxt, iFont2);
                         gr.DrawString(sTxt, iFont2, myForeBrush, _Width - (int)iTextSize2.Width, 0);
