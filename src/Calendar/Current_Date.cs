@@ -160,7 +160,7 @@ namespace Calendar
             }
 
             Globals.My.listDays[i].myShapeItems._BorderColor = Color.Black;
-            Globals.My.listDays[i].myShapeItems._BorderWidth = 4;
+            Globals.My.listDays[i].myShapeItems._BorderWidth = Globals.My.Draw_SelectDay;
             Globals.My.iSelectedIndexPrevious = i;
 
             Color c_Temp_date = Globals.My.listDays[i].myShapeDate._BackColor;
