@@ -90,14 +90,11 @@ namespace Calendar
             cls_Lune.xpaLune._Image = cls_Lune.Show(Globals.My.dtCurrentSelectedDate);
 
             // Actualiser les items du menu Affichage
-            Control c = Globals.My.frmMain.Controls["mnu_Main"];
-            MenuStrip m = ((MenuStrip)c);
+            MenuStrip m = (MenuStrip)Globals.My.frmMain.Controls["mnu_Main"];
 
             ToolStripMenuItem itemsview;
             itemsview = ((ToolStripMenuItem)m.Items["mnu_View_Year"]);
             itemsview.Text = Globals.My.dtCurrentSelectedDate.Year.ToString();
-
-            String strMonth = Globals.My.dtCurrentSelectedDate.Month.ToString("00");
 
             itemsview = ((ToolStripMenuItem)m.Items["mnu_View_Month"]);
             itemsview.Text = cls_Dates.Nom_du_Mois(Globals.My.dtCurrentSelectedDate.Month, false);
@@ -162,9 +159,6 @@ namespace Calendar
             Globals.My.listDays[i].myShapeItems._BorderColor = Color.Black;
             Globals.My.listDays[i].myShapeItems._BorderWidth = Globals.My.Draw_SelectDay;
             Globals.My.iSelectedIndexPrevious = i;
-
-            Color c_Temp_date = Globals.My.listDays[i].myShapeDate._BackColor;
-            Color c_Temp_item = Globals.My.listDays[i].myShapeItems._BackColor;
 
             // Mettre à jour le bandeau Détails
             String strStart;
