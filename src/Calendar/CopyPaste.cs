@@ -136,9 +136,9 @@ namespace Calendar
             if (Globals.My.CopyEvent.Event != null)
             {
                 Globals.My.CopyEvent.Action = ENUM_ActionCopyPaste.Paste;
-                using (Form frm_CopyPast = new frm_CopyPaste())
+                using (Form frm_CopyPaste = new frm_CopyPaste())
                 {
-                    frm_CopyPast.ShowDialog();
+                    frm_CopyPaste.ShowDialog();
                 }
             }
         }
