@@ -184,19 +184,19 @@ namespace Calendar
                 string sAlarmDate = "";
                 if (!string.IsNullOrEmpty(sAlarm))
                 {
-                    string sMinutes = sAlarm;
+                    string sDays = sAlarm;
                     try
                     {
-                        sMinutes = sMinutes.Split(',')[0];
+                        sDays = sDays.Split(',')[0];
                     }
                     catch (Exception)
                     {
                     }
-                    int iMinutes = Convert.ToInt16(sMinutes);
+                    int iDays = Convert.ToInt16(sDays);
                     // The first comma-separated field of _Alarm is subtracted as days from the
                     // paste date. For example, "2,…" pasted on 10 March gives 8 March.
                     // Convert.ToInt16 throws on text that is not a number or is above 32767.
-                    DateTime dtAlarmDate = dtCurrentDate.AddDays(-iMinutes);
+                    DateTime dtAlarmDate = dtCurrentDate.AddDays(-iDays);
                     sAlarmDate = dtAlarmDate.Year.ToString("0000") + dtAlarmDate.Month.ToString("00") + dtAlarmDate.Day.ToString("00");
                 }
 
