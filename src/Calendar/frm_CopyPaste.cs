@@ -89,8 +89,7 @@ namespace Calendar
                     // The 200 spaces push the key past the visible width, and char 1 marks where
                     // it starts. btn_Ok_Click finds the key by the last char 1, so a key must
                     // never contain that character.
-                    string Z = new string(' ', 200);
-                    sLine = sLine + Z + Convert.ToChar(1);
+                    sLine = sLine + new string(' ', 200) + Convert.ToChar(1);
                     sLine += Globals.My.CopyEvent.Event[i]._SystemKey;
                     lst_CopyPaste.Items.Add(sLine);
                 }
@@ -148,7 +147,7 @@ namespace Calendar
                 sLine = sLine.Substring(iPos + 1);
                 // If no event has this key, FirstOrDefault yields the default value, and it is
                 // still added.
-                cls_OLEDB.Struct_Event sEvent = Globals.My.CopyEvent.Event.FirstOrDefault(f => f._SystemKey == @sLine);
+                cls_OLEDB.Struct_Event sEvent = Globals.My.CopyEvent.Event.FirstOrDefault(f => f._SystemKey == sLine);
                 SelectedEvents.Add(sEvent);
             }
 
