@@ -137,11 +137,11 @@ namespace Calendar
             // These week values must match the ones set in mnu_Options_Preview2Weeks_Click.
             if (Globals.My.Option_View_Preview2Weeks)
             {
-                Globals.My.iActive_Week = 3;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_Preview2Weeks;
             }
             else
             {
-                Globals.My.iActive_Week = 5;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_FullView;
             }
 
             // Start with windows ?
@@ -311,7 +311,7 @@ namespace Calendar
             // Fill cbo sizes
             mnu_Options_cboFont_Size.Items.Clear();
             // Eleven sizes, 6 to 16.
-            for (int i = 6; i <= 16; i++)
+            for (int i = Globals.My.FontSizeMin; i <= Globals.My.FontSizeMax; i++)
             {
                 mnu_Options_cboFont_Size.Items.Add(i.ToString());
             }
@@ -738,11 +738,11 @@ namespace Calendar
             Globals.My.Option_View_Preview2Weeks = mnu_Options_Preview2Weeks.Checked;
             if (Globals.My.Option_View_Preview2Weeks)
             {
-                Globals.My.iActive_Week = 3;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_Preview2Weeks;
             }
             else
             {
-                Globals.My.iActive_Week = 5;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_FullView;
             }
             Globals.My.Ini.WriteKey("Display", "Preview2Weeks", Globals.My.Option_View_Preview2Weeks ? "1" : "0");
             Globals.My.myDrawWeeks.Display_Weeks_Panels();
