@@ -46,12 +46,12 @@ namespace Calendar
             {
                 if (e.Delta < 0)
                 {
-                    if (Globals.My.FontSize > 6)
+                    if (Globals.My.FontSize > Globals.My.FontSizeMin)
                         Globals.My.FontSize -= 1;
                 }
                 else
                 {
-                    if (Globals.My.FontSize < 16)
+                    if (Globals.My.FontSize < Globals.My.FontSizeMax)
                         Globals.My.FontSize += 1;
                 }
                 Globals.My.myDrawWeeks.Display_Weeks_Panels();
