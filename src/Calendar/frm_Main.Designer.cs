@@ -876,7 +876,7 @@ namespace Calendar
             this.mnu_View_Month_Next.Name = "mnu_View_Month_Next";
             this.mnu_View_Month_Next.Size = new System.Drawing.Size(31, 24);
             this.mnu_View_Month_Next.Text = ">";
-            this.mnu_View_Month_Next.Click += new System.EventHandler(this.mn_View_Month_Next_Click);
+            this.mnu_View_Month_Next.Click += new System.EventHandler(this.mnu_View_Month_Next_Click);
             // 
             // mnu_View_Month
             // 
@@ -895,7 +895,7 @@ namespace Calendar
             this.mnu_View_Month_Previous.Name = "mnu_View_Month_Previous";
             this.mnu_View_Month_Previous.Size = new System.Drawing.Size(31, 24);
             this.mnu_View_Month_Previous.Text = "<";
-            this.mnu_View_Month_Previous.Click += new System.EventHandler(this.mn_View_Month_Previous_Click);
+            this.mnu_View_Month_Previous.Click += new System.EventHandler(this.mnu_View_Month_Previous_Click);
             // 
             // mnu_View_Day_Next
             // 

@@ -591,7 +591,7 @@ namespace Calendar
             Globals.My.frmMain_Handler.FrmMain_KeyDown(sender, ke);
         }
 
-        private void mn_View_Month_Previous_Click(object sender, EventArgs e)
+        private void mnu_View_Month_Previous_Click(object sender, EventArgs e)
         {
             DateTime tmpDate = Globals.My.dtCurrentSelectedDate;
 
@@ -599,7 +599,7 @@ namespace Calendar
             tmpDate = tmpDate.AddMonths(-1);
             Globals.My.myDrawDates.Draw_Dates_Weeks(tmpDate);
         }
-        private void mn_View_Month_Next_Click(object sender, EventArgs e)
+        private void mnu_View_Month_Next_Click(object sender, EventArgs e)
         {
             DateTime tmpDate = Globals.My.dtCurrentSelectedDate;
 
