@@ -381,15 +381,14 @@ namespace Calendar
                 // Open the DB
                 try
                 {
-                    var _with1 = Globals.My.myOleDB;
-                    var b = _with1.OpenDB(Globals.My.App.Path("db"), Globals.My.sOpenDB + ".accdb");
+                    var b = Globals.My.myOleDB.OpenDB(Globals.My.App.Path("db"), Globals.My.sOpenDB + ".accdb");
                     if (!b)
                     {
                         MessageBox.Show("Une erreur est survenue lors de l'ouverture de la base de données", Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     else
                     {
-                        Text = Globals.My.App.Name + " - [" + _with1.GetSmallName + "]";
+                        Text = Globals.My.App.Name + " - [" + Globals.My.myOleDB.GetSmallName + "]";
                     }
                 }
                 catch (Exception ex)
