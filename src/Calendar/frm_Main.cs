@@ -902,7 +902,7 @@ namespace Calendar
             {
                 dResult = frmDM.ShowDialog();
             }
-            // Chcek for cancel
+            // Check for OK
             if (dResult == DialogResult.OK)
             {
                 mnu_Options_Restart_Click(sender, e);
