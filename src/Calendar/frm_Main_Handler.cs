@@ -212,7 +212,7 @@ namespace Calendar
 
             int iI = Globals.My.iSelectedIndexCurrent;
 
-            switch ((Keys)e.KeyCode)
+            switch (e.KeyCode)
             {
                 // Escape minimizes the form, and also hides it when the option for hiding on
                 // Escape is set.
