@@ -169,10 +169,10 @@ namespace Calendar
             // index.
             Globals.My.sCurrentSelectedKey = (string)p.Tag;
 
-            Panel od = (Panel)p.Parent;
-            if (od == null) return;
+            Panel panDay = (Panel)p.Parent;
+            if (panDay == null) return;
 
-            int Index_Selected = (int)od.Tag;
+            int Index_Selected = (int)panDay.Tag;
             Globals.My.myCurrentDate.Select_Current_Day(Index_Selected);
 
             //
