@@ -38,7 +38,7 @@ namespace Calendar
 			string tmpDay;
 			int currentMonth;
 			int currentDay = -1;
-			bool bTest1, bTest2, bTest3;
+			bool bFériéAnnuel, bFériéPonctuel, bJourImage;
 			IList<cls_OLEDB.Struct_DayOff> listDayOff;
 			IList<cls_OLEDB.Struct_DayImage> listDayImage;
 
@@ -162,8 +162,8 @@ namespace Calendar
 
 				//Jours fériés
 				string sJourFerié = "";
-				bTest1 = false;
-				bTest2 = false;
+				bFériéAnnuel = false;
+				bFériéPonctuel = false;
 				IList<cls_OLEDB.Struct_DayOff> listDayOffTmp = new List<cls_OLEDB.Struct_DayOff>();
 				IList<cls_OLEDB.Struct_DayOff> listDayOffTmp2 = new List<cls_OLEDB.Struct_DayOff>();
 				if (listDayOff != null)
@@ -177,10 +177,10 @@ namespace Calendar
 				}
 				// A holiday counts only when exactly one record matches; duplicate records cancel
 				// it.
-				bTest1 = listDayOffTmp.Count == 1;
-				bTest2 = listDayOffTmp2.Count == 1;
+				bFériéAnnuel = listDayOffTmp.Count == 1;
+				bFériéPonctuel = listDayOffTmp2.Count == 1;
 
-				bTest3 = false;
+				bJourImage = false;
 				string sJourImage = tmpDate.Month.ToString("00") + tmpDate.Day.ToString("00");
 				IList<cls_OLEDB.Struct_DayImage> listDayImageTmp = new List<cls_OLEDB.Struct_DayImage>();
 				if (listDayImage != null)
@@ -188,7 +188,7 @@ namespace Calendar
                     // Day images match on month and day only, so they repeat every year, and again
                     // only when exactly one record matches.
                     listDayImageTmp = listDayImage.Where(f => string.Compare(f._MMDD.ToString(), sJourImage) == 0).ToList();
-					bTest3 = listDayImageTmp.Count == 1;
+					bJourImage = listDayImageTmp.Count == 1;
 				}
 
 
@@ -225,7 +225,7 @@ namespace Calendar
 				Globals.My.listDays[i].myShapeItems._GradientUseAutoColor = true;
 				// Weekends and holidays get the pink background; the holiday name is added only to
 				// the date text.
-				if (tmpDate.DayOfWeek == DayOfWeek.Saturday || tmpDate.DayOfWeek == DayOfWeek.Sunday || bTest1 == true || bTest2 == true)
+				if (tmpDate.DayOfWeek == DayOfWeek.Saturday || tmpDate.DayOfWeek == DayOfWeek.Sunday || bFériéAnnuel == true || bFériéPonctuel == true)
 				{
 					Globals.My.listDays[i].myShapeItems._BackColor = Color.FromArgb(255, 192, 192);
 				}
@@ -235,11 +235,11 @@ namespace Calendar
 				}
 
 				Globals.My.listDays[i].myShapeDate._Labels[0]._WordWrap = false;
-				if (bTest1 == true)
+				if (bFériéAnnuel == true)
 				{
 					Globals.My.listDays[i].myShapeDate._Labels[0]._Text = " " + tmpDay + "  (" + listDayOffTmp[0]._Info + ")";
 				}
-				else if (bTest2 == true)
+				else if (bFériéPonctuel == true)
 				{
 					Globals.My.listDays[i].myShapeDate._Labels[0]._Text = " " + tmpDay + "  (" + listDayOffTmp2[0]._Info + ")";
 				}
@@ -252,7 +252,7 @@ namespace Calendar
 				// The date strip is sized to fit its text, so a long holiday name widens it.
 				Globals.My.listDays[i].myShapeDate.Width = (int)Math.Ceiling(dateTextSize.Width) + 2;
 
-				if (bTest3 == true && !string.IsNullOrWhiteSpace(listDayImageTmp[0]._Image))
+				if (bJourImage == true && !string.IsNullOrWhiteSpace(listDayImageTmp[0]._Image))
 				{
 					try
 					{
