@@ -147,8 +147,8 @@ namespace Calendar
                 sLine = sLine.Substring(iPos + 1);
                 // If no event has this key, FirstOrDefault yields the default value, and it is
                 // still added.
-                cls_OLEDB.Struct_Event sEvent = Globals.My.CopyEvent.Event.FirstOrDefault(f => f._SystemKey == sLine);
-                SelectedEvents.Add(sEvent);
+                cls_OLEDB.Struct_Event oEvent = Globals.My.CopyEvent.Event.FirstOrDefault(f => f._SystemKey == sLine);
+                SelectedEvents.Add(oEvent);
             }
 
             switch (Globals.My.CopyEvent.Action)
