@@ -32,13 +32,13 @@ namespace Calendar
 				Globals.My.myTabJournal.TabPages["tap_Journal"].Controls["txt_Journal"].Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Regular);
 			}
 
-			DayOfWeek this_FirstDayOfWeek = DayOfWeek.Monday;
+			DayOfWeek firstDayOfWeek = DayOfWeek.Monday;
 			DateTime tmpDate;
 
 			string tmpDay;
 			int currentMonth;
-			int currentWeek = -1;
-			bool bTest1, bTest2, bTest3;
+			int currentDay = -1;
+			bool bFériéAnnuel, bFériéPonctuel, bJourImage;
 			IList<cls_OLEDB.Struct_DayOff> listDayOff;
 			IList<cls_OLEDB.Struct_DayImage> listDayImage;
 
@@ -63,14 +63,14 @@ namespace Calendar
 			if (this_WeekIndex > 0)
 			{
 				tmpDate = tmpDate.AddDays((this_WeekIndex - 1) * -7);
-				while (tmpDate.DayOfWeek != this_FirstDayOfWeek)
+				while (tmpDate.DayOfWeek != firstDayOfWeek)
 				{
 					tmpDate = tmpDate.AddDays(-1);
 				}
 			}
 			else
 			{
-				for (int my_Week = -this_WeekIndex; my_Week >= 1; my_Week += -1)
+				for (int my_Day = -this_WeekIndex; my_Day >= 1; my_Day += -1)
 				{
 					tmpDate = tmpDate.AddDays(-1);
 				}
@@ -98,7 +98,7 @@ namespace Calendar
 				// outside the 42 days.
 				if (DateTime.Compare(tmpDate.Date, this_Date.Date)==0)
 				{
-					currentWeek = i;
+					currentDay = i;
 				}
 
 				//panDate
@@ -162,8 +162,8 @@ namespace Calendar
 
 				//Jours fériés
 				string sJourFerié = "";
-				bTest1 = false;
-				bTest2 = false;
+				bFériéAnnuel = false;
+				bFériéPonctuel = false;
 				IList<cls_OLEDB.Struct_DayOff> listDayOffTmp = new List<cls_OLEDB.Struct_DayOff>();
 				IList<cls_OLEDB.Struct_DayOff> listDayOffTmp2 = new List<cls_OLEDB.Struct_DayOff>();
 				if (listDayOff != null)
@@ -177,10 +177,10 @@ namespace Calendar
 				}
 				// A holiday counts only when exactly one record matches; duplicate records cancel
 				// it.
-				bTest1 = listDayOffTmp.Count == 1;
-				bTest2 = listDayOffTmp2.Count == 1;
+				bFériéAnnuel = listDayOffTmp.Count == 1;
+				bFériéPonctuel = listDayOffTmp2.Count == 1;
 
-				bTest3 = false;
+				bJourImage = false;
 				string sJourImage = tmpDate.Month.ToString("00") + tmpDate.Day.ToString("00");
 				IList<cls_OLEDB.Struct_DayImage> listDayImageTmp = new List<cls_OLEDB.Struct_DayImage>();
 				if (listDayImage != null)
@@ -188,7 +188,7 @@ namespace Calendar
                     // Day images match on month and day only, so they repeat every year, and again
                     // only when exactly one record matches.
                     listDayImageTmp = listDayImage.Where(f => string.Compare(f._MMDD.ToString(), sJourImage) == 0).ToList();
-					bTest3 = listDayImageTmp.Count == 1;
+					bJourImage = listDayImageTmp.Count == 1;
 				}
 
 
@@ -225,7 +225,7 @@ namespace Calendar
 				Globals.My.listDays[i].myShapeItems._GradientUseAutoColor = true;
 				// Weekends and holidays get the pink background; the holiday name is added only to
 				// the date text.
-				if (tmpDate.DayOfWeek == DayOfWeek.Saturday || tmpDate.DayOfWeek == DayOfWeek.Sunday || bTest1 == true || bTest2 == true)
+				if (tmpDate.DayOfWeek == DayOfWeek.Saturday || tmpDate.DayOfWeek == DayOfWeek.Sunday || bFériéAnnuel == true || bFériéPonctuel == true)
 				{
 					Globals.My.listDays[i].myShapeItems._BackColor = Color.FromArgb(255, 192, 192);
 				}
@@ -235,11 +235,11 @@ namespace Calendar
 				}
 
 				Globals.My.listDays[i].myShapeDate._Labels[0]._WordWrap = false;
-				if (bTest1 == true)
+				if (bFériéAnnuel == true)
 				{
 					Globals.My.listDays[i].myShapeDate._Labels[0]._Text = " " + tmpDay + "  (" + listDayOffTmp[0]._Info + ")";
 				}
-				else if (bTest2 == true)
+				else if (bFériéPonctuel == true)
 				{
 					Globals.My.listDays[i].myShapeDate._Labels[0]._Text = " " + tmpDay + "  (" + listDayOffTmp2[0]._Info + ")";
 				}
@@ -252,7 +252,7 @@ namespace Calendar
 				// The date strip is sized to fit its text, so a long holiday name widens it.
 				Globals.My.listDays[i].myShapeDate.Width = (int)Math.Ceiling(dateTextSize.Width) + 2;
 
-				if (bTest3 == true && !string.IsNullOrWhiteSpace(listDayImageTmp[0]._Image))
+				if (bJourImage == true && !string.IsNullOrWhiteSpace(listDayImageTmp[0]._Image))
 				{
 					try
 					{
@@ -265,11 +265,9 @@ namespace Calendar
 						{
 							Globals.My.listDays[i].myShapeItems._ImageSizeFit = 30;
 						}
-						string _Case1 = listDayImageTmp[0]._Image;
-						string _Case1Var1 = _Case1.ToUpper();
 						// "@ DATE" in any case draws the date as a square image whose side is a
 						// percentage of the panel width.
-						if (_Case1Var1 == "@ DATE")
+						if (listDayImageTmp[0]._Image.ToUpper() == "@ DATE")
 						{
 							cls_ImageCalendar xImage = new cls_ImageCalendar(new Font(Globals.My.listDays[i].myShapeDate.Font.Name, Globals.My.FontSize + 2f));
 							// For example a 93-pixel panel at 30 percent gives 93 * 30 / 100 = 27
@@ -290,8 +288,7 @@ namespace Calendar
 						}
 						Globals.My.listDays[i].myShapeItems._ImagePadding = 5;
 						Globals.My.listDays[i].myShapeItems._ImageSizeMode = xPanel.ENUM_SizeMode.Fit;
-						string _Case2 = listDayImageTmp[0]._Alignment;
-						switch (_Case2)
+						switch (listDayImageTmp[0]._Alignment)
 						{
 							case "BottomCenter":
 								{
@@ -375,18 +372,18 @@ namespace Calendar
 				Globals.My.listDays[saveBorder] = xDay;
 			}
 
-			for (int AM = 0; AM <= Globals.My.listDays.Count - 1; AM++)
+			for (int i = 0; i <= Globals.My.listDays.Count - 1; i++)
 			{
-				Globals.My.listDays[AM].myShapeItems._BackColor_AM = default(Color);
-				Globals.My.listDays[AM].myShapeItems._BackColor_PM = default(Color);
+				Globals.My.listDays[i].myShapeItems._BackColor_AM = default(Color);
+				Globals.My.listDays[i].myShapeItems._BackColor_PM = default(Color);
 			}
 
 			// With a negative index the current panel is taken as the number of days moved back,
 			// not the matched date.
 			if (this_WeekIndex < 0)
-				currentWeek = -this_WeekIndex;
+				currentDay = -this_WeekIndex;
 
-			Globals.My.myCurrentDate.Select_Current_Day(currentWeek);
+			Globals.My.myCurrentDate.Select_Current_Day(currentDay);
 			Globals.My.myDrawItems.Draw_Dates_Items();
 		}
 

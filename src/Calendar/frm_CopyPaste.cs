@@ -89,8 +89,7 @@ namespace Calendar
                     // The 200 spaces push the key past the visible width, and char 1 marks where
                     // it starts. btn_Ok_Click finds the key by the last char 1, so a key must
                     // never contain that character.
-                    string Z = new string(' ', 200);
-                    sLine = sLine + Z + Convert.ToChar(1);
+                    sLine = sLine + new string(' ', 200) + Convert.ToChar(1);
                     sLine += Globals.My.CopyEvent.Event[i]._SystemKey;
                     lst_CopyPaste.Items.Add(sLine);
                 }
@@ -148,8 +147,8 @@ namespace Calendar
                 sLine = sLine.Substring(iPos + 1);
                 // If no event has this key, FirstOrDefault yields the default value, and it is
                 // still added.
-                cls_OLEDB.Struct_Event sEvent = Globals.My.CopyEvent.Event.FirstOrDefault(f => f._SystemKey == @sLine);
-                SelectedEvents.Add(sEvent);
+                cls_OLEDB.Struct_Event oEvent = Globals.My.CopyEvent.Event.FirstOrDefault(f => f._SystemKey == sLine);
+                SelectedEvents.Add(oEvent);
             }
 
             switch (Globals.My.CopyEvent.Action)
@@ -184,19 +183,19 @@ namespace Calendar
                 string sAlarmDate = "";
                 if (!string.IsNullOrEmpty(sAlarm))
                 {
-                    string sMinutes = sAlarm;
+                    string sDays = sAlarm;
                     try
                     {
-                        sMinutes = sMinutes.Split(',')[0];
+                        sDays = sDays.Split(',')[0];
                     }
                     catch (Exception)
                     {
                     }
-                    int iMinutes = Convert.ToInt16(sMinutes);
+                    int iDays = Convert.ToInt16(sDays);
                     // The first comma-separated field of _Alarm is subtracted as days from the
                     // paste date. For example, "2,…" pasted on 10 March gives 8 March.
                     // Convert.ToInt16 throws on text that is not a number or is above 32767.
-                    DateTime dtAlarmDate = dtCurrentDate.AddDays(-iMinutes);
+                    DateTime dtAlarmDate = dtCurrentDate.AddDays(-iDays);
                     sAlarmDate = dtAlarmDate.Year.ToString("0000") + dtAlarmDate.Month.ToString("00") + dtAlarmDate.Day.ToString("00");
                 }
 

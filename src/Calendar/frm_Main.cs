@@ -137,11 +137,11 @@ namespace Calendar
             // These week values must match the ones set in mnu_Options_Preview2Weeks_Click.
             if (Globals.My.Option_View_Preview2Weeks)
             {
-                Globals.My.iActive_Week = 3;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_Preview2Weeks;
             }
             else
             {
-                Globals.My.iActive_Week = 5;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_FullView;
             }
 
             // Start with windows ?
@@ -311,7 +311,7 @@ namespace Calendar
             // Fill cbo sizes
             mnu_Options_cboFont_Size.Items.Clear();
             // Eleven sizes, 6 to 16.
-            for (int i = 6; i <= 16; i++)
+            for (int i = Globals.My.FontSizeMin; i <= Globals.My.FontSizeMax; i++)
             {
                 mnu_Options_cboFont_Size.Items.Add(i.ToString());
             }
@@ -381,15 +381,14 @@ namespace Calendar
                 // Open the DB
                 try
                 {
-                    var _with1 = Globals.My.myOleDB;
-                    var b = _with1.OpenDB(Globals.My.App.Path("db"), Globals.My.sOpenDB + ".accdb");
+                    var b = Globals.My.myOleDB.OpenDB(Globals.My.App.Path("db"), Globals.My.sOpenDB + ".accdb");
                     if (!b)
                     {
                         MessageBox.Show("Une erreur est survenue lors de l'ouverture de la base de données", Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     else
                     {
-                        Text = Globals.My.App.Name + " - [" + _with1.GetSmallName + "]";
+                        Text = Globals.My.App.Name + " - [" + Globals.My.myOleDB.GetSmallName + "]";
                     }
                 }
                 catch (Exception ex)
@@ -591,7 +590,7 @@ namespace Calendar
             Globals.My.frmMain_Handler.FrmMain_KeyDown(sender, ke);
         }
 
-        private void mn_View_Month_Previous_Click(object sender, EventArgs e)
+        private void mnu_View_Month_Previous_Click(object sender, EventArgs e)
         {
             DateTime tmpDate = Globals.My.dtCurrentSelectedDate;
 
@@ -599,7 +598,7 @@ namespace Calendar
             tmpDate = tmpDate.AddMonths(-1);
             Globals.My.myDrawDates.Draw_Dates_Weeks(tmpDate);
         }
-        private void mn_View_Month_Next_Click(object sender, EventArgs e)
+        private void mnu_View_Month_Next_Click(object sender, EventArgs e)
         {
             DateTime tmpDate = Globals.My.dtCurrentSelectedDate;
 
@@ -738,11 +737,11 @@ namespace Calendar
             Globals.My.Option_View_Preview2Weeks = mnu_Options_Preview2Weeks.Checked;
             if (Globals.My.Option_View_Preview2Weeks)
             {
-                Globals.My.iActive_Week = 3;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_Preview2Weeks;
             }
             else
             {
-                Globals.My.iActive_Week = 5;
+                Globals.My.iActive_Week = Globals.My.cActive_Week_FullView;
             }
             Globals.My.Ini.WriteKey("Display", "Preview2Weeks", Globals.My.Option_View_Preview2Weeks ? "1" : "0");
             Globals.My.myDrawWeeks.Display_Weeks_Panels();
@@ -903,7 +902,7 @@ namespace Calendar
             {
                 dResult = frmDM.ShowDialog();
             }
-            // Chcek for cancel
+            // Check for OK
             if (dResult == DialogResult.OK)
             {
                 mnu_Options_Restart_Click(sender, e);

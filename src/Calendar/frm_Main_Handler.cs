@@ -46,12 +46,12 @@ namespace Calendar
             {
                 if (e.Delta < 0)
                 {
-                    if (Globals.My.FontSize > 6)
+                    if (Globals.My.FontSize > Globals.My.FontSizeMin)
                         Globals.My.FontSize -= 1;
                 }
                 else
                 {
-                    if (Globals.My.FontSize < 16)
+                    if (Globals.My.FontSize < Globals.My.FontSizeMax)
                         Globals.My.FontSize += 1;
                 }
                 Globals.My.myDrawWeeks.Display_Weeks_Panels();
@@ -169,10 +169,10 @@ namespace Calendar
             // index.
             Globals.My.sCurrentSelectedKey = (string)p.Tag;
 
-            Panel od = (Panel)p.Parent;
-            if (od == null) return;
+            Panel panDay = (Panel)p.Parent;
+            if (panDay == null) return;
 
-            int Index_Selected = (int)od.Tag;
+            int Index_Selected = (int)panDay.Tag;
             Globals.My.myCurrentDate.Select_Current_Day(Index_Selected);
 
             //
@@ -212,7 +212,7 @@ namespace Calendar
 
             int iI = Globals.My.iSelectedIndexCurrent;
 
-            switch ((Keys)e.KeyCode)
+            switch (e.KeyCode)
             {
                 // Escape minimizes the form, and also hides it when the option for hiding on
                 // Escape is set.
