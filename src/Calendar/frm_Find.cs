@@ -266,7 +266,7 @@ namespace Calendar
 			//***** Liste des résultats
 			this.lst_Result.Enabled = false;
 			//***** Dans le cas où une touche est enclenchée
-			this.KeyDown += this.frm_Alarme_KeyDown;
+			this.KeyDown += this.frm_Find_KeyDown;
 			//***** Dans le cas où l'on va double_cliquer dans la liste
 			this.lst_Result.DoubleClick += this.lst_Result_DoubleClick;
 			//***** KeyDown dans la zone texte
@@ -299,7 +299,7 @@ namespace Calendar
 		/// <summary>
 		/// KeyPreview is set, so Escape reaches the form even when a child control has focus.
 		/// </summary>
-		private void frm_Alarme_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+		private void frm_Find_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 
 			switch (e.KeyCode)
