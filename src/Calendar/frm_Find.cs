@@ -417,7 +417,6 @@ namespace Calendar
 			var sTemp = this.lst_Result.SelectedItem.ToString().Split(Convert.ToChar(cChar1));
 			DateTime d;
 			string s;
-			DateTime refD2;
 
 			// Only the codes E, B, S and J are handled. Any other _Code coming from alarm or
 			// attribute searches falls through, and the dialog stays open.
@@ -452,8 +451,8 @@ namespace Calendar
 						//***** Format de la date
 						s = cls_Dates.Format_Date2String(cls_OLEDB.mySpecial._DateStart, "DD-MMM-YYYY", false);
 						//***** Conversion de type
-						refD2 = Convert.ToDateTime(s);
-						Globals.My.myDrawDates.Draw_Dates_Weeks(refD2, 1);
+						d = Convert.ToDateTime(s);
+						Globals.My.myDrawDates.Draw_Dates_Weeks(d, 1);
 
 						this.DialogResult = System.Windows.Forms.DialogResult.OK;
 						this.Close();
