@@ -682,7 +682,7 @@ namespace Calendar
         // Menu 
         private void cmnu_Special_Day_Click(object sender, EventArgs e)
         {
-            xPanelDay zxpaDay = (xPanelDay)xPanelSource;
+            xPanelDay zxpaDay = xPanelSource;
 
             xPanelDay zxMoisDay = (xPanelDay)zxpaDay.Parent;
             int d = Convert.ToInt16(zxpaDay._Text);
