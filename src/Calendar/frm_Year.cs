@@ -15,11 +15,6 @@ namespace Calendar
 {
     public partial class frm_Year : Form
     {
-        /// <summary>
-        /// Gap in pixels used for margins between panels, labels and day cells.
-        /// </summary>
-        private const int cDraw = 7;
-
         private xPanelDay[] xpa_Mois = new xPanelDay[12];
         private int[] iLabelTop = new int[12];
         private int iTop;
@@ -74,8 +69,8 @@ namespace Calendar
                 w = h;
             }
 
-            iTop = cDraw;
-            iLeft = cDraw;
+            iTop = Globals.My.Draw_Margin;
+            iLeft = Globals.My.Draw_Margin;
             for (int c1 = 0; c1 < 12; c1++)
             {
                 xpa_Mois[c1] = new xPanelDay();
@@ -98,12 +93,12 @@ namespace Calendar
                 // Add labels numbers
                 Add_Label_Events(xpa_Mois[c1], c1, iLabelTop[c1]);
 
-                iLeft += w + cDraw;
+                iLeft += w + Globals.My.Draw_Margin;
                 // Four months per row, so the twelve months take three rows.
                 if ((c1 + 1) % 4 == 0)
                 {
-                    iTop += h + cDraw;
-                    iLeft = cDraw;
+                    iTop += h + Globals.My.Draw_Margin;
+                    iLeft = Globals.My.Draw_Margin;
                 }
             }
 
@@ -112,7 +107,7 @@ namespace Calendar
 
             // w is reused as the total client width: four panels plus five gaps. With w 224 that
             // is (224 + 7) * 4 + 7 = 931.
-            w = (w + cDraw) * 4 + cDraw;
+            w = (w + Globals.My.Draw_Margin) * 4 + Globals.My.Draw_Margin;
             this.Width = w + (this.Width - this.ClientSize.Width);
             this.Left = Globals.My.frmMain.Left + ((Globals.My.frmMain.Width - this.Width) / 2);
 
@@ -187,16 +182,16 @@ namespace Calendar
 
         private void Add_Label_Jours(xPanelDay this_Mois, out int h)
         {
-            int xPos = cDraw;
+            int xPos = Globals.My.Draw_Margin;
 
             // Get height label origine
             SizeF size = TextRenderer.MeasureText(this_Mois._Text, this_Mois._TextFont);
             // Weekday labels sit one gap below the measured month title.
-            int y = (int)System.Math.Ceiling(size.Height) + cDraw;
+            int y = (int)System.Math.Ceiling(size.Height) + Globals.My.Draw_Margin;
 
             // Add labels
-            int w = (this_Mois.ClientSize.Width - cDraw) / 7;
-            w -= cDraw;
+            int w = (this_Mois.ClientSize.Width - Globals.My.Draw_Margin) / 7;
+            w -= Globals.My.Draw_Margin;
             h = 0;
 
             Label zLab;
@@ -242,16 +237,16 @@ namespace Calendar
                 // in h.
                 if (h == 0)
                 {
-                    h = zLab.Top + zLab.Height + cDraw;
+                    h = zLab.Top + zLab.Height + Globals.My.Draw_Margin;
                 }
 
-                xPos += w + cDraw;
+                xPos += w + Globals.My.Draw_Margin;
             }
         }
 
         private void Add_Label_Events(xPanelDay this_Mois, int m, int y)
         {
-            int xPos = cDraw;
+            int xPos = Globals.My.Draw_Margin;
 
             int w;  // Width
             int h;  // Height
@@ -259,11 +254,11 @@ namespace Calendar
             Size z = this_Mois.ClientSize;
 
             // Add labels
-            w = (z.Width - cDraw) / 7;
-            w -= cDraw;
+            w = (z.Width - Globals.My.Draw_Margin) / 7;
+            w -= Globals.My.Draw_Margin;
             // Six rows of cells share the height left below the weekday header.
             h = (this_Mois.ClientSize.Height - y) / 6;
-            h -= cDraw;
+            h -= Globals.My.Draw_Margin;
 
             int iDate = 0;
 
@@ -271,7 +266,7 @@ namespace Calendar
 
             for (int y1 = 0; y1 < 6; y1++)
             {
-                xPos = cDraw;
+                xPos = Globals.My.Draw_Margin;
                 for (int x1 = 0; x1 < 7; x1++)
                 {
                     zlbl = new xPanelDay();
@@ -301,10 +296,10 @@ namespace Calendar
                     zlbl.ContextMenuStrip = this.cmnu_Special;  // Add context menu
                     this_Mois.Controls.Add(zlbl);
 
-                    xPos += w + cDraw;
+                    xPos += w + Globals.My.Draw_Margin;
                     iDate++;
                 }
-                y += h + cDraw;
+                y += h + Globals.My.Draw_Margin;
             }
         }
 
