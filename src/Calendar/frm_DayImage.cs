@@ -170,8 +170,7 @@ namespace Calendar
 
         private void frm_DayImage_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys tempLetter = e.KeyCode;
-            if (tempLetter != Keys.Escape)
+            if (e.KeyCode != Keys.Escape)
                 return;
             btn_Cancel_Click(sender, e);
         }

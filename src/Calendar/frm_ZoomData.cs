@@ -91,8 +91,7 @@ namespace Calendar
 
         private void frm_ZoomData_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Escape:
                     close_Click(sender, e);
