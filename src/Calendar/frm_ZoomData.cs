@@ -76,11 +76,11 @@ namespace Calendar
             }
             // This blank label sits just under the last panel, so the scrollable area includes the
             // bottom gap. With no events it lands at top 0.
-            Label aaa= new Label();
-            aaa.Text = " ";
-            aaa.Top  = h - _vsbWidth;
-            aaa.Left  = 0;
-            this.Controls.Add(aaa);
+            Label _lblBottom= new Label();
+            _lblBottom.Text = " ";
+            _lblBottom.Top  = h - _vsbWidth;
+            _lblBottom.Left  = 0;
+            this.Controls.Add(_lblBottom);
 
             Click += new EventHandler(close_Click);
 
