@@ -39,8 +39,8 @@ namespace Calendar
 		
 		public int Compare(object x, object y)
 		{
-			string so;
 			string s1;
+			string s2;
 			DateTime d1;
 			DateTime d2;
 			// The type is upper-cased, so "date" and "Date" also select date ordering; any other
@@ -49,11 +49,11 @@ namespace Calendar
 			switch (compare_switch) {
 				case "DATE":
 					s1 = ((ListViewItem)x).SubItems[this._iCol].Text;
-					so = ((ListViewItem)y).SubItems[this._iCol].Text;
+					s2 = ((ListViewItem)y).SubItems[this._iCol].Text;
 					// Every cell in the column must parse as a date under the current culture, or
 					// the sort throws.
 					d1 = Convert.ToDateTime(s1);
-					d2 = Convert.ToDateTime(so);
+					d2 = Convert.ToDateTime(s2);
 					return DateTime.Compare(d1, d2);
 				default:
 					return String.Compare(((ListViewItem)x).SubItems[this._iCol].Text,((ListViewItem)y).SubItems[this._iCol].Text);
