@@ -45,8 +45,7 @@ namespace Calendar
 			DateTime d2;
 			// The type is upper-cased, so "date" and "Date" also select date ordering; any other
 			// value falls back to string comparison.
-			string compare_switch = this._sType.ToUpper();
-			switch (compare_switch) {
+			switch (this._sType.ToUpper()) {
 				case "DATE":
 					s1 = ((ListViewItem)x).SubItems[this._iCol].Text;
 					s2 = ((ListViewItem)y).SubItems[this._iCol].Text;
