@@ -82,7 +82,7 @@ namespace Calendar
             {
                 myDaysImages = new List<Telmetec.OLEDB.cls_OLEDB.Struct_DayImage>();
                 MessageBox.Show("Une erreur est survenue lors de la sélection du jour image", Globals.My.App.Name,
-                    MessageBoxButtons.OK, MessageBoxIcon.Warning);;
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             // Saved settings are applied only when exactly one record exists. Zero or several
@@ -204,7 +204,7 @@ namespace Calendar
             {
                 myDaysImages = new List<Telmetec.OLEDB.cls_OLEDB.Struct_DayImage>();
                 MessageBox.Show("Une erreur est survenue lors de la suppression du jour image", Globals.My.App.Name,
-                    MessageBoxButtons.OK, MessageBoxIcon.Warning);;
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             // With no image selected, for example after Effacer, the earlier record is only
@@ -227,7 +227,7 @@ namespace Calendar
                 {
                     myDaysImages = new List<Telmetec.OLEDB.cls_OLEDB.Struct_DayImage>();
                     MessageBox.Show("Une erreur est survenue lors de l'ajout du jour image", Globals.My.App.Name,
-                        MessageBoxButtons.OK, MessageBoxIcon.Warning);;
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 // RECUPERE EVENTUELLE IMAGE
@@ -235,7 +235,7 @@ namespace Calendar
                 {
                     myDaysImages = new List<Telmetec.OLEDB.cls_OLEDB.Struct_DayImage>();
                     MessageBox.Show("Une erreur est survenue lors de la sélection du jour image", Globals.My.App.Name,
-                        MessageBoxButtons.OK, MessageBoxIcon.Warning);;
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
 
