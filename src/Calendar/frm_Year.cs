@@ -384,7 +384,7 @@ namespace Calendar
 
         private void e_MouseDown(object sender, MouseEventArgs e)
         {
-            xPanelDay zn = (xPanelDay)sender;
+            xPanelDay zxpa = (xPanelDay)sender;
 
             if (e.Button == MouseButtons.Left)
             {
@@ -404,8 +404,8 @@ namespace Calendar
                 {
                     // xPanelSource is shared with the context menu, whose Opening handler
                     // overwrites it with the right-clicked cell.
-                    xPanelSource = zn;
-                    zn.DoDragDrop(zn, dragdropEffect);
+                    xPanelSource = zxpa;
+                    zxpa.DoDragDrop(zxpa, dragdropEffect);
                 }
             }
         }
