@@ -266,7 +266,7 @@ namespace Calendar
 			//***** Liste des résultats
 			this.lst_Result.Enabled = false;
 			//***** Dans le cas où une touche est enclenchée
-			this.KeyDown += this.frm_Alarme_KeyDown;
+			this.KeyDown += this.frm_Find_KeyDown;
 			//***** Dans le cas où l'on va double_cliquer dans la liste
 			this.lst_Result.DoubleClick += this.lst_Result_DoubleClick;
 			//***** KeyDown dans la zone texte
@@ -299,7 +299,7 @@ namespace Calendar
 		/// <summary>
 		/// KeyPreview is set, so Escape reaches the form even when a child control has focus.
 		/// </summary>
-		private void frm_Alarme_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+		private void frm_Find_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 
 			switch (e.KeyCode)
@@ -417,7 +417,6 @@ namespace Calendar
 			var sTemp = this.lst_Result.SelectedItem.ToString().Split(Convert.ToChar(cChar1));
 			DateTime d;
 			string s;
-			DateTime refD2;
 
 			// Only the codes E, B, S and J are handled. Any other _Code coming from alarm or
 			// attribute searches falls through, and the dialog stays open.
@@ -452,8 +451,8 @@ namespace Calendar
 						//***** Format de la date
 						s = cls_Dates.Format_Date2String(cls_OLEDB.mySpecial._DateStart, "DD-MMM-YYYY", false);
 						//***** Conversion de type
-						refD2 = Convert.ToDateTime(s);
-						Globals.My.myDrawDates.Draw_Dates_Weeks(refD2, 1);
+						d = Convert.ToDateTime(s);
+						Globals.My.myDrawDates.Draw_Dates_Weeks(d, 1);
 
 						this.DialogResult = System.Windows.Forms.DialogResult.OK;
 						this.Close();
