@@ -27,7 +27,7 @@ namespace Telmetec.App
         private System.Collections.Generic.Dictionary<string, string> _sPathOther;
         private string[] _sArgs;
         private bool _bLockedApp = false;
-        private const string _sRregKey_Run = @"Software\Microsoft\Windows\CurrentVersion\Run";
+        private const string _sRegKey_Run = @"Software\Microsoft\Windows\CurrentVersion\Run";
         private Microsoft.Win32.RegistryKey _regKey;
         #endregion
 
@@ -330,7 +330,7 @@ namespace Telmetec.App
             try
             {
                 // The Run key is made when missing (a new user's registry, as Mono's).
-                _regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(_sRregKey_Run);
+                _regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(_sRegKey_Run);
             }
             catch (Exception ex)
             {
@@ -512,7 +512,7 @@ namespace Telmetec.App
 
             try
             {
-                _regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_sRregKey_Run, false);
+                _regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_sRegKey_Run, false);
                 sRegValue = _regKey.GetValue(_sAppName).ToString();
                 if (string.IsNullOrEmpty(sRegValue))
                 {
