@@ -21,11 +21,11 @@ namespace Telmetec.Colors
             }
         }
 
-        public cls_ColorPicker(object sender, List<STRUCT_ColorPicker> this_Colors, ENUM_ColorList this_Preload, ContentAlignment this_Aligment = ContentAlignment.MiddleLeft, ENUM_Dock this_Dock = ENUM_Dock.Left)
+        public cls_ColorPicker(object sender, List<STRUCT_ColorPicker> this_Colors, ENUM_ColorList this_Preload, ContentAlignment this_Alignment = ContentAlignment.MiddleLeft, ENUM_Dock this_Dock = ENUM_Dock.Left)
         {
             _cbo_Color = sender as ComboBox;
             _pan_Color = sender as Panel;
-            _ArrowAligment = this_Aligment;
+            _ArrowAlignment = this_Alignment;
             _Dock = this_Dock;
             switch (this_Preload)
             {
@@ -191,7 +191,7 @@ namespace Telmetec.Colors
             _lbl_Arrow.Name = "_lbl_Arrow";
             _lbl_Arrow.BackColor = _pan_Color.BackColor;
             _lbl_Arrow.BorderStyle = BorderStyle.FixedSingle;
-            _lbl_Arrow.TextAlign = _ArrowAligment;
+            _lbl_Arrow.TextAlign = _ArrowAlignment;
             _lbl_Arrow.Font = new Font("Webdings", 10.0f, FontStyle.Regular);
             _lbl_Arrow.Text = "6";
             _lbl_Arrow.Tag = _lbl_Arrow.BackColor;
@@ -735,7 +735,7 @@ namespace Telmetec.Colors
         private STRUCT_ColorPicker _CurrentSelectedItem;
 
         private ContextMenuStrip _cmnu_Color;
-        private ContentAlignment _ArrowAligment;
+        private ContentAlignment _ArrowAlignment;
         private ENUM_Dock _Dock;
 
         /// <summary>
