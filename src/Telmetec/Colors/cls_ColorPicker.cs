@@ -198,7 +198,7 @@ namespace Telmetec.Colors
 
             // The size of the arrow glyph in its font sets the arrow label's width or height in
             // the dock cases below.
-            SizeF _sizeText = (SizeF)TextRenderer.MeasureText(_lbl_Arrow.Text, _lbl_Arrow.Font);
+            SizeF _sizeText = TextRenderer.MeasureText(_lbl_Arrow.Text, _lbl_Arrow.Font);
 
 
             _lbl_Color = new Label();
