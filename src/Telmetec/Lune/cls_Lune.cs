@@ -64,8 +64,8 @@ namespace Telmetec.Lune
         //
         private static string Phase(DateTime this_Date)
         {
-            int FullYear, iDay, iMonth, iYear, iB, iE, iN;
-            double iC, iJD;
+            int iJulianDay, iDay, iMonth, iYear, iB, iE, iN;
+            double iC, iCycle;
 
             // Computes the Julian Day
             iDay = this_Date.Day;
@@ -95,24 +95,24 @@ namespace Telmetec.Lune
 
             // The adjusted sum is a Julian day number; past 2299160 the Gregorian century
             // correction iN is subtracted.
-            FullYear = iB + iE + iDay + 59;
-            if (FullYear > 2299160)
+            iJulianDay = iB + iE + iDay + 59;
+            if (iJulianDay > 2299160)
             {
                 // Gregorian calendar
-                FullYear = FullYear - iN;
+                iJulianDay = iJulianDay - iN;
             }
 
             // Days since a reference new moon are divided by the synodic month, and only the
             // fractional part, made positive, is kept as the cycle position.
-            iC = Convert.ToDouble(FullYear) - Convert.ToDouble(2451550.1);
+            iC = Convert.ToDouble(iJulianDay) - Convert.ToDouble(2451550.1);
             iC = iC / Convert.ToDouble(29.53058868);
-            iJD = iC;
-            iJD = iJD - (int)iJD;
+            iCycle = iC;
+            iCycle = iCycle - (int)iCycle;
 
-            if (iJD < 0.0) iJD = iJD + 1;
+            if (iCycle < 0.0) iCycle = iCycle + 1;
             // Multiplying by 29.53 and truncating gives a day from 0 to 29, so the resource names
             // run from Lune_00 to Lune_29.
-            iC = iJD * Convert.ToDouble(29.53);
+            iC = iCycle * Convert.ToDouble(29.53);
 
             int i = (int)iC;
             String Phase = String.Format("Lune_" + i.ToString("00"));
