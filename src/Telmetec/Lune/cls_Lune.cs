@@ -115,8 +115,7 @@ namespace Telmetec.Lune
             iC = iCycle * Convert.ToDouble(29.53);
 
             int i = (int)iC;
-            String Phase = String.Format("Lune_" + i.ToString("00"));
-            return Phase;
+            return String.Format("Lune_" + i.ToString("00"));
         }
         //
         private static Image _Image(string this_Image)
