@@ -84,18 +84,18 @@ namespace Telmetec.Images
 
             sMonth = sMonth.Substring(0, 1).ToUpper() + sMonth.Substring(1);
 
-            SizeF sSizue;
+            SizeF sSize;
 
-            sSizue = System.Windows.Forms.TextRenderer.MeasureText(sMonth, _my_MonthFont);
-            int iMonthDrawWidth = (int)System.Math.Ceiling(sSizue.Width);
-            int iMonthDrawHeight = (int)System.Math.Ceiling(sSizue.Height);
+            sSize = System.Windows.Forms.TextRenderer.MeasureText(sMonth, _my_MonthFont);
+            int iMonthDrawWidth = (int)System.Math.Ceiling(sSize.Width);
+            int iMonthDrawHeight = (int)System.Math.Ceiling(sSize.Height);
             iMonthDrawHeight += cMarginDraw * 2;
 
             // The day is measured with the month font, but drawn with the larger date font (size
             // plus 7), so its measured size is smaller than the drawn text.
-            sSizue = System.Windows.Forms.TextRenderer.MeasureText(sDay, _my_MonthFont);
-            int iDayDrawWidth = (int)System.Math.Ceiling(sSizue.Width);
-            int iDayDrawHeight = (int)System.Math.Ceiling(sSizue.Height);
+            sSize = System.Windows.Forms.TextRenderer.MeasureText(sDay, _my_MonthFont);
+            int iDayDrawWidth = (int)System.Math.Ceiling(sSize.Width);
+            int iDayDrawHeight = (int)System.Math.Ceiling(sSize.Height);
 
 
             if (this_Width < iMonthDrawWidth)
