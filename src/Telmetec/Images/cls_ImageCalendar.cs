@@ -113,9 +113,9 @@ namespace Telmetec.Images
             this_Width = (int)(this_Width * 1.2f);
 
             // The height must hold the month band plus twice the measured day height.
-            if (this_Height < iMonthDrawHeight + (int)(iDayDrawHeight * 2))
+            if (this_Height < iMonthDrawHeight + (iDayDrawHeight * 2))
             {
-                this_Height = iMonthDrawHeight + (int)(iDayDrawHeight * 2);
+                this_Height = iMonthDrawHeight + (iDayDrawHeight * 2);
             }
 
             try
@@ -165,7 +165,7 @@ namespace Telmetec.Images
 
                     using (SolidBrush _brush = new SolidBrush(_my_DateColorText))
                     {
-                        g.DrawString(sDay, _my_DateFont, _brush, rectDate.Width / 2, iMonthDrawHeight + (int)(rectDate.Height / 2), sFormat);
+                        g.DrawString(sDay, _my_DateFont, _brush, rectDate.Width / 2, iMonthDrawHeight + (rectDate.Height / 2), sFormat);
                     }
                     sMonthFormat.Dispose();
                     sFormat.Dispose();
