@@ -84,18 +84,18 @@ namespace Telmetec.Images
 
             sMonth = sMonth.Substring(0, 1).ToUpper() + sMonth.Substring(1);
 
-            SizeF sSizue;
+            SizeF sSize;
 
-            sSizue = System.Windows.Forms.TextRenderer.MeasureText(sMonth, _my_MonthFont);
-            int iMonthDrawWidth = (int)System.Math.Ceiling(sSizue.Width);
-            int iMonthDrawHeight = (int)System.Math.Ceiling(sSizue.Height);
+            sSize = System.Windows.Forms.TextRenderer.MeasureText(sMonth, _my_MonthFont);
+            int iMonthDrawWidth = (int)System.Math.Ceiling(sSize.Width);
+            int iMonthDrawHeight = (int)System.Math.Ceiling(sSize.Height);
             iMonthDrawHeight += cMarginDraw * 2;
 
             // The day is measured with the month font, but drawn with the larger date font (size
             // plus 7), so its measured size is smaller than the drawn text.
-            sSizue = System.Windows.Forms.TextRenderer.MeasureText(sDay, _my_MonthFont);
-            int iDayDrawWidth = (int)System.Math.Ceiling(sSizue.Width);
-            int iDayDrawHeight = (int)System.Math.Ceiling(sSizue.Height);
+            sSize = System.Windows.Forms.TextRenderer.MeasureText(sDay, _my_MonthFont);
+            int iDayDrawWidth = (int)System.Math.Ceiling(sSize.Width);
+            int iDayDrawHeight = (int)System.Math.Ceiling(sSize.Height);
 
 
             if (this_Width < iMonthDrawWidth)
@@ -113,9 +113,9 @@ namespace Telmetec.Images
             this_Width = (int)(this_Width * 1.2f);
 
             // The height must hold the month band plus twice the measured day height.
-            if (this_Height < iMonthDrawHeight + (int)(iDayDrawHeight * 2))
+            if (this_Height < iMonthDrawHeight + (iDayDrawHeight * 2))
             {
-                this_Height = iMonthDrawHeight + (int)(iDayDrawHeight * 2);
+                this_Height = iMonthDrawHeight + (iDayDrawHeight * 2);
             }
 
             try
@@ -165,7 +165,7 @@ namespace Telmetec.Images
 
                     using (SolidBrush _brush = new SolidBrush(_my_DateColorText))
                     {
-                        g.DrawString(sDay, _my_DateFont, _brush, rectDate.Width / 2, iMonthDrawHeight + (int)(rectDate.Height / 2), sFormat);
+                        g.DrawString(sDay, _my_DateFont, _brush, rectDate.Width / 2, iMonthDrawHeight + (rectDate.Height / 2), sFormat);
                     }
                     sMonthFormat.Dispose();
                     sFormat.Dispose();
