@@ -346,8 +346,8 @@ namespace Calendar
             // xbtn_Alarme
             // 
             this.xbtn_Alarme._DisplayFocusCues = false;
-            this.xbtn_Alarme._DropDowOpenForm = null;
-            this.xbtn_Alarme._DropDowOpenMenu = this.DropDownMenu_Alarm;
+            this.xbtn_Alarme._DropDownOpenForm = null;
+            this.xbtn_Alarme._DropDownOpenMenu = this.DropDownMenu_Alarm;
             this.xbtn_Alarme._TextColor = Color.Empty;
             this.xbtn_Alarme._TextFont = null;
             this.xbtn_Alarme._VisualStyle = xSplitButton.ENUM_VisualStyles.Normal;

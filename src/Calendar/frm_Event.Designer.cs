@@ -391,8 +391,8 @@ namespace Calendar
             this.xbtn_Icon._cpShowColorName = true;
             this.xbtn_Icon._cpShowImageColor = false;
             this.xbtn_Icon._DisplayFocusCues = false;
-            this.xbtn_Icon._DropDowOpenAction = Telmetec.xControls.xSplitButton.ENUM_DropDownOpenAction.Form;
-            this.xbtn_Icon._DropDowOpenForm = null;
+            this.xbtn_Icon._DropDownOpenAction = Telmetec.xControls.xSplitButton.ENUM_DropDownOpenAction.Form;
+            this.xbtn_Icon._DropDownOpenForm = null;
             this.xbtn_Icon._MagnetAjustPixel = 1;
             this.xbtn_Icon._MagnetControl = this.lbl_Icon;
             this.xbtn_Icon._SplitButton = false;
@@ -721,7 +721,7 @@ namespace Calendar
             this.cp_ColorBorder._cpSelectedColor = System.Drawing.Color.Empty;
             this.cp_ColorBorder._cpShowImageBorder = false;
             this.cp_ColorBorder._DisplayFocusCues = false;
-            this.cp_ColorBorder._DropDowOpenForm = null;
+            this.cp_ColorBorder._DropDownOpenForm = null;
             this.cp_ColorBorder._OpenAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.cp_ColorBorder._ShowArrow = false;
             this.cp_ColorBorder._SplitButton = false;
@@ -984,7 +984,7 @@ namespace Calendar
             this.cp_ColorText._cpShowColorName = true;
             this.cp_ColorText._cpShowImageColor = false;
             this.cp_ColorText._DisplayFocusCues = false;
-            this.cp_ColorText._DropDowOpenForm = null;
+            this.cp_ColorText._DropDownOpenForm = null;
             this.cp_ColorText._MagnetAjustPixel = 1;
             this.cp_ColorText._MagnetControl = this.lbl_ColorText;
             this.cp_ColorText._SplitButton = false;
@@ -1010,8 +1010,8 @@ namespace Calendar
             // xbtn_Attribut
             // 
             this.xbtn_Attribut._DisplayFocusCues = false;
-            this.xbtn_Attribut._DropDowOpenForm = null;
-            this.xbtn_Attribut._DropDowOpenMenu = this.DropDownMenu_Attributs;
+            this.xbtn_Attribut._DropDownOpenForm = null;
+            this.xbtn_Attribut._DropDownOpenMenu = this.DropDownMenu_Attributs;
             this.xbtn_Attribut._MagnetAjustPixel = 1;
             this.xbtn_Attribut._MagnetAlign = true;
             this.xbtn_Attribut._MagnetControl = this.cbo_Attributs;
@@ -1050,7 +1050,7 @@ namespace Calendar
             this.cp_ColorBack._cpShowColorName = true;
             this.cp_ColorBack._cpShowImageColor = false;
             this.cp_ColorBack._DisplayFocusCues = false;
-            this.cp_ColorBack._DropDowOpenForm = null;
+            this.cp_ColorBack._DropDownOpenForm = null;
             this.cp_ColorBack._MagnetAjustPixel = 1;
             this.cp_ColorBack._MagnetControl = this.lbl_ColorBack;
             this.cp_ColorBack._SplitButton = false;

@@ -55,7 +55,7 @@ namespace Calendar
             // flag is cleared at the end of Load.
             bAttribut_Load = true;
 
-            xbtn_Icon._DropDowOpenForm = new frm_Icons();
+            xbtn_Icon._DropDownOpenForm = new frm_Icons();
             xbtn_Icon._DropDownFormClosing += new xSplitButton.DropDownFormClosingHandler(xbtn_Icon__DropDownFormClosing);
 
             // The comparison is case-insensitive, and "TOUS" means the change applies to the whole

@@ -214,8 +214,8 @@ namespace Calendar
             // 
             this.xbtn_Ok._ArrowButtonWidth = 24;
             this.xbtn_Ok._ArrowSize = 7;
-            this.xbtn_Ok._DropDowOpenForm = null;
-            this.xbtn_Ok._DropDowOpenMenu = this.cmnu_Ok;
+            this.xbtn_Ok._DropDownOpenForm = null;
+            this.xbtn_Ok._DropDownOpenMenu = this.cmnu_Ok;
             this.xbtn_Ok._TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.xbtn_Ok._TextColor = System.Drawing.Color.Empty;
             this.xbtn_Ok._TextFont = null;

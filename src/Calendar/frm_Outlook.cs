@@ -2341,8 +2341,8 @@ namespace Calendar
             // 
             this.xbtn_Dates_OK._ArrowButtonWidth = 24;
             this.xbtn_Dates_OK._ArrowSize = 7;
-            this.xbtn_Dates_OK._DropDowOpenForm = null;
-            this.xbtn_Dates_OK._DropDowOpenMenu = this.cmnu_Synchroniser;
+            this.xbtn_Dates_OK._DropDownOpenForm = null;
+            this.xbtn_Dates_OK._DropDownOpenMenu = this.cmnu_Synchroniser;
             this.xbtn_Dates_OK._TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.xbtn_Dates_OK._TextColor = System.Drawing.Color.Empty;
             this.xbtn_Dates_OK._TextFont = null;

@@ -1313,8 +1313,8 @@ namespace Calendar
 			// 
 			xbtn_Action._ArrowButtonWidth = 24;
 			xbtn_Action._ArrowSize = 7;
-			xbtn_Action._DropDowOpenForm = null;
-			xbtn_Action._DropDowOpenMenu = cmnu_Button;
+			xbtn_Action._DropDownOpenForm = null;
+			xbtn_Action._DropDownOpenMenu = cmnu_Button;
 			xbtn_Action._OpenAlign = HorizontalAlignment.Left;
 			xbtn_Action._TextAlign = ContentAlignment.MiddleLeft;
 			xbtn_Action._TextColor = Color.Empty;

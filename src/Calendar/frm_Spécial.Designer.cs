@@ -213,7 +213,7 @@ namespace Calendar
             this.cpColorBack_PM._cpShowImageBorder = false;
             this.cpColorBack_PM._cpShowImageColor = false;
             this.cpColorBack_PM._DisplayFocusCues = false;
-            this.cpColorBack_PM._DropDowOpenForm = null;
+            this.cpColorBack_PM._DropDownOpenForm = null;
             this.cpColorBack_PM._MagnetAjustPixel = 1;
             this.cpColorBack_PM._MagnetControl = this.pan_Color_PM;
             this.cpColorBack_PM._SplitButton = false;
@@ -255,7 +255,7 @@ namespace Calendar
             this.cpColorBack_AM._cpShowImageBorder = false;
             this.cpColorBack_AM._cpShowImageColor = false;
             this.cpColorBack_AM._DisplayFocusCues = false;
-            this.cpColorBack_AM._DropDowOpenForm = null;
+            this.cpColorBack_AM._DropDownOpenForm = null;
             this.cpColorBack_AM._MagnetAjustPixel = 1;
             this.cpColorBack_AM._MagnetControl = this.pan_Color_AM;
             this.cpColorBack_AM._SplitButton = false;
@@ -357,8 +357,8 @@ namespace Calendar
             // xbtn_Attribut
             // 
             this.xbtn_Attribut._DisplayFocusCues = false;
-            this.xbtn_Attribut._DropDowOpenForm = null;
-            this.xbtn_Attribut._DropDowOpenMenu = this.DropDownMenu_Attributs;
+            this.xbtn_Attribut._DropDownOpenForm = null;
+            this.xbtn_Attribut._DropDownOpenMenu = this.DropDownMenu_Attributs;
             this.xbtn_Attribut._MagnetAjustPixel = 1;
             this.xbtn_Attribut._MagnetAlign = true;
             this.xbtn_Attribut._MagnetControl = this.cbo_Attributs;
@@ -379,7 +379,7 @@ namespace Calendar
             this.cpColorBack._cpShowImageBorder = false;
             this.cpColorBack._cpShowImageColor = false;
             this.cpColorBack._DisplayFocusCues = false;
-            this.cpColorBack._DropDowOpenForm = null;
+            this.cpColorBack._DropDownOpenForm = null;
             this.cpColorBack._MagnetAjustPixel = 1;
             this.cpColorBack._MagnetControl = this.pan_Color;
             this.cpColorBack._SplitButton = false;

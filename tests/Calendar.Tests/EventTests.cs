@@ -57,7 +57,7 @@ namespace Calendar.Tests
         /// <summary>Picks this_Color in the picker's menu, as a click on it does.</summary>
         private static void Pick(Form this_Form, string this_Picker, Color this_Color)
         {
-            Ctl<xSplitButtonColorPicker>(this_Form, this_Picker)._DropDowOpenMenu.Items.OfType<ToolStripMenuItem>()
+            Ctl<xSplitButtonColorPicker>(this_Form, this_Picker)._DropDownOpenMenu.Items.OfType<ToolStripMenuItem>()
                 .First(i => i.BackColor.ToArgb() == this_Color.ToArgb()).PerformClick();
         }
 
@@ -310,7 +310,7 @@ namespace Calendar.Tests
                 Pick(f, "cp_ColorText", Color.Red);
                 Check(f, "chk_Style_Italique", "chk_Style_Arrondi");
                 TestApp.Watch<Form>(i => { i.Controls.OfType<TextBox>().Single().Text = "Réunion 2031"; i.AcceptButton.PerformClick(); }, "Enregistrer un attribut");
-                ((ToolStripMenuItem)Ctl<xSplitButton>(f, "xbtn_Attribut")._DropDowOpenMenu.Items["mnu_Attribut_Ajouter"]).PerformClick();
+                ((ToolStripMenuItem)Ctl<xSplitButton>(f, "xbtn_Attribut")._DropDownOpenMenu.Items["mnu_Attribut_Ajouter"]).PerformClick();
                 Ctl<Button>(f, "btn_Cancel").PerformClick();
             });
             TestApp.Modal<frm_Event>(() => TestApp.Menu("mnu_Event_Normal_Nouveau").PerformClick(), f =>

@@ -72,7 +72,7 @@ namespace Calendar.Tests
                 C<ComboBox>(f, "cbo_AMPM").SelectedItem = "V) Congé";
                 C<ComboBox>(f, "cbo_AM").SelectedIndex = 0;
                 var cp = C<xSplitButtonColorPicker>(f, "cpColorBack_AM");
-                cp._DropDowOpenMenu.Items.OfType<ToolStripMenuItem>().First(i => i.BackColor.ToArgb() == cls_Color.cColor_MauvePastel.ToArgb()).PerformClick();
+                cp._DropDownOpenMenu.Items.OfType<ToolStripMenuItem>().First(i => i.BackColor.ToArgb() == cls_Color.cColor_MauvePastel.ToArgb()).PerformClick();
                 Ok(f);
             });
             TestApp.Run(() =>

@@ -134,7 +134,7 @@ namespace Calendar.Tests
                              lsv.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text.Replace("r", "") + i.SubItems[3].Text.Replace("[TORBERO] ", "")).OrderBy(s => s));
                 lsv.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "Point" && i.SubItems[1].Text.Contains("15")).Checked = false;
                 // Google switched on in its menu after the listing.
-                Get<Telmetec.xControls.xSplitButton>(f, "xbtn_Dates_OK")._DropDowOpenMenu.Items["cmnu_Synchroniser_Google"].PerformClick();
+                Get<Telmetec.xControls.xSplitButton>(f, "xbtn_Dates_OK")._DropDownOpenMenu.Items["cmnu_Synchroniser_Google"].PerformClick();
                 Get<Button>(f, "btn_Synchroniser").PerformClick();
                 Get<Button>(f, "btn_Cancel").PerformClick();
             }), "=Déjeuner");
@@ -189,7 +189,7 @@ namespace Calendar.Tests
             TestApp.Modal<frm_Google>(() => TestApp.Menu("mnu_File_Google_Connection").PerformClick(), f =>
             {
                 f.Controls["txt_Login"].Text = f.Controls["txt_Préfixe"].Text = "moi";
-                Get<Telmetec.xControls.xSplitButton>(f, "xbtn_Ok")._DropDowOpenMenu.Items["cmnu_Ok_Effacer"].PerformClick();
+                Get<Telmetec.xControls.xSplitButton>(f, "xbtn_Ok")._DropDownOpenMenu.Items["cmnu_Ok_Effacer"].PerformClick();
                 Assert.All(f.Controls.OfType<TextBox>(), t => Assert.Equal("", t.Text));
                 f.Controls["txt_Préfixe"].Text = "PRO";
                 Get<Button>(f, "xbtn_Ok").PerformClick();

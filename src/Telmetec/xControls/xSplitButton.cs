@@ -43,9 +43,9 @@ namespace Telmetec.xControls
         public bool _DisplayFocusCues { get; set; } = true;
         public ENUM_VisualStyles _VisualStyle { get; set; }
 
-        public ENUM_DropDownOpenAction _DropDowOpenAction { get; set; }
-        public Form _DropDowOpenForm { get; set; }
-        public ContextMenuStrip _DropDowOpenMenu { get; set; }
+        public ENUM_DropDownOpenAction _DropDownOpenAction { get; set; }
+        public Form _DropDownOpenForm { get; set; }
+        public ContextMenuStrip _DropDownOpenMenu { get; set; }
         public HorizontalAlignment _OpenAlign { get; set; } = HorizontalAlignment.Right;
 
         /// <summary>
@@ -186,22 +186,22 @@ namespace Telmetec.xControls
         /// </summary>
         private void OpenDropDown()
         {
-            if (_DropDowOpenAction == ENUM_DropDownOpenAction.Form)
+            if (_DropDownOpenAction == ENUM_DropDownOpenAction.Form)
             {
-                if (_DropDowOpenForm == null)
+                if (_DropDownOpenForm == null)
                     return;
-                _DropDowOpenForm.StartPosition = FormStartPosition.Manual;
-                _DropDowOpenForm.Location = PointToScreen(new Point(OpenX(_DropDowOpenForm.Width), Height));
-                DialogResult _Result = _DropDowOpenForm.ShowDialog(this);
+                _DropDownOpenForm.StartPosition = FormStartPosition.Manual;
+                _DropDownOpenForm.Location = PointToScreen(new Point(OpenX(_DropDownOpenForm.Width), Height));
+                DialogResult _Result = _DropDownOpenForm.ShowDialog(this);
                 if (_DropDownFormClosing != null)
                     _DropDownFormClosing(this, new PropertyDropDownFormEventArgs(_Result));
                 return;
             }
-            if (_DropDowOpenMenu == null)
+            if (_DropDownOpenMenu == null)
                 return;
             // The menu knows its width once shown: it is then moved to its alignment.
-            _DropDowOpenMenu.Show(this, new Point(0, Height));
-            _DropDowOpenMenu.Left = PointToScreen(Point.Empty).X + OpenX(_DropDowOpenMenu.Width);
+            _DropDownOpenMenu.Show(this, new Point(0, Height));
+            _DropDownOpenMenu.Left = PointToScreen(Point.Empty).X + OpenX(_DropDownOpenMenu.Width);
         }
 
         private int ArrowWidth()

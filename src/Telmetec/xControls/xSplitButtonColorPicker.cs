@@ -90,7 +90,7 @@ namespace Telmetec.xControls
                     _item.Tag = _c;
                     _cmnu.Items.Add(_item);
                 }
-                _DropDowOpenMenu = _cmnu;
+                _DropDownOpenMenu = _cmnu;
             }
         }
         #endregion
