@@ -174,7 +174,7 @@ namespace Calendar
 		/// </summary>
 		public void Display_Weeks_Panels()
 		{
-			int X, Y, Z;
+			int iDayEnd, iRowHeight, iHalfRowHeight;
 			Globals.My.Struct_Day myDay;
 
 			Size myTextSize;
@@ -196,12 +196,12 @@ namespace Calendar
 			myTextSize.Height = myTextSize.Height + 2;
 
 			//coins arrondis
-			for (int X1 = 0; X1 < 42; X1++)
+			for (int iDay = 0; iDay < 42; iDay++)
 			{
-				Globals.My.listDays[X1].myShapeItems._CornerIsTopLeft = Globals.My.Option_View_Style_BorduresArrondies;
-				Globals.My.listDays[X1].myShapeItems._CornerIsTopRight = Globals.My.Option_View_Style_BorduresArrondies;
-				Globals.My.listDays[X1].myShapeItems._CornerIsBottomLeft = Globals.My.Option_View_Style_BorduresArrondies;
-				Globals.My.listDays[X1].myShapeItems._CornerIsBottomRight = Globals.My.Option_View_Style_BorduresArrondies;
+				Globals.My.listDays[iDay].myShapeItems._CornerIsTopLeft = Globals.My.Option_View_Style_BorduresArrondies;
+				Globals.My.listDays[iDay].myShapeItems._CornerIsTopRight = Globals.My.Option_View_Style_BorduresArrondies;
+				Globals.My.listDays[iDay].myShapeItems._CornerIsBottomLeft = Globals.My.Option_View_Style_BorduresArrondies;
+				Globals.My.listDays[iDay].myShapeItems._CornerIsBottomRight = Globals.My.Option_View_Style_BorduresArrondies;
 			}
 
 			// Preview mode splits the height into thirds: weeks 1 and 2 each take one third, weeks
@@ -209,112 +209,112 @@ namespace Calendar
 			if (Globals.My.Option_View_Preview2Weeks == true)
 			{
 				//2 semaines Aperçu + 2 semaines normales
-				Y = (Globals.My.panViews.Height - iHday - 28) / 3;
-				Z = Y / 2;
+				iRowHeight = (Globals.My.panViews.Height - iHday - 28) / 3;
+				iHalfRowHeight = iRowHeight / 2;
 				//première semaine en Aperçu
-				X = 7;
-				for (int X2 = 0; X2 < X; X2++)
+				iDayEnd = 7;
+				for (int iDay = 0; iDay < iDayEnd; iDay++)
 				{
-					Globals.My.listDays[X2].myShapeDate.Height = myTextSize.Height;
-					Globals.My.listDays[X2].myShapeItems.Height = Y - myTextSize.Height;
+					Globals.My.listDays[iDay].myShapeDate.Height = myTextSize.Height;
+					Globals.My.listDays[iDay].myShapeItems.Height = iRowHeight - myTextSize.Height;
 					// The first row keeps the Top set at creation; each later row is placed 7
 					// pixels under the row above it, so the rows must be laid out top to bottom.
-					Globals.My.listDays[X2].myShapeItems.Top = Globals.My.listDays[X2].myShapeDate.Top + Globals.My.listDays[X2].myShapeDate.Height;
-					myDay = Globals.My.listDays[X2];
+					Globals.My.listDays[iDay].myShapeItems.Top = Globals.My.listDays[iDay].myShapeDate.Top + Globals.My.listDays[iDay].myShapeDate.Height;
+					myDay = Globals.My.listDays[iDay];
 					// Struct_Day is copied out, changed and written back because listDays returns
 					// a copy of the value.
 					myDay.myViewMode = Globals.My.View_Mode.Aperçu;
-					Globals.My.listDays[X2] = myDay;
+					Globals.My.listDays[iDay] = myDay;
 				}
 				//deuxième semaine en Aperçu
-				X = 14;
-				for (int X3 = 7; X3 < X; X3++)
+				iDayEnd = 14;
+				for (int iDay = 7; iDay < iDayEnd; iDay++)
 				{
-					Globals.My.listDays[X3].myShapeDate.Height = myTextSize.Height;
-					Globals.My.listDays[X3].myShapeItems.Height = Y - myTextSize.Height;
-					Globals.My.listDays[X3].myShapeDate.Top = Globals.My.listDays[X3 - 7].myShapeItems.Top + Globals.My.listDays[X3 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
-					Globals.My.listDays[X3].myShapeItems.Top = Globals.My.listDays[X3].myShapeDate.Top + Globals.My.listDays[X3].myShapeDate.Height;
-					myDay = Globals.My.listDays[X3];
+					Globals.My.listDays[iDay].myShapeDate.Height = myTextSize.Height;
+					Globals.My.listDays[iDay].myShapeItems.Height = iRowHeight - myTextSize.Height;
+					Globals.My.listDays[iDay].myShapeDate.Top = Globals.My.listDays[iDay - 7].myShapeItems.Top + Globals.My.listDays[iDay - 7].myShapeItems.Height + Globals.My.Draw_Margin;
+					Globals.My.listDays[iDay].myShapeItems.Top = Globals.My.listDays[iDay].myShapeDate.Top + Globals.My.listDays[iDay].myShapeDate.Height;
+					myDay = Globals.My.listDays[iDay];
 					myDay.myViewMode = Globals.My.View_Mode.Aperçu;
-					Globals.My.listDays[X3] = myDay;
+					Globals.My.listDays[iDay] = myDay;
 				}
 				//3eme et 4eme semaine normales
-				X = 28;
-				for (int X4 = 14; X4 < X; X4++)
+				iDayEnd = 28;
+				for (int iDay = 14; iDay < iDayEnd; iDay++)
 				{
-					Globals.My.listDays[X4].myShapeDate.Height = myTextSize.Height;
-					Globals.My.listDays[X4].myShapeItems.Height = Z - myTextSize.Height;
-					Globals.My.listDays[X4].myShapeDate.Top = Globals.My.listDays[X4 - 7].myShapeItems.Top + Globals.My.listDays[X4 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
-					Globals.My.listDays[X4].myShapeItems.Top = Globals.My.listDays[X4].myShapeDate.Top + Globals.My.listDays[X4].myShapeDate.Height;
-					myDay = Globals.My.listDays[X4];
+					Globals.My.listDays[iDay].myShapeDate.Height = myTextSize.Height;
+					Globals.My.listDays[iDay].myShapeItems.Height = iHalfRowHeight - myTextSize.Height;
+					Globals.My.listDays[iDay].myShapeDate.Top = Globals.My.listDays[iDay - 7].myShapeItems.Top + Globals.My.listDays[iDay - 7].myShapeItems.Height + Globals.My.Draw_Margin;
+					Globals.My.listDays[iDay].myShapeItems.Top = Globals.My.listDays[iDay].myShapeDate.Top + Globals.My.listDays[iDay].myShapeDate.Height;
+					myDay = Globals.My.listDays[iDay];
 					myDay.myViewMode = Globals.My.View_Mode.Normal;
-					Globals.My.listDays[X4] = myDay;
+					Globals.My.listDays[iDay] = myDay;
 				}
 				//5ème et 6ème semaine cachées
-				X = 42;
+				iDayEnd = 42;
 				// Hidden rows keep their size and place; the normal layout below sets them again
 				// and shows them.
-				for (int X5 = 28; X5 < 42; X5++)
+				for (int iDay = 28; iDay < 42; iDay++)
 				{
-					Globals.My.listDays[X5].myShapeDate.Hide();
-					Globals.My.listDays[X5].myShapeItems.Hide();
-					myDay = Globals.My.listDays[X5];
+					Globals.My.listDays[iDay].myShapeDate.Hide();
+					Globals.My.listDays[iDay].myShapeItems.Hide();
+					myDay = Globals.My.listDays[iDay];
 					myDay.myViewMode = Globals.My.View_Mode.Normal;
-					Globals.My.listDays[X5] = myDay;
+					Globals.My.listDays[iDay] = myDay;
 				}
 				return;
 			}
 			//toutes les semaines normales
-			Y = (Globals.My.panViews.Height - iHday - 49) / 6;
+			iRowHeight = (Globals.My.panViews.Height - iHday - 49) / 6;
 
 			//première semaine
-			X = 7;
-			for (int X6 = 0; X6 < X; X6++)
+			iDayEnd = 7;
+			for (int iDay = 0; iDay < iDayEnd; iDay++)
 			{
-				Globals.My.listDays[X6].myShapeDate.Height = myTextSize.Height;
-				Globals.My.listDays[X6].myShapeItems.Height = Y - myTextSize.Height;
-				Globals.My.listDays[X6].myShapeItems.Top = Globals.My.listDays[X6].myShapeDate.Top + Globals.My.listDays[X6].myShapeDate.Height;
-				myDay = Globals.My.listDays[X6];
+				Globals.My.listDays[iDay].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeItems.Height = iRowHeight - myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeItems.Top = Globals.My.listDays[iDay].myShapeDate.Top + Globals.My.listDays[iDay].myShapeDate.Height;
+				myDay = Globals.My.listDays[iDay];
 				myDay.myViewMode = Globals.My.View_Mode.Normal;
-				Globals.My.listDays[X6] = myDay;
+				Globals.My.listDays[iDay] = myDay;
 			}
 			//deuxième semaine
-			X = 14;
-			for (int X7 = 7; X7 < X; X7++)
+			iDayEnd = 14;
+			for (int iDay = 7; iDay < iDayEnd; iDay++)
 			{
-				Globals.My.listDays[X7].myShapeDate.Height = myTextSize.Height;
-				Globals.My.listDays[X7].myShapeItems.Height = Y - myTextSize.Height;
-				Globals.My.listDays[X7].myShapeDate.Top = Globals.My.listDays[X7 - 7].myShapeItems.Top + Globals.My.listDays[X7 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
-				Globals.My.listDays[X7].myShapeItems.Top = Globals.My.listDays[X7].myShapeDate.Top + Globals.My.listDays[X7].myShapeDate.Height;
-				myDay = Globals.My.listDays[X7];
+				Globals.My.listDays[iDay].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeItems.Height = iRowHeight - myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeDate.Top = Globals.My.listDays[iDay - 7].myShapeItems.Top + Globals.My.listDays[iDay - 7].myShapeItems.Height + Globals.My.Draw_Margin;
+				Globals.My.listDays[iDay].myShapeItems.Top = Globals.My.listDays[iDay].myShapeDate.Top + Globals.My.listDays[iDay].myShapeDate.Height;
+				myDay = Globals.My.listDays[iDay];
 				myDay.myViewMode = Globals.My.View_Mode.Normal;
-				Globals.My.listDays[X7] = myDay;
+				Globals.My.listDays[iDay] = myDay;
 			}
 			//3ème et 4ème semaine
-			X = 28;
-			for (int X8 = 14; X8 < X; X8++)
+			iDayEnd = 28;
+			for (int iDay = 14; iDay < iDayEnd; iDay++)
 			{
-				Globals.My.listDays[X8].myShapeDate.Height = myTextSize.Height;
-				Globals.My.listDays[X8].myShapeItems.Height = Y - myTextSize.Height;
-				Globals.My.listDays[X8].myShapeDate.Top = Globals.My.listDays[X8 - 7].myShapeItems.Top + Globals.My.listDays[X8 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
-				Globals.My.listDays[X8].myShapeItems.Top = Globals.My.listDays[X8].myShapeDate.Top + Globals.My.listDays[X8].myShapeDate.Height;
-				myDay = Globals.My.listDays[X8];
+				Globals.My.listDays[iDay].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeItems.Height = iRowHeight - myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeDate.Top = Globals.My.listDays[iDay - 7].myShapeItems.Top + Globals.My.listDays[iDay - 7].myShapeItems.Height + Globals.My.Draw_Margin;
+				Globals.My.listDays[iDay].myShapeItems.Top = Globals.My.listDays[iDay].myShapeDate.Top + Globals.My.listDays[iDay].myShapeDate.Height;
+				myDay = Globals.My.listDays[iDay];
 				myDay.myViewMode = Globals.My.View_Mode.Normal;
-				Globals.My.listDays[X8] = myDay;
+				Globals.My.listDays[iDay] = myDay;
 			}
 			//Afficher les semaines 5 et 6
-			X = 42;
-			for (int X9 = 28; X9 < 42; X9++)
+			iDayEnd = 42;
+			for (int iDay = 28; iDay < 42; iDay++)
 			{
-				Globals.My.listDays[X9].myShapeDate.Height = myTextSize.Height;
-				Globals.My.listDays[X9].myShapeItems.Height = Y - myTextSize.Height;
-				Globals.My.listDays[X9].myShapeDate.Top = Globals.My.listDays[X9 - 7].myShapeItems.Top + Globals.My.listDays[X9 - 7].myShapeItems.Height + Globals.My.Draw_Margin;
-				Globals.My.listDays[X9].myShapeItems.Top = Globals.My.listDays[X9].myShapeDate.Top + Globals.My.listDays[X9].myShapeDate.Height;
-				Globals.My.listDays[X9].myShapeDate.Show();
-				Globals.My.listDays[X9].myShapeItems.Show();
-				myDay = Globals.My.listDays[X9];
+				Globals.My.listDays[iDay].myShapeDate.Height = myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeItems.Height = iRowHeight - myTextSize.Height;
+				Globals.My.listDays[iDay].myShapeDate.Top = Globals.My.listDays[iDay - 7].myShapeItems.Top + Globals.My.listDays[iDay - 7].myShapeItems.Height + Globals.My.Draw_Margin;
+				Globals.My.listDays[iDay].myShapeItems.Top = Globals.My.listDays[iDay].myShapeDate.Top + Globals.My.listDays[iDay].myShapeDate.Height;
+				Globals.My.listDays[iDay].myShapeDate.Show();
+				Globals.My.listDays[iDay].myShapeItems.Show();
+				myDay = Globals.My.listDays[iDay];
 				myDay.myViewMode = Globals.My.View_Mode.Normal;
-				Globals.My.listDays[X9] = myDay;
+				Globals.My.listDays[iDay] = myDay;
 			}
 		}
 	}
