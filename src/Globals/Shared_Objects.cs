@@ -413,7 +413,7 @@ public class cls_CRC32
 
     public string GetMD5Hash(string This_Text)
     {
-        string Functionreturnvalue = null;
+        string sHash = null;
         try
         {
             System.Security.Cryptography.MD5CryptoServiceProvider MD5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
@@ -422,20 +422,18 @@ public class cls_CRC32
 
             byte[] result = MD5.Hash;
             System.Text.StringBuilder str = new System.Text.StringBuilder();
-            byte b = 0;
-            foreach ( byte b_loopVariable in result) {
-				b = b_loopVariable;
+            foreach ( byte b in result) {
                 str.Append(string.Format("{0:X2}", b));
             }
 
-            Functionreturnvalue = str.ToString();
+            sHash = str.ToString();
         }
         catch (System.Exception)
         {
-            Functionreturnvalue = null;
+            sHash = null;
         }
 
-        return Functionreturnvalue;
+        return sHash;
     }
 
     public string GetCrc32(string sText)
@@ -462,7 +460,7 @@ public class cls_CRC32
     private System.Security.Cryptography.MD5CryptoServiceProvider _md5H = new System.Security.Cryptography.MD5CryptoServiceProvider();
     public cls_CRC32()
     {
-        uint helper = 3988292384U;
+        uint polynomial = 3988292384U;
 
         _crc32Table = new uint[256];
         for (uint index = 0; index < 256; ++index)
@@ -472,7 +470,7 @@ public class cls_CRC32
             for ( j = 8; j >0; j--) 
 			{
 				if ((val & 1) == 1)
-					val= (val >> 1) ^ helper;
+					val= (val >> 1) ^ polynomial;
 				else
 					val >>= 1;
 			}
@@ -919,13 +917,13 @@ namespace Telmetec.Crypto
 
 		private string _sGetAscii(string sTexte)
 		{
-			string sFunctionReturnValue = "";
+			string sAscii = "";
 			int i = 0;
 
 			for (i = 0; i <= sTexte.Length - 1; i++)
-				sFunctionReturnValue = Microsoft.VisualBasic.Strings.Asc(sTexte.Substring(i, 1)).ToString("0") + sFunctionReturnValue;
+				sAscii = Microsoft.VisualBasic.Strings.Asc(sTexte.Substring(i, 1)).ToString("0") + sAscii;
 
-			return sFunctionReturnValue;
+			return sAscii;
 		}
 
 
