@@ -78,7 +78,7 @@ namespace Calendar
 
 			Globals.My.dtCurrentWeekDébut = tmpDate;
 
-			for (int i = 0, loopTo = Globals.My.listDays.Count - 1; i <= loopTo; i++)
+			for (int i = 0; i < Globals.My.listDays.Count; i++)
 			{
 				Globals.My.structDay = Globals.My.listDays[i];
 				Globals.My.structDay.myDate = tmpDate;

@@ -492,7 +492,7 @@ namespace Calendar
 				if (cls_OLEDB.myFind_Events == null)
 					return;
 
-				for (int iL = 0, loopTo = cls_OLEDB.myFind_Events.Count - 1; iL <= loopTo; iL++)
+				for (int iL = 0; iL < cls_OLEDB.myFind_Events.Count; iL++)
 				{
 
 					string sTemp;
@@ -531,7 +531,7 @@ namespace Calendar
 				if (cls_OLEDB.myFind_Events == null)
 					return;
 
-				for (int iL = 0, loopTo = cls_OLEDB.myFind_Events.Count - 1; iL <= loopTo; iL++)
+				for (int iL = 0; iL < cls_OLEDB.myFind_Events.Count; iL++)
 				{
 
 					string sTemp;
@@ -564,7 +564,7 @@ namespace Calendar
 					return;
 
 
-				for (int iL = 0, loopTo = cls_OLEDB.myFind_Events.Count - 1; iL <= loopTo; iL++)
+				for (int iL = 0; iL < cls_OLEDB.myFind_Events.Count; iL++)
 				{
 
 					string sTemp;
@@ -596,7 +596,7 @@ namespace Calendar
 				if (cls_OLEDB.myFind_Specials == null)
 					return;
 
-				for (int iL = 0, loopTo = cls_OLEDB.myFind_Specials.Count - 1; iL <= loopTo; iL++)
+				for (int iL = 0; iL < cls_OLEDB.myFind_Specials.Count; iL++)
 				{
 
 					string sTemp;
@@ -629,7 +629,7 @@ namespace Calendar
 					return;
 
 
-				for (int iL = 0, loopTo = cls_OLEDB.myFind_Events.Count - 1; iL <= loopTo; iL++)
+				for (int iL = 0; iL < cls_OLEDB.myFind_Events.Count; iL++)
 				{
 
 					string sTemp;
@@ -661,7 +661,7 @@ namespace Calendar
 				if (cls_OLEDB.myFind_Specials == null)
 					return;
 
-				for (int iL = 0, loopTo = cls_OLEDB.myFind_Specials.Count - 1; iL <= loopTo; iL++)
+				for (int iL = 0; iL < cls_OLEDB.myFind_Specials.Count; iL++)
 				{
 
 					string sTemp;
@@ -691,7 +691,7 @@ namespace Calendar
 				if (cls_OLEDB.myFind_Journals == null)
 					return;
 
-				for (int iL = 0, loopTo = cls_OLEDB.myFind_Journals.Count - 1; iL <= loopTo; iL++)
+				for (int iL = 0; iL < cls_OLEDB.myFind_Journals.Count; iL++)
 				{
 
 					string sTemp;
