@@ -105,29 +105,29 @@ namespace Calendar
 				tmpDay = tmpDate.Day.ToString();
 				Globals.My.listDays[i].myShapeDate.NewLabel(true);
 				{
-					var withBlock = Globals.My.listDays[i].myShapeDate;
-					withBlock._Labels[0]._TextAlign = ContentAlignment.BottomLeft;
-					withBlock._Labels[0]._WordWrap = false;
+					var shapeDate = Globals.My.listDays[i].myShapeDate;
+					shapeDate._Labels[0]._TextAlign = ContentAlignment.BottomLeft;
+					shapeDate._Labels[0]._WordWrap = false;
 
 					// Days of the requested month get bold and blue, others get the month added
 					// (for example "5 / 3") and grey; today uses its own colours in both cases.
 					if (tmpDate.Month == currentMonth)
 					{
-						withBlock._Labels[0]._Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Bold);
+						shapeDate._Labels[0]._Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Bold);
 						Globals.My.listDays[i].myShapeItems._BorderWidth = 1;
 						if (DateTime.Compare(tmpDate.Date, DateTime.Now.Date)==0)
 						{
-							withBlock._Labels[0]._ForeColor = Color.Yellow;
-							withBlock._BackColor = Globals.My.Color_Today;
-							withBlock._BorderColor = Globals.My.Color_Today;
+							shapeDate._Labels[0]._ForeColor = Color.Yellow;
+							shapeDate._BackColor = Globals.My.Color_Today;
+							shapeDate._BorderColor = Globals.My.Color_Today;
 							Globals.My.listDays[i].myShapeItems._BorderColor = Globals.My.Color_Today;
 							Globals.My.listDays[i].myShapeItems._BorderWidth = 2;
 						}
 						else
 						{
-							withBlock._Labels[0]._ForeColor = Color.Blue;
-							withBlock._BackColor = Color.LightBlue;
-							withBlock._BorderColor = Color.Blue;
+							shapeDate._Labels[0]._ForeColor = Color.Blue;
+							shapeDate._BackColor = Color.LightBlue;
+							shapeDate._BorderColor = Color.Blue;
 							Globals.My.listDays[i].myShapeItems._BorderColor = Color.Blue;
 							Globals.My.listDays[i].myShapeItems._BorderWidth = 1;
 						}
@@ -136,21 +136,21 @@ namespace Calendar
 					else
 					{
 						tmpDay = tmpDay + " / " + tmpDate.Month.ToString();
-						withBlock._Labels[0]._Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Regular);
-						withBlock._Labels[0]._ForeColor = Color.Black;
+						shapeDate._Labels[0]._Font = new Font(Globals.My.frmMain.Font.Name, Globals.My.FontSize, FontStyle.Regular);
+						shapeDate._Labels[0]._ForeColor = Color.Black;
 						Globals.My.listDays[i].myShapeItems._BorderWidth = 1;
 						Globals.My.listDays[i].myShapeItems._BorderColor = Color.Gainsboro;
 						if (DateTime.Compare(tmpDate.Date, DateTime.Now.Date)==0)
 						{
-							withBlock._BackColor = Globals.My.Color_Today2;
-							withBlock._BorderColor = Globals.My.Color_Today2;
+							shapeDate._BackColor = Globals.My.Color_Today2;
+							shapeDate._BorderColor = Globals.My.Color_Today2;
 							Globals.My.listDays[i].myShapeItems._BorderColor = Globals.My.Color_Today2;
 							Globals.My.listDays[i].myShapeItems._BorderWidth = 2;
 						}
 						else
 						{
-							withBlock._BackColor = Color.LightBlue;
-							withBlock._BorderColor = Color.Gray;
+							shapeDate._BackColor = Color.LightBlue;
+							shapeDate._BorderColor = Color.Gray;
 							Globals.My.listDays[i].myShapeItems._BorderColor = Color.Gray;
 						}
 					}

@@ -53,10 +53,9 @@ namespace Calendar
 				// header height follows the font size.
 				Graphics MyGraphics = myLabel.CreateGraphics();
 				{
-					var withBlock1 = MyGraphics;
 					using (MyGraphics)
 					{
-						FontMetrics FontM = withBlock1.GetFontMetrics(myLabel.Font);
+						FontMetrics FontM = MyGraphics.GetFontMetrics(myLabel.Font);
 						myLabel.Height = FontM.Height + 4;
 					}
 				}
