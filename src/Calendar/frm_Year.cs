@@ -15,6 +15,11 @@ namespace Calendar
 {
     public partial class frm_Year : Form
     {
+        /// <summary>
+        /// Gap in pixels used for margins between panels, labels and day cells.
+        /// </summary>
+        private const int cDraw = 7;
+
         private xPanelDay[] xpa_Mois = new xPanelDay[12];
         private int[] iLabelTop = new int[12];
         private int iTop;
@@ -69,8 +74,8 @@ namespace Calendar
                 w = h;
             }
 
-            iTop = Globals.My.Draw_Margin;
-            iLeft = Globals.My.Draw_Margin;
+            iTop = cDraw;
+            iLeft = cDraw;
             for (int c1 = 0; c1 < 12; c1++)
             {
                 xpa_Mois[c1] = new xPanelDay();
@@ -93,12 +98,12 @@ namespace Calendar
                 // Add labels numbers
                 Add_Label_Events(xpa_Mois[c1], c1, iLabelTop[c1]);
 
-                iLeft += w + Globals.My.Draw_Margin;
+                iLeft += w + cDraw;
                 // Four months per row, so the twelve months take three rows.
                 if ((c1 + 1) % 4 == 0)
                 {
-                    iTop += h + Globals.My.Draw_Margin;
-                    iLeft = Globals.My.Draw_Margin;
+                    iTop += h + cDraw;
+                    iLeft = cDraw;
                 }
             }
 
@@ -107,7 +112,7 @@ namespace Calendar
 
             // w is reused as the total client width: four panels plus five gaps. With w 224 that
             // is (224 + 7) * 4 + 7 = 931.
-            w = (w + Globals.My.Draw_Margin) * 4 + Globals.My.Draw_Margin;
+            w = (w + cDraw) * 4 + cDraw;
             this.Width = w + (this.Width - this.ClientSize.Width);
             this.Left = Globals.My.frmMain.Left + ((Globals.My.frmMain.Width - this.Width) / 2);
 
@@ -182,16 +187,16 @@ namespace Calendar
 
         private void Add_Label_Jours(xPanelDay this_Mois, out int h)
         {
-            int xPos = Globals.My.Draw_Margin;
+            int xPos = cDraw;
 
             // Get height label origine
             SizeF size = TextRenderer.MeasureText(this_Mois._Text, this_Mois._TextFont);
             // Weekday labels sit one gap below the measured month title.
-            int y = (int)System.Math.Ceiling(size.Height) + Globals.My.Draw_Margin;
+            int y = (int)System.Math.Ceiling(size.Height) + cDraw;
 
             // Add labels
-            int w = (this_Mois.ClientSize.Width - Globals.My.Draw_Margin) / 7;
-            w -= Globals.My.Draw_Margin;
+            int w = (this_Mois.ClientSize.Width - cDraw) / 7;
+            w -= cDraw;
             h = 0;
 
             Label zLab;
@@ -237,16 +242,16 @@ namespace Calendar
                 // in h.
                 if (h == 0)
                 {
-                    h = zLab.Top + zLab.Height + Globals.My.Draw_Margin;
+                    h = zLab.Top + zLab.Height + cDraw;
                 }
 
-                xPos += w + Globals.My.Draw_Margin;
+                xPos += w + cDraw;
             }
         }
 
         private void Add_Label_Events(xPanelDay this_Mois, int m, int y)
         {
-            int xPos = Globals.My.Draw_Margin;
+            int xPos = cDraw;
 
             int w;  // Width
             int h;  // Height
@@ -254,11 +259,11 @@ namespace Calendar
             Size z = this_Mois.ClientSize;
 
             // Add labels
-            w = (z.Width - Globals.My.Draw_Margin) / 7;
-            w -= Globals.My.Draw_Margin;
+            w = (z.Width - cDraw) / 7;
+            w -= cDraw;
             // Six rows of cells share the height left below the weekday header.
             h = (this_Mois.ClientSize.Height - y) / 6;
-            h -= Globals.My.Draw_Margin;
+            h -= cDraw;
 
             int iDate = 0;
 
@@ -266,7 +271,7 @@ namespace Calendar
 
             for (int y1 = 0; y1 < 6; y1++)
             {
-                xPos = Globals.My.Draw_Margin;
+                xPos = cDraw;
                 for (int x1 = 0; x1 < 7; x1++)
                 {
                     zlbl = new xPanelDay();
@@ -296,10 +301,10 @@ namespace Calendar
                     zlbl.ContextMenuStrip = this.cmnu_Special;  // Add context menu
                     this_Mois.Controls.Add(zlbl);
 
-                    xPos += w + Globals.My.Draw_Margin;
+                    xPos += w + cDraw;
                     iDate++;
                 }
-                y += h + Globals.My.Draw_Margin;
+                y += h + cDraw;
             }
         }
 
